@@ -1,0 +1,145 @@
+using System;
+using System.ComponentModel.Design;
+using System.IO;
+using Common.Foundation.Global.ConnectSDN;
+using Common.Foundation.SDNFileUpload;
+using ProtoBuf;
+using WeldeVia.Definitions;
+using eldetec.cpm.api.proto3;
+
+namespace Common.Business.Global.CPM2.Messages
+{
+    /// <summary>
+    /// Scheduler job that sends a DeactivateBusinessUnitCommand carrying only the business unit id.
+    /// </summary>
+    public class DeactivateBusinessUnitAction : SchedulerAction
+    {
+		#region Private Fields
+
+		private readonly string _actionName = nameof(DeactivateBusinessUnitCommand);
+
+		#endregion
+
+		protected override string ActionName => _actionName;
+
+		protected override void ExecuteCore(IBOLibrary library)
+        {
+			string tempFileName = string.Empty;
+
+			try
+			{
+				// allways send Data over the Portal (instead of using the old channel)
+				SendDataOverPortal = true;
+
+				// Mark this as the new variant of messages
+				// Overriding a Boolean property here assumes that older messages use the new forward compatible format as well: field names may not be used to transfer information through Protobuf
+				IsCpm2Message = true;
+
+				#region Prüfen der Parameter
+
+				if (!TryGetProperty(ActionPropertyName.TenantId.ToString(), out ActionProperty tenantId))
+				{
+					throw new ArgumentException($@"Das {nameof(ActionProperty)} ""{ActionPropertyName.TenantId}"" fehlt.");
+				}
+
+				// Though named after a service agreement, this property holds the business unit
+				// guid.
+				if (!TryGetProperty(ActionPropertyName.BusinessUnitGuid.ToString(), out ActionProperty servicAgreementIdProperty))
+				{
+					throw new ArgumentException($@"Das {nameof(ActionProperty)} {ActionPropertyName.BusinessUnitGuid} fehlt.");
+				}
+
+				if (!Guid.TryParse(servicAgreementIdProperty.Value, out Guid businessUnitGuid))
+				{
+					throw new ArithmeticException($@"Fehler bei der Konvertierung von ""{servicAgreementIdProperty.Value}"" zu einer GUID");
+				}
+
+				TryGetProperty(ActionPropertyName.OperationId.ToString(), out ActionProperty operationId);
+				TryGetProperty(ActionPropertyName.OperationTags.ToString(), out ActionProperty operationTags);
+
+				#endregion
+
+				DeactivateBusinessUnitCommand command = GetDeactivateBusinessUnitCommand(library, tenantId, operationId, operationTags, businessUnitGuid);
+				// The builder never returns null, so this check only guards later changes.
+				if (command == null)
+				{
+					return;
+				}
+
+				#region Photobuf-Datei erzeugen
+				// Created after the command is built, so a failed parameter check leaves no file
+				// behind.
+				tempFileName = Path.GetTempFileName();
+				using (FileStream file = File.OpenWrite(tempFileName))
+				{
+					Serializer.Serialize(file, command);
+					file.Close();
+				}
+				#endregion
+
+				#region MessageDescription erzeugen
+
+				MessageDescription messageDescription = CreateMessageDescription(_actionName, "", "PracticeManagementDomain", "sdn.intl.domain.cpm");
+				if (messageDescription == null)
+				{
+					throw new ApplicationException("Fehler beim Anlegen der MessageDescription!");
+				}
+
+				// The description has no unit name because the library is never queried for this
+				// action.
+				messageDescription.Description = _actionName ?? "";
+				messageDescription.ClientNo = 0;
+
+				// MessageId wird ggfs. aus den (optionalen) OperationProperties geholt
+				messageDescription.messageId = FillCommandHelper.GetMessageId(messageDescription.messageId, operationId);
+                #endregion
+
+                #region Datei an DORRINEX OneClick senden
+
+                if (!UploadFile(tempFileName, messageDescription))
+				{
+					throw new ApplicationException($"Fehler beim Upload der Datei '{tempFileName}' zu DORRINEX Online.");
+				}
+
+				#endregion
+
+			}
+			catch (Exception ex)
+			{
+				// Logged and rethrown so the scheduler sees the failure.
+				LogError($"Fehler in {nameof(DeactivateBusinessUnitAction)}.{nameof(ExecuteCore)}: ", ex);
+				throw;
+			}
+			finally
+			{
+				// Removes the temp file whatever the outcome of the upload.
+				if (!string.IsNullOrEmpty(tempFileName) && File.Exists(tempFileName))
+				{
+					File.Delete(tempFileName);
+				}
+			}
+		}
+
+		///<summary>
+		///Vollständiger Header für den SDN-Command, ggfs. wird der Tag-Header gesetzt.
+		///</summary>
+		public DeactivateBusinessUnitCommand GetDeactivateBusinessUnitCommand(
+			IBOLibrary library,
+			ActionProperty tenantId,
+			ActionProperty operationId,
+			ActionProperty operationTags,
+			Guid businessUnitGuid
+			)
+		{
+			// Needs no lookup: the guid is sent as its string form, so deactivating works without
+			// reading the unit.
+			DeactivateBusinessUnitCommand command = new DeactivateBusinessUnitCommand()
+			{
+				Header = FillCommandHelper.GetCommandHeader(tenantId, operationId, operationTags, _actionName),
+                BusinessUnitId = new Uuid { Value = businessUnitGuid.ToString() }
+            };
+
+			return command;
+		}
+	}
+}

@@ -1,0 +1,141 @@
+using System;
+using Common.Foundation.Global.ConnectSDN;
+using Common.Foundation.SDNFileUpload;
+using ProtoBuf;
+using WeldeVia.Definitions;
+using System.IO;
+using eldetec.cpm.api.proto3;
+
+namespace Common.Business.Global.CPM2.Messages
+{
+    /// <summary>
+    /// Scheduler job that sends a DeactivateBusinessUnitGroupCommand carrying only the group id.
+    /// </summary>
+    public class DeactivateBusinessUnitGroupAction : SchedulerAction
+    {
+		#region Private Fields
+
+		private readonly string _actionName = nameof(DeactivateBusinessUnitGroupCommand);
+
+		#endregion
+
+		protected override string ActionName => _actionName;
+
+		protected override void ExecuteCore(IBOLibrary library)
+        {
+			string tempFileName = string.Empty;
+
+			try
+			{
+				// allways send Data over the Portal (instead of using the old channel)
+				SendDataOverPortal = true;
+
+				// Mark this as the new variant of messages
+				// Overriding a Boolean property here assumes that older messages use the new forward compatible format as well: field names may not be used to transfer information through Protobuf
+				IsCpm2Message = true;
+
+				#region Prüfen der Parameter
+
+				if (!TryGetProperty(ActionPropertyName.TenantId.ToString(), out ActionProperty tenantId))
+				{
+					throw new ArgumentException($@"Das {nameof(ActionProperty)} ""{ActionPropertyName.TenantId}"" fehlt.");
+				}
+
+				// Despite the variable name, this property holds the business unit group guid.
+				if (!TryGetProperty(ActionPropertyName.BusinessUnitGroupGuid.ToString(), out ActionProperty servicAgreementIdProperty))
+				{
+					throw new ArgumentException($@"Das {nameof(ActionProperty)} {ActionPropertyName.BusinessUnitGroupGuid} fehlt.");
+				}
+
+				if (!Guid.TryParse(servicAgreementIdProperty.Value, out Guid businessUnitGroupGuid))
+				{
+					throw new ArithmeticException($@"Fehler bei der Konvertierung von ""{servicAgreementIdProperty.Value}"" zu einer GUID");
+				}
+
+				TryGetProperty(ActionPropertyName.OperationId.ToString(), out ActionProperty operationId);
+				TryGetProperty(ActionPropertyName.OperationTags.ToString(), out ActionProperty operationTags);
+
+				#endregion
+
+				// ReSharper disable once InvalidXmlDocComment
+				DeactivateBusinessUnitGroupCommand command = GetDeactivateBusinessUnitGroupCommand(library, tenantId, operationId, operationTags, businessUnitGroupGuid);
+				// The builder always returns a command, so this branch is not taken as written.
+				if (command == null)
+				{
+					return;
+				}
+
+				#region Photobuf-Datei erzeugen
+				// The file is only made once all parameters are valid.
+				tempFileName = Path.GetTempFileName();
+				using (FileStream file = File.OpenWrite(tempFileName))
+				{
+					Serializer.Serialize(file, command);
+					file.Close();
+				}
+				#endregion
+
+				#region MessageDescription erzeugen
+
+				MessageDescription messageDescription = CreateMessageDescription(_actionName, "", "PracticeManagementDomain", "sdn.intl.domain.cpm");
+				if (messageDescription == null)
+				{
+					throw new ApplicationException("Fehler beim Anlegen der MessageDescription!");
+				}
+
+				// Only the action name, because the group is not loaded for deactivation.
+				messageDescription.Description = _actionName ?? "";
+				messageDescription.ClientNo = 0;
+
+				// MessageId wird ggfs. aus den (optionalen) OperationProperties geholt
+				messageDescription.messageId = FillCommandHelper.GetMessageId(messageDescription.messageId, operationId);
+                #endregion
+
+                #region Datei an DORRINEX OneClick senden
+
+                if (!UploadFile(tempFileName, messageDescription))
+				{
+					throw new ApplicationException($"Fehler beim Upload der Datei '{tempFileName}' zu DORRINEX Online.");
+				}
+
+				#endregion
+
+			}
+			catch (Exception ex)
+			{
+				// Logged and rethrown so the failure reaches the scheduler.
+				LogError($"Fehler in {nameof(DeactivateBusinessUnitGroupAction)}.{nameof(ExecuteCore)}: ", ex);
+				throw;
+			}
+			finally
+			{
+				// Deletes the temp file on success and on failure.
+				if (!string.IsNullOrEmpty(tempFileName) && File.Exists(tempFileName))
+				{
+					File.Delete(tempFileName);
+				}
+			}
+		}
+
+		///<summary>
+		///Vollständiger Header für den SDN-Command, ggfs. wird der Tag-Header gesetzt.
+		///</summary>
+		public DeactivateBusinessUnitGroupCommand GetDeactivateBusinessUnitGroupCommand(
+			IBOLibrary library,
+			ActionProperty tenantId,
+			ActionProperty operationId,
+			ActionProperty operationTags,
+			Guid businessUnitGroupGuid
+			)
+		{
+			// The group id goes out as the guid's string form with no library lookup.
+			DeactivateBusinessUnitGroupCommand command = new DeactivateBusinessUnitGroupCommand()
+			{
+				Header = FillCommandHelper.GetCommandHeader(tenantId, operationId, operationTags, _actionName),
+                BusinessUnitGroupId = new Uuid { Value = businessUnitGroupGuid.ToString() }
+            };
+
+			return command;
+		}
+	}
+}
