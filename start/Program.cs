@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+
+namespace Suite.Start
+{
+    /// <summary>
+    /// The start: does the host's part for one module and hands over to the module's own entry class.
+    /// </summary>
+    internal static class Program
+    {
+        /// <summary>The verbs: name, arguments, description.</summary>
+        private static readonly List<Verb> Verbs = new List<Verb>
+        {
+        };
+
+        [STAThread]
+        internal static int Main(string[] args)
+        {
+            var culture = new CultureInfo("de-DE");
+            Thread.CurrentThread.CurrentCulture = culture;
+            Thread.CurrentThread.CurrentUICulture = culture;
+            CultureInfo.DefaultThreadCurrentCulture = culture;
+            CultureInfo.DefaultThreadCurrentUICulture = culture;
+
+            var verb = args.Length == 0 ? null : Verbs.FirstOrDefault(v => v.Name == args[0]);
+            if (verb == null)
+            {
+                Usage();
+                return 1;
+            }
+            return verb.Run(Arguments.Parse(args.Skip(1)));
+        }
+
+        private static void Usage()
+        {
+            Console.WriteLine("Usage: mono Suite.exe <verb> [key=value ...]");
+            Console.WriteLine("Verbs:");
+            foreach (var verb in Verbs)
+                Console.WriteLine("  {0,-12} {1}\n  {2,-12} {3}", verb.Name, verb.Syntax, "", verb.Description);
+            if (Verbs.Count == 0)
+                Console.WriteLine("  (none yet)");
+        }
+
+        private sealed class Verb
+        {
+            public Verb(string name, string syntax, string description, Func<Arguments, int> run)
+            {
+                Name = name;
+                Syntax = syntax;
+                Description = description;
+                Run = run;
+            }
+
+            public string Name { get; }
+            public string Syntax { get; }
+            public string Description { get; }
+            public Func<Arguments, int> Run { get; }
+        }
+    }
+
+    /// <summary>
+    /// The verb's arguments: <c>key=value</c> pairs and plain words.
+    /// </summary>
+    internal sealed class Arguments
+    {
+        public Dictionary<string, string> Values { get; } = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        public List<string> Words { get; } = new List<string>();
+
+        public static Arguments Parse(IEnumerable<string> args)
+        {
+            var result = new Arguments();
+            foreach (var arg in args)
+            {
+                int eq = arg.IndexOf('=');
+                if (eq > 0)
+                    result.Values[arg.Substring(0, eq)] = arg.Substring(eq + 1);
+                else
+                    result.Words.Add(arg);
+            }
+            return result;
+        }
+
+        public string Get(string key, string fallback = null)
+        {
+            string value;
+            return Values.TryGetValue(key, out value) ? value : fallback;
+        }
+    }
+}
