@@ -49,7 +49,7 @@ namespace eldetec.cpm.api.proto3.frameDe
 				/// entry's From. Nothing here sorts the list or checks for duplicate dates.
 				/// </summary>
 				[global::ProtoBuf.ProtoMemberAttribute(1, Name = @"from")]
-				public eldetec.cpm.api.proto3.core.LocalDate From { get; set; }
+				public eldetec.cpm.api.proto3.LocalDate From { get; set; }
 
 				/// <summary>
 				/// Tag 2 has no explicit Name, so protobuf-net uses the member name,
@@ -120,7 +120,7 @@ namespace eldetec.cpm.api.proto3.frameDe
 					=> global::ProtoBuf.Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
 				[global::ProtoBuf.ProtoMemberAttribute(1, Name = @"from")]
-				public eldetec.cpm.api.proto3.core.LocalDate From { get; set; }
+				public eldetec.cpm.api.proto3.LocalDate From { get; set; }
 
 				/// <summary>
 				/// Values 1 to 3 mirror the payroll tax enum but are a separate type; converting
@@ -171,7 +171,7 @@ namespace eldetec.cpm.api.proto3.frameDe
 					=> global::ProtoBuf.Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
 				[global::ProtoBuf.ProtoMemberAttribute(1, Name = @"from")]
-				public eldetec.cpm.api.proto3.core.LocalDate From { get; set; }
+				public eldetec.cpm.api.proto3.LocalDate From { get; set; }
 
 				/// <summary>
 				/// The field name comes from the camel-case property name, unlike the snake-case
@@ -236,7 +236,7 @@ namespace eldetec.cpm.api.proto3.frameDe
 				}
 
 				[global::ProtoBuf.ProtoMemberAttribute(1, Name = @"from")]
-				public eldetec.cpm.api.proto3.core.LocalDate From { get; set; }
+				public eldetec.cpm.api.proto3.LocalDate From { get; set; }
 
 				[global::ProtoBuf.ProtoMemberAttribute(2)]
 				public eldetec.cpm.api.proto3.frameDe.CalendarYear.AVatSettings.AVatPeriodEntry.AVatPeriod a_vat_period { get; set; }
@@ -288,7 +288,7 @@ namespace eldetec.cpm.api.proto3.frameDe
 				}
 
 				[global::ProtoBuf.ProtoMemberAttribute(1, Name = @"from")]
-				public eldetec.cpm.api.proto3.core.LocalDate From { get; set; }
+				public eldetec.cpm.api.proto3.LocalDate From { get; set; }
 
 				[global::ProtoBuf.ProtoMemberAttribute(2)]
 				public eldetec.cpm.api.proto3.frameDe.CalendarYear.IcpSettings.IcpPeriodEntry.IcpPeriod icp_period { get; set; }
@@ -313,7 +313,7 @@ namespace eldetec.cpm.api.proto3.frameDe
 			/// A reference type; null means no individual extension date was sent.
 			/// </summary>
 			[global::ProtoBuf.ProtoMemberAttribute(1, Name = @"individual_extension_ste")]
-			public eldetec.cpm.api.proto3.core.LocalDate IndividualExtensionSte { get; set; }
+			public eldetec.cpm.api.proto3.LocalDate IndividualExtensionSte { get; set; }
 		}
 
 		[global::ProtoBuf.ProtoContractAttribute()]
@@ -327,7 +327,7 @@ namespace eldetec.cpm.api.proto3.frameDe
 			/// Null when no individual extension date was sent.
 			/// </summary>
 			[global::ProtoBuf.ProtoMemberAttribute(1, Name = @"individual_extension_este")]
-			public eldetec.cpm.api.proto3.core.LocalDate IndividualExtensionEste { get; set; }
+			public eldetec.cpm.api.proto3.LocalDate IndividualExtensionEste { get; set; }
 		}
 
 		/// <summary>

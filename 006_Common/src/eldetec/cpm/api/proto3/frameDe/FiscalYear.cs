@@ -47,7 +47,7 @@ namespace eldetec.cpm.api.proto3.frameDe
 				/// checked.
 				/// </summary>
 				[global::ProtoBuf.ProtoMemberAttribute(1, Name = @"from")]
-				public eldetec.cpm.api.proto3.core.LocalDate From { get; set; }
+				public eldetec.cpm.api.proto3.LocalDate From { get; set; }
 
 				[global::ProtoBuf.ProtoMemberAttribute(2)]
 				public eldetec.cpm.api.proto3.frameDe.FiscalYear.BookkeepingSettings.BookkeepingPeriodEntry.BookkeepingPeriod bookkeepingPeriod { get; set; }

@@ -50,7 +50,7 @@ namespace eldetec.cpm.api.proto3.response
     /// field is absent.
     /// </summary>
     [ProtoMember(2, Name = "error_type")]
-    public eldetec.cpm.api.proto3.ErrorType ErrorType { get; set; }
+    public eldetec.cpm.api.proto3.response.ErrorType ErrorType { get; set; }
 
     [ProtoMember(3, Name = "message"), System.ComponentModel.DefaultValue("")]
     public string Message { get; set; } = "";
