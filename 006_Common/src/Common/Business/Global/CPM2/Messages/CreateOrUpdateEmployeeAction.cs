@@ -154,7 +154,7 @@ namespace Common.Business.Global.CPM2.Messages
 				mitarbeiterNachname = mitarbeiter.Kurzbezeichnung; // z.B. bei Roboterbenutzern den Nachnamen mit der Kurzbez. setzen
 			}
 
-			result.Employee = FillCpmEmployee.GetCpmEmployee(mitarbeiter, isBusiHomeLayout: false); // 11.08.2020 / #423033 / Business-BusinessHome: Für Roboter-Benutzer den Tree Filter für Fachbereiche nicht anwenden
+			result.Employee = FillCpmEmployee.GetCpmEmployee(mitarbeiter, activeEmployeesOnly: false); // 11.08.2020 / #423033 / Business-BusinessHome: Für Roboter-Benutzer den Tree Filter für Fachbereiche nicht anwenden
 
 			return result;
 		}

@@ -133,7 +133,7 @@ namespace Common.Business.Global.CPM2.Messages
 
 			mandantName = mandant.GetKurzbezeichnung();
 			// The client is identified to the service by the Mandant UUID, not by its number.
-			string mdt_ID = FillCommandHelper.GetMandantUuid(mandant);
+			Uuid mdt_ID = FillCommandHelper.GetMandantUuid(mandant);
 			command.ClientId = mdt_ID;
 			return command;
 		}

@@ -364,16 +364,16 @@ namespace Common.Business.Global.CPM2.Messages
                     // Fax numbers go into the same phoneNumbers list as telephone numbers; only
                     // the tag tells them apart.
                     case KommunikationsTyp.Fax:
-                        taggedValue = GetCommunicationTaggedValue(komm, "20fdd0c6-5bad-4814-ae8b-6bc855c857f6",
-                            "06fefb79-0550-4a0c-9e70-c563c0f66480");
+                        taggedValue = GetCommunicationTaggedValue(komm, "eeeaec51-fb64-48e1-9319-7fd9fa7aaf19",
+                            "79438cd2-e05d-4599-9eaa-596e26b5d0d2");
                         if (taggedValue != null)
                             cpmCommunication.phoneNumbers.Add(taggedValue);
 
                         break;
 
                     case KommunikationsTyp.Mobiltelefon:
-                        taggedValue = GetCommunicationTaggedValue(komm, "eeeaec51-fb64-48e1-9319-7fd9fa7aaf19",
-                            "79438cd2-e05d-4599-9eaa-596e26b5d0d2");
+                        taggedValue = GetCommunicationTaggedValue(komm, "20fdd0c6-5bad-4814-ae8b-6bc855c857f6",
+                            "06fefb79-0550-4a0c-9e70-c563c0f66480");
                         if (taggedValue != null)
                             cpmCommunication.phoneNumbers.Add(taggedValue);
 

@@ -128,8 +128,8 @@ namespace Common.Business.Global.CPM2.Messages
       person.Communication = FillCommandHelper.GetCommunication(rcKontakt.Kommunikation, false, loggerInfo);
 
       // A community shares its bank accounts between both halves: the person part gets
-      // Direkteinzug accounts, the company part Lastschrift accounts, so no account is sent twice.
-      Kontoart kontoart = (mandantenDaten.MandantTyp == MandantenType.Gemeinschaft ? Kontoart.Direkteinzug : Kontoart.Alle);
+      // private accounts, the company part business accounts, so no account is sent twice.
+      Kontoart kontoart = (mandantenDaten.MandantTyp == MandantenType.Gemeinschaft ? Kontoart.Privat : Kontoart.Alle);
       person.BankAccounts = FillCommandHelper.GetBankAccounts(mandantenDaten.Bankverbindungen, loggerInfo, kontoart);
 
       person.Addresses = FillCommandHelper.GetAddressesMandant(rcKontakt.Adresse);
@@ -171,7 +171,7 @@ namespace Common.Business.Global.CPM2.Messages
 
       legalEntity.Communication = FillCommandHelper.GetCommunication(rcKontakt.Kommunikation, true, loggerInfo);
 
-      Kontoart kontoart = (mandantenDaten.MandantTyp == MandantenType.Gemeinschaft ? Kontoart.Lastschrift : Kontoart.Alle);
+      Kontoart kontoart = (mandantenDaten.MandantTyp == MandantenType.Gemeinschaft ? Kontoart.Unternehmen : Kontoart.Alle);
       legalEntity.BankAccounts = FillCommandHelper.GetBankAccounts(mandantenDaten.Bankverbindungen, loggerInfo, kontoart);
 
       legalEntity.Addresses = FillCommandHelper.GetAddressesMandant(rcKontakt.Adresse);

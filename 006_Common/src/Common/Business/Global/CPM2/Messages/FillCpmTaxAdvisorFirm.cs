@@ -8,14 +8,14 @@ namespace Common.Business.Global.CPM2.Messages
   internal static class FillCpmTaxAdvisorFirm
   {
     /// <summary>
-    /// kanzleiNr 0 selects the main firm; returns null if no firm is found, while kanzleiId is 0
+    /// kanzleiNr 0 selects the main firm; returns null if no firm is found, while kanzleiId is null
     /// and kanzleiKurzname empty unless a firm is found.
     /// </summary>
     internal static TaxAdvisorFirm GetTaxAdvisorFirm(IBOLibrary library, uint kanzleiNr, out uint? kanzleiId, out string kanzleiKurzname)
     {
       var taxAdvisorFirm = new TaxAdvisorFirm();
 
-      kanzleiId = 0;
+      kanzleiId = null;
       kanzleiKurzname = "";
 
       IKanzlei rcKanzlei = null;
