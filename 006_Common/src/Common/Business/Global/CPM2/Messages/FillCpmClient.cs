@@ -1,4 +1,3 @@
-using Common.Foundation.Global.ConnectSDN.ServicePattern;
 using WeldeVia.Definitions;
 using WeldeVia.Definitions.Enums;
 using System;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Common.Business.Global.CPM2.Create;
 using Common.Foundation.Global.ConnectSDN;
 using Common.Foundation.SDNFileUpload;
 using Microsoft.Extensions.Logging;
