@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Threading;
+using Dorrinex.Framework.Base;
+using Suite.Stubs.Host;
 
 namespace Suite.Start
 {
@@ -14,6 +16,7 @@ namespace Suite.Start
         /// <summary>The verbs: name, arguments, description.</summary>
         private static readonly List<Verb> Verbs = new List<Verb>
         {
+            new Verb("clients", "[ActivePortal|UserHasAccessTo|None ...] [type=Desktop]", "client selection: the clients that pass the filters", ClientsVerb.Run),
         };
 
         [STAThread]
@@ -24,6 +27,7 @@ namespace Suite.Start
             Thread.CurrentThread.CurrentUICulture = culture;
             CultureInfo.DefaultThreadCurrentCulture = culture;
             CultureInfo.DefaultThreadCurrentUICulture = culture;
+            ApplicationFactory.Application = new HostApplication();
 
             var verb = args.Length == 0 ? null : Verbs.FirstOrDefault(v => v.Name == args[0]);
             if (verb == null)

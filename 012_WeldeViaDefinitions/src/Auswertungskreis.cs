@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using WeldeVia.Definitions.Base;
 using WeldeVia.Definitions.Enums;
 
 namespace WeldeVia.Definitions

@@ -1,4 +1,3 @@
-using WeldeVia.Definitions.Base;
 using WeldeVia.Definitions.Enums;
 
 namespace WeldeVia.Definitions

@@ -1,0 +1,9 @@
+namespace WeldeVia.Definitions
+{
+    /// <summary>
+    /// Ein Bescheid zu einem Auftrag.
+    /// </summary>
+    public interface IBescheid
+    {
+    }
+}

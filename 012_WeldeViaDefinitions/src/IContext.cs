@@ -1,0 +1,11 @@
+using System;
+
+namespace WeldeVia.Definitions
+{
+    /// <summary>
+    /// Sperrkontext einer <see cref="IBOLibrary"/>; Dispose gibt die Sperre frei.
+    /// </summary>
+    public interface IContext : IDisposable
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+
+namespace WeldeVia.Definitions
+{
+    /// <summary>
+    /// Liste von Mandanten.
+    /// </summary>
+    public interface IMandanten : IEnumerable<IMandant>, IDisposable
+    {
+    }
+}

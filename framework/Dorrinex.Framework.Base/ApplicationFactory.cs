@@ -1,0 +1,64 @@
+using System;
+
+namespace Dorrinex.Framework.Base
+{
+    /// <summary>
+    /// Das Anwendungsobjekt des Hosts, wie die Module es aufrufen.
+    /// </summary>
+    public interface IApplication
+    {
+        /// <summary>Anmeldename des aktuellen Benutzers.</summary>
+        string UserName { get; }
+
+        bool IsUserAdmin { get; }
+
+        /// <summary>Meldet den Fortschritt einer Arbeit an den Host; MaxCount = 0 beendet die Anzeige.</summary>
+        void OnRaiseProgress(object sender, ProgressEventArgs e);
+    }
+
+    /// <summary>
+    /// Hält das Anwendungsobjekt, das der Host beim Start setzt.
+    /// </summary>
+    public static class ApplicationFactory
+    {
+        public static IApplication Application { get; set; }
+    }
+
+    /// <summary>
+    /// Fortschritt: Meldung, aktueller Stand und Gesamtzahl.
+    /// </summary>
+    public class ProgressEventArgs : EventArgs
+    {
+        public ProgressEventArgs(string source, string title, string message, int current = 0, int maxCount = 0)
+        {
+            Source = source;
+            Title = title;
+            Message = message;
+            Current = current;
+            MaxCount = maxCount;
+        }
+
+        public string Source { get; set; }
+        public string Title { get; set; }
+        public string Message { get; set; }
+        public int Current { get; set; }
+        public int MaxCount { get; set; }
+    }
+
+    /// <summary>
+    /// Änderung eines Werts zu einem Thema (<c>name://...</c>).
+    /// </summary>
+    public class ChangeEventArgs<T> : EventArgs
+    {
+        public ChangeEventArgs(string source, string topic, T changedValue)
+        {
+            Source = source;
+            Topic = topic;
+            ChangedValue = changedValue;
+        }
+
+        public string Source { get; private set; }
+        public string Topic { get; private set; }
+        public T ChangedValue { get; private set; }
+    }
+}

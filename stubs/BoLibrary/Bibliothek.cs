@@ -1,0 +1,112 @@
+// Stand-in for the business-object library (IBOLibrary) over the JSON data set (Datenbestand).
+using System;
+using System.Linq;
+using WeldeVia.Definitions;
+
+namespace Suite.Stubs.BoLibrary
+{
+    public class Bibliothek : IBOLibrary
+    {
+        private Datenbestand _bestand;
+        private Sperrkontext _kontext;
+
+        public Bibliothek(Datenbestand bestand)
+        {
+            _bestand = bestand;
+        }
+
+        /// <summary>Der Datenbestand der Verbindung; wirft, wenn sie geschlossen ist.</summary>
+        public Datenbestand Bestand
+        {
+            get
+            {
+                if (_bestand == null)
+                    throw new InvalidOperationException("Die Verbindung zur Bibliothek ist geschlossen.");
+                return _bestand;
+            }
+        }
+
+        /// <summary>Hält die Verbindung eine Sperre?</summary>
+        public bool IsLocked => _kontext != null && _kontext.Gueltig;
+
+        public IContext Lock()
+        {
+            if (_bestand == null)
+                throw new InvalidOperationException("Die Verbindung zur Bibliothek ist geschlossen.");
+            if (!IsLocked)
+                _kontext = new Sperrkontext();
+            _kontext.Tiefe++;
+            return _kontext;
+        }
+
+        public IContext ReLock(IContext context)
+        {
+            return context == _kontext && IsLocked ? context : Lock();
+        }
+
+        public void UnLock()
+        {
+            _kontext?.Freigeben();
+            _kontext = null;
+        }
+
+        public void Close()
+        {
+            UnLock();
+            _bestand?.Schliessen();
+            _bestand = null;
+        }
+
+        public bool IsOpen()
+        {
+            return _bestand != null;
+        }
+
+        public void Dispose()
+        {
+            Close();
+        }
+
+        public IKanzlei GetHauptkanzlei()
+        {
+            return Bestand.Kanzlei;
+        }
+
+        public IUser GetUser(string userName)
+        {
+            return Bestand.Benutzer.FirstOrDefault(b => string.Equals(b.Name, userName, StringComparison.OrdinalIgnoreCase));
+        }
+
+        public IMandanten GetMandanten(bool isKanzlei)
+        {
+            return new Mandanten(Bestand.Mandanten.Where(m => m.IsKanzlei == isKanzlei).OrderBy(m => m.MandantNr));
+        }
+
+        public IMandant GetMandant(uint mandantNr, bool isKanzlei = false)
+        {
+            return Bestand.FindeMandant(mandantNr, isKanzlei);
+        }
+    }
+
+    /// <summary>
+    /// Sperre einer <see cref="Bibliothek"/>: jedes Lock zählt eine Stufe, jedes Dispose gibt eine frei,
+    /// UnLock alle.
+    /// </summary>
+    public class Sperrkontext : IContext
+    {
+        internal int Tiefe { get; set; }
+
+        public bool Gueltig => Tiefe > 0;
+
+        internal void Freigeben()
+        {
+            Tiefe = 0;
+        }
+
+        public void Dispose()
+        {
+            if (Tiefe > 0)
+                Tiefe--;
+        }
+    }
+}
