@@ -7,6 +7,14 @@ namespace WeldeVia.Definitions.Enums
     /// </summary>
     public enum AdressTyp
     {
+        Privat,
+        PrivatAdresse = Privat,
+        Geschaeftlich,
+        Geschaeftsadresse = Geschaeftlich,
+        DienstlichePrivat,
+        Nebenadresse,
+        Zustelladresse,
+        Sonstiges,
     }
 
     /// <summary>
@@ -116,5 +124,166 @@ namespace WeldeVia.Definitions.Enums
         keins,
         aktiv,
         inaktiv,
+    }
+
+    /// <summary>
+    /// Art einer Kommunikationsverbindung.
+    /// </summary>
+    public enum KommunikationsTyp
+    {
+        Telefon,
+        Fax,
+        Mobiltelefon,
+        DirektTelefon,
+        Email,
+        Webseite,
+        Homepage = Webseite,
+    }
+
+    public enum Geschlecht
+    {
+        Maennlich,
+        Weiblich,
+    }
+
+    /// <summary>
+    /// Steuerart einer Steuernummer.
+    /// </summary>
+    public enum Steuerart
+    {
+        Undefiniert,
+        EStNrSteuerpfl,
+        GewSt,
+    }
+
+    /// <summary>
+    /// Art eines Mandanten. Unternehmen und JuristischePerson sind dieselbe Art.
+    /// </summary>
+    public enum MandantenType
+    {
+        NatuerlichePerson,
+        JuristischePerson,
+        Unternehmen = JuristischePerson,
+        Gemeinschaft,
+        InterneGruppe,
+        Kanzlei,
+    }
+
+    /// <summary>
+    /// Welche Kontaktdaten eines Mandanten <see cref="IMandantenDaten.GetKontaktInterface(KontaktType)"/> liefert.
+    /// </summary>
+    public enum KontaktType
+    {
+        StammdatenPerson,
+        StammdatenUnternehmen,
+        StammdatenEhepartner,
+        KanzleiStammdatenUnternehmen,
+    }
+
+    public enum KontaktInterfaceOptions
+    {
+        /// <summary>Auch einen Ehepartner, der als eigener Kontakt geführt wird.</summary>
+        EhepartnerIndirect = 1,
+    }
+
+    /// <summary>
+    /// Was beim Laden eines Mandanten gebraucht wird.
+    /// </summary>
+    public enum MandantLoadContext
+    {
+        ErsteSeite,
+    }
+
+    public enum JahresabschlussTyp
+    {
+        Unbestimmt,
+        Handelsrecht,
+        Steuerrecht,
+        Einnahmenueberschussrechnung,
+    }
+
+    /// <summary>
+    /// Zeitraum einer Frist für CPM.
+    /// </summary>
+    public enum CpmPeriode
+    {
+        Unbestimmt,
+        Monat,
+        Quartal,
+        Jahr,
+    }
+
+    /// <summary>
+    /// Hilfeseiten, die CPM anzeigt.
+    /// </summary>
+    public enum CpmHelpUrlTypes
+    {
+        ReadOnlyRoles,
+        ReadOnlyTeam,
+    }
+
+    public enum Rechtsform
+    {
+        Unbekannt,
+        EinzelunternehmenNatPerson,
+        GbR,
+        OHG,
+        PartG,
+        KG,
+        GmbH,
+        AG,
+        GmbHAndCoKG,
+        AndereHandelsgesellschaft,
+        EK,
+        AndereHandelsgesellschaftKGaA,
+        EinzelgewerbePerson,
+        UG,
+        AndereKollGesellschaft,
+        GmbHAndCoOHG,
+        UGAndCoAG,
+        LLP,
+        LLC,
+        Organschaftsfall,
+        PPP,
+        Kleinunternehmer,
+        Unternehmensteil,
+        UnternehmensteilOstZone,
+        FreieBerufe,
+        SteuerpflBerliner,
+        SteuerpflBerlinerOZ,
+        LWUmsatzsteuersatz,
+        LWUmsatzsteuersatzOstZone,
+        OeffentlicheHand,
+        Stiftung,
+        GmbHSteuerpflchtigen,
+        PrivatAnlage,
+        Bruchtteilsgemeinschaft,
+        Versicherungsvertreterverbund,
+        Organkreis,
+        Genossenschaft,
+        EingetragenerVerein,
+        KGaA,
+        SE,
+        Limited,
+        Koerperschaft,
+        AnstaltOeffentlichenRechts,
+        Erbengemeinschaft,
+        Wohnungseigentuemergemeinschaft,
+        Sonstige,
+    }
+}
+
+namespace WeldeVia.Definitions
+{
+    /// <summary>
+    /// Welches Produkt die Bibliothek bedient.
+    /// </summary>
+    public enum Implementierung
+    {
+        Dorrinex,
+        DorrinexAcom,
+        UnternehmenOnline,
+        Connect,
+        RSTemotion,
     }
 }

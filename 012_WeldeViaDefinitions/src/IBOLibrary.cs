@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using WeldeVia.Definitions.Enums;
 
 namespace WeldeVia.Definitions
 {
@@ -43,5 +45,37 @@ namespace WeldeVia.Definitions
         /// Mandant mit der Nummer, null wenn es ihn nicht gibt.
         /// </summary>
         IMandant GetMandant(uint mandantNr, bool isKanzlei = false);
+
+        /// <summary>
+        /// Mandant oder Kanzlei-Mandant mit der Nummer, geladen für den Zweck; null wenn es ihn nicht gibt.
+        /// </summary>
+        IMandant GetMandant(uint mandantNr, MandantLoadContext loadContext);
+
+        /// <summary>Das Produkt, das die Bibliothek bedient.</summary>
+        Implementierung SourceType { get; }
+
+        string SourceName { get; }
+
+        /// <summary>Kanzlei mit der Nummer, null wenn es sie nicht gibt.</summary>
+        IKanzlei GetKanzlei(uint kanzleiNr);
+
+        /// <summary>Die Mitarbeiter der Kanzlei (0: der Hauptkanzlei).</summary>
+        List<IMitarbeiter> GetMitarbeiterListe(uint kanzleiNr);
+
+        /// <summary>Mitarbeiter der Kanzlei (0: der Hauptkanzlei) mit der Nummer, null wenn es ihn nicht gibt.</summary>
+        IMitarbeiter GetMitarbeiter(uint kanzleiNr, uint mitarbeiterNr);
+
+        List<IUser> GetUsers();
+
+        IGlobalDataFactory GetGlobalDataFactory();
+
+        List<CPMBusinessUnit> GetCPMBusinessUnits();
+
+        List<CPMBusinessUnitGroup> GetCPMBusinessUnitGroups();
+
+        /// <summary>Organisationseinheit mit der GUID, null wenn es sie nicht gibt.</summary>
+        CPMBusinessUnit GetCPMBusinessUnit(Guid guid);
+
+        CPMBusinessUnitGroup GetCPMBusinessUnitGroup(Guid guid);
     }
 }

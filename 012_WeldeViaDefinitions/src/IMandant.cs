@@ -17,6 +17,29 @@ namespace WeldeVia.Definitions
         /// </summary>
         Guid? GetPortalOrganizationId();
 
+        /// <summary>
+        /// Organisations-ID des Mandanten im Portal; mit <paramref name="auchInaktive"/> auch bei inaktivem Portal.
+        /// </summary>
+        Guid? GetPortalOrganizationId(bool auchInaktive);
+
+        /// <summary>
+        /// Legt die SDN-ID des Mandanten an (für Mandanten ohne Portal), wenn er noch keine hat.
+        /// </summary>
+        void GenerateSDNMandantId();
+
+        Guid? GetSDNMandantId();
+
+        bool IsKanzlei();
+
+        Guid? CpmBusinessUnitId { get; }
+
+        Guid? CpmBusinessUnitGroupId { get; }
+
+        /// <summary>
+        /// Die Stammdaten des Mandanten (zum Stichtag, ohne Stichtag die aktuellen).
+        /// </summary>
+        IMandantenDaten GetMandantenInterface(DateTime? stichtag = null);
+
         MandantenPortalStatus GetPortalStatus();
 
         /// <summary>

@@ -8,5 +8,6 @@ namespace WeldeVia.Definitions
     /// </summary>
     public interface IMandanten : IEnumerable<IMandant>, IDisposable
     {
+        int Count { get; }
     }
 }

@@ -7,5 +7,9 @@ namespace WeldeVia.Definitions
     /// </summary>
     public interface IUser : IDisposable
     {
+        bool IsDeactivated { get; }
+
+        /// <summary>Der Mitarbeiter des Benutzers, null wenn er keiner ist.</summary>
+        IMitarbeiter GetMitarbeiter();
     }
 }

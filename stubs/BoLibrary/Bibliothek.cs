@@ -1,7 +1,9 @@
 // Stand-in for the business-object library (IBOLibrary) over the JSON data set (Datenbestand).
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using WeldeVia.Definitions;
+using WeldeVia.Definitions.Enums;
 
 namespace Suite.Stubs.BoLibrary
 {
@@ -79,12 +81,66 @@ namespace Suite.Stubs.BoLibrary
 
         public IMandanten GetMandanten(bool isKanzlei)
         {
-            return new Mandanten(Bestand.Mandanten.Where(m => m.IsKanzlei == isKanzlei).OrderBy(m => m.MandantNr));
+            return new Mandanten(Bestand.Mandanten.Where(m => m.IstKanzlei == isKanzlei).OrderBy(m => m.MandantNr));
         }
 
         public IMandant GetMandant(uint mandantNr, bool isKanzlei = false)
         {
             return Bestand.FindeMandant(mandantNr, isKanzlei);
+        }
+
+        public IMandant GetMandant(uint mandantNr, MandantLoadContext loadContext)
+        {
+            return Bestand.Mandanten.FirstOrDefault(m => m.MandantNr == mandantNr);
+        }
+
+        public Implementierung SourceType => Bestand.Implementierung;
+
+        public string SourceName => Bestand.Quellname;
+
+        public IKanzlei GetKanzlei(uint kanzleiNr)
+        {
+            return Bestand.Kanzlei != null && Bestand.Kanzlei.Nr == kanzleiNr ? Bestand.Kanzlei : null;
+        }
+
+        public List<IMitarbeiter> GetMitarbeiterListe(uint kanzleiNr)
+        {
+            return kanzleiNr == 0 || GetKanzlei(kanzleiNr) != null ? Bestand.Mitarbeiter.Cast<IMitarbeiter>().ToList() : new List<IMitarbeiter>();
+        }
+
+        public IMitarbeiter GetMitarbeiter(uint kanzleiNr, uint mitarbeiterNr)
+        {
+            return GetMitarbeiterListe(kanzleiNr).FirstOrDefault(m => m.MitarbeiterNr == mitarbeiterNr);
+        }
+
+        public List<IUser> GetUsers()
+        {
+            return Bestand.Benutzer.Cast<IUser>().ToList();
+        }
+
+        public IGlobalDataFactory GetGlobalDataFactory()
+        {
+            return Bestand;
+        }
+
+        public List<CPMBusinessUnit> GetCPMBusinessUnits()
+        {
+            return Bestand.Organisationseinheiten;
+        }
+
+        public List<CPMBusinessUnitGroup> GetCPMBusinessUnitGroups()
+        {
+            return Bestand.Organisationsgruppen;
+        }
+
+        public CPMBusinessUnit GetCPMBusinessUnit(Guid guid)
+        {
+            return Bestand.Organisationseinheiten.FirstOrDefault(e => e.GUID == guid);
+        }
+
+        public CPMBusinessUnitGroup GetCPMBusinessUnitGroup(Guid guid)
+        {
+            return Bestand.Organisationsgruppen.FirstOrDefault(g => g.GUID == guid);
         }
     }
 

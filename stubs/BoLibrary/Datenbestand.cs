@@ -8,10 +8,12 @@ using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Linq;
+using WeldeVia.Definitions;
+using WeldeVia.Definitions.Enums;
 
 namespace Suite.Stubs.BoLibrary
 {
-    public class Datenbestand
+    public class Datenbestand : IGlobalDataFactory
     {
         public const string Dateiname = "BoLibrary.json";
         public const string Beispieldaten = "Beispieldaten.json";
@@ -31,6 +33,21 @@ namespace Suite.Stubs.BoLibrary
         public List<Benutzer> Benutzer { get; set; } = new List<Benutzer>();
 
         public List<Mandant> Mandanten { get; set; } = new List<Mandant>();
+
+        /// <summary>Das Produkt, das die Bibliothek bedient (<see cref="IBOLibrary.SourceType"/>), und sein Name.</summary>
+        public Implementierung Implementierung { get; set; }
+
+        public string Quellname { get; set; }
+
+        public List<Mitarbeiter> Mitarbeiter { get; set; } = new List<Mitarbeiter>();
+
+        public List<Fachbereich> Fachbereiche { get; set; } = new List<Fachbereich>();
+
+        public Dictionary<CpmHelpUrlTypes, string> CpmHilfeseiten { get; set; } = new Dictionary<CpmHelpUrlTypes, string>();
+
+        public List<CPMBusinessUnit> Organisationseinheiten { get; set; } = new List<CPMBusinessUnit>();
+
+        public List<CPMBusinessUnitGroup> Organisationsgruppen { get; set; } = new List<CPMBusinessUnitGroup>();
 
         [JsonExtensionData]
         public IDictionary<string, JToken> Weitere { get; set; } = new Dictionary<string, JToken>();
@@ -62,6 +79,8 @@ namespace Suite.Stubs.BoLibrary
                     }
                     bestand = JsonConvert.DeserializeObject<Datenbestand>(File.ReadAllText(pfad), Einstellungen);
                     bestand.Pfad = pfad;
+                    bestand.Mandanten.ForEach(m => m.Bestand = bestand);
+                    bestand.Benutzer.ForEach(b => b.Bestand = bestand);
                     Offene[pfad] = bestand;
                 }
                 bestand.Verbindungen++;
@@ -92,7 +111,17 @@ namespace Suite.Stubs.BoLibrary
 
         public Mandant FindeMandant(uint mandantNr, bool isKanzlei)
         {
-            return Mandanten.FirstOrDefault(m => m.MandantNr == mandantNr && m.IsKanzlei == isKanzlei);
+            return Mandanten.FirstOrDefault(m => m.MandantNr == mandantNr && m.IstKanzlei == isKanzlei);
+        }
+
+        public List<Fachbereich> GetFachbereiche()
+        {
+            return Fachbereiche;
+        }
+
+        public Dictionary<CpmHelpUrlTypes, string> GetCpmHelpUrls()
+        {
+            return CpmHilfeseiten;
         }
     }
 }

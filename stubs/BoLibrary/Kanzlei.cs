@@ -12,8 +12,25 @@ namespace Suite.Stubs.BoLibrary
 
         public string KanzleiName { get; set; }
 
+        public uint KanzleiId { get; set; }
+
+        public int AktuelleStandortNummer { get; set; }
+
+        /// <summary>Adresse des Hauptstandorts (Standort 0).</summary>
+        public Adresse Adresse { get; set; }
+
+        /// <summary>Die weiteren Standorte, ab Nummer 1.</summary>
+        public List<Adresse> Standorte { get; set; } = new List<Adresse>();
+
         [JsonExtensionData]
         public IDictionary<string, JToken> Weitere { get; set; } = new Dictionary<string, JToken>();
+
+        public Adresse GetAdresse(int standortNummer)
+        {
+            if (standortNummer == 0)
+                return Adresse;
+            return standortNummer > 0 && standortNummer <= Standorte.Count ? Standorte[standortNummer - 1] : null;
+        }
 
         public void Dispose()
         {

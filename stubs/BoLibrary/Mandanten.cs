@@ -14,6 +14,8 @@ namespace Suite.Stubs.BoLibrary
             _liste = new List<IMandant>(mandanten);
         }
 
+        public int Count => _liste.Count;
+
         public IEnumerator<IMandant> GetEnumerator()
         {
             return _liste.GetEnumerator();

@@ -1,0 +1,54 @@
+// Stand-in for the contact data of the business-object library (IKontakt, IKind), as the JSON data set holds them.
+using System;
+using System.Collections.Generic;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using WeldeVia.Definitions;
+
+namespace Suite.Stubs.BoLibrary
+{
+    public class Kontakt : IKontakt
+    {
+        public Guid? GUID { get; set; }
+
+        public string Vorname { get; set; }
+
+        /// <summary>Nachname einer Person.</summary>
+        public string Name { get; set; }
+
+        /// <summary>Name eines Unternehmens; ohne ihn ist der Name des Kontakts der Nachname.</summary>
+        public string Bezeichnung { get; set; }
+
+        public string Name2 { get; set; }
+
+        public string Name4 { get; set; }
+
+        public string Titel { get; set; }
+
+        public string Beruf { get; set; }
+
+        public DateTime? Geburtstag { get; set; }
+
+        public List<Kommunikation> Kommunikation { get; set; } = new List<Kommunikation>();
+
+        public List<Adresse> Adresse { get; set; } = new List<Adresse>();
+
+        public List<SteuernummerFinanzamt> SteuernummerFinanzamtListe { get; set; } = new List<SteuernummerFinanzamt>();
+
+        public List<Bankverbindung> Bankverbindungen { get; set; } = new List<Bankverbindung>();
+
+        [JsonExtensionData]
+        public IDictionary<string, JToken> Weitere { get; set; } = new Dictionary<string, JToken>();
+
+        string IKontakt.Name => Bezeichnung ?? Name;
+
+        PersonDaten IKontakt.PersonDaten => new PersonDaten { Geburtstag = Geburtstag, Vorname = Vorname, Name = Name, Titel = Titel, Beruf = Beruf };
+    }
+
+    public class Kind : IKind
+    {
+        public Kontakt Kontakt { get; set; }
+
+        IKontakt IKind.Kontakt => Kontakt;
+    }
+}
