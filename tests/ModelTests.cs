@@ -8,6 +8,7 @@ using Dorrinex.Framework.Base;
 using Suite.Stubs.BoLibrary;
 using Suite.Stubs.Host;
 using WeldeVia.Definitions;
+using WeldeVia.Definitions.Common;
 using WeldeVia.Definitions.Enums;
 using Xunit;
 
@@ -41,6 +42,32 @@ namespace Tests
             var hoffmann = selection.ClientList.First();
             Assert.Equal("Hoffmann, Peter und Sabine", hoffmann.Kurzbezeichnung);
             Assert.Equal(MandantData.PortalStatus.Generated, hoffmann.OnlineStatus);
+        }
+
+        public class Notiz
+        {
+            public string Text { get; set; }
+        }
+
+        [Fact]
+        public void WhatAClientStoresIsThereOnTheNextConnection()
+        {
+            string folder = FreshData();
+            BoLibraryExecutor.PerformAction(library =>
+            {
+                var data = library.GetMandant(10003).GetDataContainer(EnumDbDataType.Reserve).Add("Notiz");
+                Assert.True(data.Lock());
+                Assert.False(data.Lock());
+                Assert.True(data.SerializeData(new Notiz { Text = "Belege fehlen" }, EnumSerialisationType.XML) > 0);
+                Assert.True(data.Store());
+                data.UnLock();
+                Assert.False(data.Store());
+            });
+
+            Assert.Contains("Belege fehlen", File.ReadAllText(Path.Combine(folder, Datenbestand.Dateiname)));
+            var notiz = BoLibraryExecutor.PerformFunc(library =>
+                library.GetMandant(10003).GetDataContainer(EnumDbDataType.Reserve).GetAt(0).DeserializeData<Notiz>(EnumSerialisationType.XML));
+            Assert.Equal("Belege fehlen", notiz.Text);
         }
 
         private static byte[] Zip(params (string name, string text)[] entries)

@@ -1,4 +1,5 @@
 using System;
+using WeldeVia.Definitions.Common;
 using WeldeVia.Definitions.Enums;
 
 namespace WeldeVia.Definitions
@@ -23,5 +24,10 @@ namespace WeldeVia.Definitions
         /// Darf der Benutzer auf den Mandanten zugreifen?
         /// </summary>
         bool IsAccessGranted(IUser user);
+
+        /// <summary>
+        /// Der Datencontainer der Art; Änderungen an seinen Datensätzen bleiben beim Mandanten gespeichert.
+        /// </summary>
+        IDbDataContainer GetDataContainer(EnumDbDataType dataType);
     }
 }

@@ -62,6 +62,7 @@ namespace Suite.Stubs.BoLibrary
                     }
                     bestand = JsonConvert.DeserializeObject<Datenbestand>(File.ReadAllText(pfad), Einstellungen);
                     bestand.Pfad = pfad;
+                    bestand.Mandanten.ForEach(m => m.Bestand = bestand);
                     Offene[pfad] = bestand;
                 }
                 bestand.Verbindungen++;

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using WeldeVia.Definitions;
+using WeldeVia.Definitions.Common;
 using WeldeVia.Definitions.Enums;
 
 namespace Suite.Stubs.BoLibrary
@@ -23,6 +24,12 @@ namespace Suite.Stubs.BoLibrary
 
         /// <summary>Benutzer mit Zugriff auf den Mandanten; ohne Liste haben alle Benutzer Zugriff.</summary>
         public List<string> Zugriff { get; set; }
+
+        /// <summary>Die Datencontainer des Mandanten nach Art.</summary>
+        public Dictionary<EnumDbDataType, List<DbDatensatz>> Datencontainer { get; set; } = new Dictionary<EnumDbDataType, List<DbDatensatz>>();
+
+        [JsonIgnore]
+        internal Datenbestand Bestand { get; set; }
 
         [JsonExtensionData]
         public IDictionary<string, JToken> Weitere { get; set; } = new Dictionary<string, JToken>();
@@ -46,6 +53,14 @@ namespace Suite.Stubs.BoLibrary
         {
             var benutzer = user as Benutzer;
             return benutzer != null && (Zugriff == null || Zugriff.Exists(name => string.Equals(name, benutzer.Name, StringComparison.OrdinalIgnoreCase)));
+        }
+
+        public IDbDataContainer GetDataContainer(EnumDbDataType dataType)
+        {
+            List<DbDatensatz> saetze;
+            if (!Datencontainer.TryGetValue(dataType, out saetze))
+                Datencontainer[dataType] = saetze = new List<DbDatensatz>();
+            return new DbDatenContainer(saetze, Bestand);
         }
 
         public void Dispose()
