@@ -6,6 +6,7 @@ using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using WeldeVia.Definitions;
+using WeldeVia.Definitions.Common;
 using WeldeVia.Definitions.Enums;
 
 namespace Suite.Stubs.BoLibrary
@@ -74,6 +75,11 @@ namespace Suite.Stubs.BoLibrary
         public List<CpmWirtschaftsjahr> Wirtschaftsjahre { get; set; } = new List<CpmWirtschaftsjahr>();
 
         public List<Kalenderjahr> Kalenderjahre { get; set; } = new List<Kalenderjahr>();
+        /// <summary>Die Datencontainer des Mandanten nach Art.</summary>
+        public Dictionary<EnumDbDataType, List<DbDatensatz>> Datencontainer { get; set; } = new Dictionary<EnumDbDataType, List<DbDatensatz>>();
+
+        [JsonIgnore]
+        internal Datenbestand Bestand { get; set; }
 
         [JsonExtensionData]
         public IDictionary<string, JToken> Weitere { get; set; } = new Dictionary<string, JToken>();
@@ -169,6 +175,14 @@ namespace Suite.Stubs.BoLibrary
         {
             var benutzer = user as Benutzer;
             return benutzer != null && (Zugriff == null || Zugriff.Exists(name => string.Equals(name, benutzer.Name, StringComparison.OrdinalIgnoreCase)));
+        }
+
+        public IDbDataContainer GetDataContainer(EnumDbDataType dataType)
+        {
+            List<DbDatensatz> saetze;
+            if (!Datencontainer.TryGetValue(dataType, out saetze))
+                Datencontainer[dataType] = saetze = new List<DbDatensatz>();
+            return new DbDatenContainer(saetze, Bestand);
         }
 
         public void Dispose()
