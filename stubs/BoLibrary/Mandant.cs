@@ -75,6 +75,7 @@ namespace Suite.Stubs.BoLibrary
         public List<CpmWirtschaftsjahr> Wirtschaftsjahre { get; set; } = new List<CpmWirtschaftsjahr>();
 
         public List<Kalenderjahr> Kalenderjahre { get; set; } = new List<Kalenderjahr>();
+
         /// <summary>Die Datencontainer des Mandanten nach Art.</summary>
         public Dictionary<EnumDbDataType, List<DbDatensatz>> Datencontainer { get; set; } = new Dictionary<EnumDbDataType, List<DbDatensatz>>();
 
@@ -83,9 +84,6 @@ namespace Suite.Stubs.BoLibrary
 
         [JsonExtensionData]
         public IDictionary<string, JToken> Weitere { get; set; } = new Dictionary<string, JToken>();
-
-        [JsonIgnore]
-        internal Datenbestand Bestand { get; set; }
 
         public string GetKurzbezeichnung()
         {
