@@ -1,0 +1,361 @@
+// Stand-in for the SDN portal (the suite's online portal, HTTP). A loopback HTTP server that answers the calls the
+// code makes: token (OAuth password grant), session, organisations (practice, client, root), navigation ("projekte")
+// and multipart file upload into an organisation's domain and import service, keeping what was uploaded in a folder.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace Stubs.Sdn
+{
+    /// <summary>One organisation of the portal: the firm ("practice"), a client ("client") or the tenant ("root").</summary>
+    public sealed class SdnOrganisation
+    {
+        public string Id { get; set; } = Guid.NewGuid().ToString();
+        public string Name { get; set; }
+        public string Nummer { get; set; }
+        public bool Firma { get; set; }
+        public bool Kanzlei { get; set; }
+        public string Selection { get; set; } = "client";
+        public List<SdnDomain> Domains { get; } = new List<SdnDomain>();
+    }
+
+    /// <summary>One project (domain) of an organisation.</summary>
+    public sealed class SdnDomain
+    {
+        public string Id { get; set; } = Guid.NewGuid().ToString();
+        public string Name { get; set; }
+        public string BusinessDomain { get; set; }
+        public string DomainObject { get; set; }
+    }
+
+    /// <summary>One stored upload, as listed in <c>uploads.json</c> of the store folder.</summary>
+    public sealed class SdnUpload
+    {
+        public string Organisation { get; set; }
+        public string Nummer { get; set; }
+        public string BusinessDomain { get; set; }
+        public string DomainObject { get; set; }
+        public string ImportService { get; set; }
+        public string Format { get; set; }
+        public string FileName { get; set; }
+        public string Path { get; set; }
+        public long Size { get; set; }
+        public DateTime Time { get; set; }
+    }
+
+
+    /// <summary>
+    /// The portal: listens on the loopback ports of the OAuth and REST base addresses, issues tokens for its one user,
+    /// opens sessions for valid tokens and serves its organisations to open sessions. Plain HTTP/1.1, one request per
+    /// connection (a POST without a body and without Content-Length is accepted, as the code sends one).
+    /// </summary>
+    public sealed class SdnPortal : IDisposable
+    {
+        /// <summary>The projects that every client organisation offers: business domain, domain object, name.</summary>
+        public static readonly string[][] ClientProjects =
+        {
+            new[] { "AccountingDomain", "FinanzReport", "FinanzReport" },
+            new[] { "AccountingDomain", "ZBR", "Zahlen, Belege, Reporting" },
+            new[] { "AccountingDomain", "SmartBox", "SmartBox" },
+        };
+
+        private readonly List<TcpListener> _listeners = new List<TcpListener>();
+        private readonly string _oauthPath, _restPath, _user, _password;
+        private readonly Dictionary<string, string> _tokens = new Dictionary<string, string>();   // token -> user
+        private readonly Dictionary<string, string> _sessions = new Dictionary<string, string>(); // session -> token
+        private readonly object _lock = new object();
+
+        public SdnPortal(string oauthUrl, string restUrl, string user, string password, string storeFolder)
+        {
+            var oauth = new Uri(oauthUrl.TrimEnd('/') + "/");
+            var rest = new Uri(restUrl.TrimEnd('/') + "/");
+            _oauthPath = oauth.AbsolutePath;
+            _restPath = rest.AbsolutePath;
+            foreach (int port in new[] { oauth.Port, rest.Port }.Distinct())
+                _listeners.Add(new TcpListener(IPAddress.Loopback, port));
+            _user = user;
+            _password = password;
+            StoreFolder = storeFolder;
+        }
+
+        public List<SdnOrganisation> Organisations { get; } = new List<SdnOrganisation>();
+        public string StoreFolder { get; }
+        private string IndexFile => Path.Combine(StoreFolder, "uploads.json");
+
+        /// <summary>The uploads kept in the store folder, oldest first.</summary>
+        public List<SdnUpload> Uploads
+        {
+            get
+            {
+                lock (_lock)
+                    return File.Exists(IndexFile) ? JsonConvert.DeserializeObject<List<SdnUpload>>(File.ReadAllText(IndexFile)) : new List<SdnUpload>();
+            }
+        }
+
+        /// <summary>Adds a client organisation with the portal's client projects.</summary>
+        public SdnOrganisation AddClient(string id, string nummer, string name, bool firma)
+        {
+            var organisation = new SdnOrganisation { Id = id, Nummer = nummer, Name = name, Firma = firma };
+            foreach (var project in ClientProjects)
+                organisation.Domains.Add(new SdnDomain { BusinessDomain = project[0], DomainObject = project[1], Name = project[2] });
+            Organisations.Add(organisation);
+            return organisation;
+        }
+
+        public void Start()
+        {
+            foreach (var listener in _listeners)
+            {
+                listener.Start();
+                new Thread(() => Serve(listener)) { IsBackground = true, Name = "SDN stand-in" }.Start();
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (var listener in _listeners)
+                listener.Stop();
+        }
+
+        private void Serve(TcpListener listener)
+        {
+            while (true)
+            {
+                TcpClient client;
+                try
+                {
+                    client = listener.AcceptTcpClient();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                ThreadPool.QueueUserWorkItem(_ => Answer(client));
+            }
+        }
+
+        private void Answer(TcpClient client)
+        {
+            using (client)
+            using (var stream = client.GetStream())
+            {
+                int status;
+                object body;
+                try
+                {
+                    var request = SdnRequest.Read(stream);
+                    lock (_lock)
+                        status = Dispatch(request, out body);
+                }
+                catch (Exception ex)
+                {
+                    status = 500;
+                    body = new { error = ex.Message };
+                }
+                var content = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(body));
+                var head = Encoding.ASCII.GetBytes($"HTTP/1.1 {status} {(HttpStatusCode)status}\r\nContent-Type: application/json; charset=utf-8\r\n" +
+                    $"Content-Length: {content.Length}\r\nConnection: close\r\n\r\n");
+                stream.Write(head, 0, head.Length);
+                stream.Write(content, 0, content.Length);
+            }
+        }
+
+        private int Dispatch(SdnRequest request, out object body)
+        {
+            var query = request.Query;
+            if (request.Path.StartsWith(_oauthPath, StringComparison.OrdinalIgnoreCase))
+                return Token(request.Method, request.Path.Substring(_oauthPath.Length), request.Get("username"), request.Get("password"), out body);
+
+            string route = request.Path.StartsWith(_restPath, StringComparison.OrdinalIgnoreCase) ? request.Path.Substring(_restPath.Length) : request.Path;
+            string token = request.BearerToken;
+            if (route.Equals("DirectoryService/CreateSession", StringComparison.OrdinalIgnoreCase))
+                return CreateSession(token, out body);
+
+            string session;
+            if (!_sessions.TryGetValue(request.Get("sid") ?? "", out session) || session != token)
+                return Error(401, "unknown session", out body);
+
+            if (route.Equals("DirectoryService/EnumOrganizationResources", StringComparison.OrdinalIgnoreCase) && request.Method == "POST")
+            {
+                var filter = JObject.Parse(Encoding.UTF8.GetString(request.Body));
+                int maxRows = filter.Value<int?>("maxRows") ?? 0;
+                var rows = Organisations.Where(o => o.Selection == request.Get("selection"))
+                    .Select(o => new { id = o.Id, Firma = o.Firma, Kanzlei = o.Kanzlei, Name = o.Name, Nummer = o.Nummer });
+                body = new { Data = maxRows > 0 ? rows.Take(maxRows) : rows };
+                return 200;
+            }
+
+            var organisation = Organisations.FirstOrDefault(o => o.Id == (request.Get("resourceId") ?? request.Get("orga")));
+            if (route.Equals("DirectoryService/GetNavigation", StringComparison.OrdinalIgnoreCase))
+            {
+                if (organisation == null)
+                    return Error(404, "unknown organisation", out body);
+                if (request.Get("type") != "projekte")
+                    return Error(400, "unknown navigation type", out body);
+                body = new { Projekte = organisation.Domains.Select(d => new { BusinessDomain = d.BusinessDomain, DomainObject = d.DomainObject, id = d.Id, Name = d.Name }) };
+                return 200;
+            }
+
+            // fileservice/upload/{BusinessDomain}/{DomainObject}/{importService}
+            var parts = route.Split('/');
+            if (parts.Length == 5 && parts[0] == "fileservice" && parts[1] == "upload" && request.Method == "POST")
+            {
+                if (organisation == null)
+                    return Error(404, "unknown organisation", out body);
+                var domain = organisation.Domains.FirstOrDefault(d => d.Id == request.Get("domainid"));
+                if (domain == null || domain.BusinessDomain != parts[2] || domain.DomainObject != parts[3])
+                    return Error(404, "unknown domain", out body);
+                body = new { files = Store(request, organisation, domain, parts[4], request.Get("format")) };
+                return 200;
+            }
+            return Error(404, "not found", out body);
+        }
+
+        private int Token(string method, string route, string user, string password, out object body)
+        {
+            if (method != "POST" || route != "token")
+                return Error(404, "not found", out body);
+            if (user != _user || password != _password)
+                return Error(401, "invalid_grant", out body);
+            string token = Guid.NewGuid().ToString("N");
+            _tokens[token] = user;
+            body = new { access_token = token, refresh_token = Guid.NewGuid().ToString("N"), expires_in = "3600" };
+            return 200;
+        }
+
+        private int CreateSession(string token, out object body)
+        {
+            if (token == null || !_tokens.ContainsKey(token))
+                return Error(401, "invalid token", out body);
+            string sid = Guid.NewGuid().ToString();
+            _sessions[sid] = token;
+            var root = Organisations.FirstOrDefault(o => o.Selection == "root");
+            body = new { ID = sid, Organization = root?.Id, ApplicationId = "", UserId = _tokens[token] };
+            return 200;
+        }
+
+        /// <summary>Stores each file part of the multipart body under organisation/domain/import service.</summary>
+        private List<object> Store(SdnRequest request, SdnOrganisation organisation, SdnDomain domain, string importService, string format)
+        {
+            string boundary = request.Header("Content-Type")?.Split(';').Select(p => p.Trim()).FirstOrDefault(p => p.StartsWith("boundary="))?.Substring(9).Trim('"');
+            if (boundary == null)
+                throw new InvalidDataException("no multipart body");
+            // Latin-1 maps every byte to one char, so the file's bytes come back unchanged.
+            var latin1 = Encoding.GetEncoding(28591);
+            string text = latin1.GetString(request.Body);
+
+            Directory.CreateDirectory(StoreFolder);
+            var index = Uploads;
+            var stored = new List<object>();
+            foreach (var part in text.Split(new[] { "--" + boundary }, StringSplitOptions.None).Skip(1))
+            {
+                int headerEnd = part.IndexOf("\r\n\r\n", StringComparison.Ordinal);
+                int nameAt = headerEnd < 0 ? -1 : part.IndexOf("filename=\"", 0, headerEnd, StringComparison.OrdinalIgnoreCase);
+                if (nameAt < 0)
+                    continue;
+                string fileName = Path.GetFileName(Encoding.UTF8.GetString(latin1.GetBytes(part.Substring(nameAt + 10, part.IndexOf('"', nameAt + 10) - nameAt - 10))));
+                string content = part.Substring(headerEnd + 4);
+                if (content.EndsWith("\r\n", StringComparison.Ordinal))
+                    content = content.Substring(0, content.Length - 2);
+
+                string folder = Path.Combine(StoreFolder, organisation.Id, domain.BusinessDomain, domain.DomainObject, importService);
+                Directory.CreateDirectory(folder);
+                string target = Path.Combine(folder, fileName);
+                File.WriteAllBytes(target, latin1.GetBytes(content));
+                index.Add(new SdnUpload
+                {
+                    Organisation = organisation.Id, Nummer = organisation.Nummer, BusinessDomain = domain.BusinessDomain,
+                    DomainObject = domain.DomainObject, ImportService = importService, Format = format,
+                    FileName = fileName, Path = target, Size = content.Length, Time = DateTime.Now,
+                });
+                stored.Add(new { name = fileName, size = content.Length });
+            }
+            File.WriteAllText(IndexFile, JsonConvert.SerializeObject(index, Formatting.Indented));
+            return stored;
+        }
+
+        private static int Error(int status, string message, out object body)
+        {
+            body = new { error = message };
+            return status;
+        }
+    }
+
+    /// <summary>One HTTP request as read from the connection: request line, headers, query and body.</summary>
+    public sealed class SdnRequest
+    {
+        public string Method { get; private set; }
+        public string Path { get; private set; }
+        public Dictionary<string, string> Query { get; } = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        public Dictionary<string, string> Headers { get; } = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        public byte[] Body { get; private set; }
+
+        public string Get(string key) => Query.TryGetValue(key, out var value) ? value : null;
+        public string Header(string name) => Headers.TryGetValue(name, out var value) ? value : null;
+
+        public string BearerToken
+        {
+            get
+            {
+                string header = Header("Authorization");
+                return header != null && header.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase) ? header.Substring(7).Trim() : null;
+            }
+        }
+
+        public static SdnRequest Read(Stream stream)
+        {
+            var request = new SdnRequest();
+            string[] line = ReadLine(stream).Split(' ');
+            request.Method = line[0];
+            string target = line[1];
+            int q = target.IndexOf('?');
+            request.Path = Uri.UnescapeDataString(q < 0 ? target : target.Substring(0, q));
+            if (q >= 0)
+            {
+                foreach (var pair in target.Substring(q + 1).Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    int eq = pair.IndexOf('=');
+                    string key = Uri.UnescapeDataString((eq < 0 ? pair : pair.Substring(0, eq)).Replace('+', ' '));
+                    if (!request.Query.ContainsKey(key))
+                        request.Query[key] = eq < 0 ? "" : Uri.UnescapeDataString(pair.Substring(eq + 1).Replace('+', ' '));
+                }
+            }
+            for (string header = ReadLine(stream); header.Length > 0; header = ReadLine(stream))
+            {
+                int colon = header.IndexOf(':');
+                request.Headers[header.Substring(0, colon).Trim()] = header.Substring(colon + 1).Trim();
+            }
+            if (string.Equals(request.Header("Expect"), "100-continue", StringComparison.OrdinalIgnoreCase))
+            {
+                var proceed = Encoding.ASCII.GetBytes("HTTP/1.1 100 Continue\r\n\r\n");
+                stream.Write(proceed, 0, proceed.Length);
+            }
+            int length = int.Parse(request.Header("Content-Length") ?? "0");
+            request.Body = new byte[length];
+            for (int read = 0; read < length;)
+            {
+                int n = stream.Read(request.Body, read, length - read);
+                if (n <= 0)
+                    throw new EndOfStreamException();
+                read += n;
+            }
+            return request;
+        }
+
+        private static string ReadLine(Stream stream)
+        {
+            var bytes = new List<byte>();
+            for (int b = stream.ReadByte(); b >= 0 && b != '\n'; b = stream.ReadByte())
+                if (b != '\r')
+                    bytes.Add((byte)b);
+            return Encoding.UTF8.GetString(bytes.ToArray());
+        }
+    }
+}
