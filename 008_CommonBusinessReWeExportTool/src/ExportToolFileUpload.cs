@@ -1,4 +1,3 @@
-using WeldeVia.Definitions.Controlling;
 using System;
 
 namespace Common.Business.ReWe.ExportTool

@@ -62,7 +62,7 @@ namespace Common.Business.ReWe.ExportTool
 					LoginInfo.AccessToken = data.access_token;
 					// Convert.ToInt32 turns a missing expires_in into zero and throws
 					// FormatException on non-numeric text.
-					LoginInfo.ExpiresIn = new TimeSpan(Convert.ToInt32(data.expires_in));
+					LoginInfo.ExpiresIn = TimeSpan.FromSeconds(Convert.ToInt32(data.expires_in));
 					LoginInfo.RefreshToken = data.refresh_token;
 
 					Static.TraceMessage("Login successful. ExpiresIn:{0}", 
@@ -203,8 +203,7 @@ namespace Common.Business.ReWe.ExportTool
 
 		/// <summary>
 		/// Needs ReadOrganizations first. The match is an exact string comparison, so 42 finds "42"
-		/// but not "0042". A miss returns a new organization with a null Id and no domains instead
-		/// of null.
+		/// but not "0042". A miss returns null.
 		/// </summary>
 		public SDNOrganization FindMandantOrganization(int mandantenNr)
 		{
@@ -216,7 +215,7 @@ namespace Common.Business.ReWe.ExportTool
 			}
 			else
 			{
-				return new SDNOrganization();
+				return null;
 			}
 		}
 

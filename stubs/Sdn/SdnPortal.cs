@@ -1,6 +1,7 @@
 // Stand-in for the SDN portal (the suite's online portal, HTTP). A loopback HTTP server that answers the calls the
-// code makes: token (OAuth password grant), session, organisations (practice, client, root), navigation ("projekte")
-// and multipart file upload into an organisation's domain and import service, keeping what was uploaded in a folder.
+// code makes: token (OAuth password grant), session, organisations (practice, client, root), navigation ("projekte"),
+// multipart file upload into an organisation's domain and import service, and multipart messages for a receiving
+// domain (the framework's scheduler actions), keeping what was uploaded in a store folder.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -35,7 +36,7 @@ namespace Stubs.Sdn
         public string DomainObject { get; set; }
     }
 
-    /// <summary>One stored upload, as listed in <c>uploads.json</c> of the store folder.</summary>
+    /// <summary>One stored file upload, as listed in <c>uploads.json</c> of the store folder.</summary>
     public sealed class SdnUpload
     {
         public string Organisation { get; set; }
@@ -44,6 +45,23 @@ namespace Stubs.Sdn
         public string DomainObject { get; set; }
         public string ImportService { get; set; }
         public string Format { get; set; }
+        public string FileName { get; set; }
+        public string Path { get; set; }
+        public long Size { get; set; }
+        public DateTime Time { get; set; }
+    }
+
+    /// <summary>One stored message (a file for a receiving domain), as listed in <c>messages.json</c> of the store folder.</summary>
+    public sealed class SdnMessage
+    {
+        public string Tenant { get; set; }
+        public string Receiver { get; set; }
+        public string Application { get; set; }
+        public string Command { get; set; }
+        public string PathId { get; set; }
+        public string MessageId { get; set; }
+        public uint ClientNo { get; set; }
+        public string Description { get; set; }
         public string FileName { get; set; }
         public string Path { get; set; }
         public long Size { get; set; }
@@ -87,16 +105,18 @@ namespace Stubs.Sdn
 
         public List<SdnOrganisation> Organisations { get; } = new List<SdnOrganisation>();
         public string StoreFolder { get; }
-        private string IndexFile => Path.Combine(StoreFolder, "uploads.json");
 
-        /// <summary>The uploads kept in the store folder, oldest first.</summary>
-        public List<SdnUpload> Uploads
+        /// <summary>The file uploads kept in the store folder, oldest first.</summary>
+        public List<SdnUpload> Uploads => Index<SdnUpload>("uploads.json");
+
+        /// <summary>The messages kept in the store folder, oldest first.</summary>
+        public List<SdnMessage> Messages => Index<SdnMessage>("messages.json");
+
+        private List<T> Index<T>(string name)
         {
-            get
-            {
-                lock (_lock)
-                    return File.Exists(IndexFile) ? JsonConvert.DeserializeObject<List<SdnUpload>>(File.ReadAllText(IndexFile)) : new List<SdnUpload>();
-            }
+            string file = Path.Combine(StoreFolder, name);
+            lock (_lock)
+                return File.Exists(file) ? JsonConvert.DeserializeObject<List<T>>(File.ReadAllText(file)) : new List<T>();
         }
 
         /// <summary>Adds a client organisation with the portal's client projects.</summary>
@@ -212,7 +232,28 @@ namespace Stubs.Sdn
                 var domain = organisation.Domains.FirstOrDefault(d => d.Id == request.Get("domainid"));
                 if (domain == null || domain.BusinessDomain != parts[2] || domain.DomainObject != parts[3])
                     return Error(404, "unknown domain", out body);
-                body = new { files = Store(request, organisation, domain, parts[4], request.Get("format")) };
+                string folder = Path.Combine(StoreFolder, organisation.Id, domain.BusinessDomain, domain.DomainObject, parts[4]);
+                body = new { files = Store(request, folder, "uploads.json", (name, path, size) => new SdnUpload
+                {
+                    Organisation = organisation.Id, Nummer = organisation.Nummer, BusinessDomain = domain.BusinessDomain,
+                    DomainObject = domain.DomainObject, ImportService = parts[4], Format = request.Get("format"),
+                    FileName = name, Path = path, Size = size, Time = DateTime.Now,
+                }) };
+                return 200;
+            }
+
+            if (route.Equals("fileservice/message", StringComparison.OrdinalIgnoreCase) && request.Method == "POST")
+            {
+                if (string.IsNullOrEmpty(request.Get("receiver")))
+                    return Error(400, "no receiver", out body);
+                string folder = Path.Combine(StoreFolder, "messages", request.Get("receiver"));
+                body = new { files = Store(request, folder, "messages.json", (name, path, size) => new SdnMessage
+                {
+                    Tenant = Organisations.FirstOrDefault(o => o.Selection == "root")?.Id, Receiver = request.Get("receiver"),
+                    Application = request.Get("application"), Command = request.Get("command"), PathId = request.Get("pathId"),
+                    MessageId = request.Get("messageId"), ClientNo = uint.Parse(request.Get("clientNo") ?? "0"),
+                    Description = request.Get("description"), FileName = name, Path = path, Size = size, Time = DateTime.Now,
+                }) };
                 return 200;
             }
             return Error(404, "not found", out body);
@@ -241,8 +282,8 @@ namespace Stubs.Sdn
             return 200;
         }
 
-        /// <summary>Stores each file part of the multipart body under organisation/domain/import service.</summary>
-        private List<object> Store(SdnRequest request, SdnOrganisation organisation, SdnDomain domain, string importService, string format)
+        /// <summary>Stores each file part of the multipart body in the folder and lists it in the store's index file.</summary>
+        private List<object> Store<T>(SdnRequest request, string folder, string indexName, Func<string, string, long, T> entry)
         {
             string boundary = request.Header("Content-Type")?.Split(';').Select(p => p.Trim()).FirstOrDefault(p => p.StartsWith("boundary="))?.Substring(9).Trim('"');
             if (boundary == null)
@@ -251,8 +292,8 @@ namespace Stubs.Sdn
             var latin1 = Encoding.GetEncoding(28591);
             string text = latin1.GetString(request.Body);
 
-            Directory.CreateDirectory(StoreFolder);
-            var index = Uploads;
+            Directory.CreateDirectory(folder);
+            var index = Index<T>(indexName);
             var stored = new List<object>();
             foreach (var part in text.Split(new[] { "--" + boundary }, StringSplitOptions.None).Skip(1))
             {
@@ -265,19 +306,12 @@ namespace Stubs.Sdn
                 if (content.EndsWith("\r\n", StringComparison.Ordinal))
                     content = content.Substring(0, content.Length - 2);
 
-                string folder = Path.Combine(StoreFolder, organisation.Id, domain.BusinessDomain, domain.DomainObject, importService);
-                Directory.CreateDirectory(folder);
                 string target = Path.Combine(folder, fileName);
                 File.WriteAllBytes(target, latin1.GetBytes(content));
-                index.Add(new SdnUpload
-                {
-                    Organisation = organisation.Id, Nummer = organisation.Nummer, BusinessDomain = domain.BusinessDomain,
-                    DomainObject = domain.DomainObject, ImportService = importService, Format = format,
-                    FileName = fileName, Path = target, Size = content.Length, Time = DateTime.Now,
-                });
+                index.Add(entry(fileName, target, content.Length));
                 stored.Add(new { name = fileName, size = content.Length });
             }
-            File.WriteAllText(IndexFile, JsonConvert.SerializeObject(index, Formatting.Indented));
+            File.WriteAllText(Path.Combine(StoreFolder, indexName), JsonConvert.SerializeObject(index, Formatting.Indented));
             return stored;
         }
 

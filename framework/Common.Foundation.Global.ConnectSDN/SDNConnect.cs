@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.IO;
+using System.Net;
+using Newtonsoft.Json.Linq;
+
+namespace Common.Foundation.Global.ConnectSDN
+{
+    /// <summary>
+    /// The framework's connection to the SDN portal: a token for the configured user, a session, and the upload of a
+    /// message file. The addresses and the login come from the application settings (appSettings keys SDNServer,
+    /// SDNOAuth, SDNUserName, SDNPasswort, SDNClientNumber) and may be set by the host.
+    /// </summary>
+    public class SDNConnect
+    {
+        public static string SDNServer { get; set; } = Setting("SDNServer", "http://localhost:8097/sdn-local-debug/rest");
+        public static string SDNOAuth { get; set; } = Setting("SDNOAuth", "http://localhost:8097/sdn-local-debug/oauth");
+        public static string SDNUserName { get; set; } = Setting("SDNUserName", "test");
+        public static string SDNPasswort { get; set; } = Setting("SDNPasswort", "");
+        public static string SDNClientNumber { get; set; } = Setting("SDNClientNumber", "10000");
+
+        public string AccessToken { get; private set; }
+        public string SessionId { get; private set; }
+        public string TenantId { get; private set; }
+
+        private static string Setting(string key, string fallback)
+        {
+            return ConfigurationManager.AppSettings[key] ?? fallback;
+        }
+
+        /// <summary>Gets a token and opens a session; throws WebException when the portal refuses.</summary>
+        public void Connect()
+        {
+            var token = Send("POST", $"{SDNOAuth}/token?clientnumber={Escape(SDNClientNumber)}&username={Escape(SDNUserName)}&password={Escape(SDNPasswort)}&grant_type=password");
+            AccessToken = token.Value<string>("access_token");
+            var session = Send("GET", $"{SDNServer}/DirectoryService/CreateSession");
+            SessionId = session.Value<string>("ID");
+            TenantId = session.Value<string>("Organization");
+        }
+
+        /// <summary>Posts the file as a multipart request, the description in the query string.</summary>
+        public void UploadMessage(string fileName, MessageDescription description)
+        {
+            var uri = new Uri($"{SDNServer}/fileservice/message?sid={Escape(SessionId)}&receiver={Escape(description.Receiver)}" +
+                $"&application={Escape(description.ApplicationId)}&command={Escape(description.CommandName)}&pathId={Escape(description.PathId)}" +
+                $"&messageId={Escape(description.messageId)}&clientNo={description.ClientNo}&description={Escape(description.Description)}");
+            var headers = new WebHeaderCollection();
+            headers[HttpRequestHeader.Authorization] = "Bearer " + AccessToken;
+            using (Upload.PostFile(uri, (NameValueCollection)null, fileName, null, "files", null, headers))
+            {
+            }
+        }
+
+        private JObject Send(string method, string url)
+        {
+            var request = (HttpWebRequest)WebRequest.Create(url);
+            request.Method = method;
+            request.Accept = "application/json";
+            if (AccessToken != null)
+                request.Headers[HttpRequestHeader.Authorization] = "Bearer " + AccessToken;
+            if (method == "POST")
+                request.ContentLength = 0;
+            using (var response = request.GetResponse())
+            using (var reader = new StreamReader(response.GetResponseStream()))
+                return JObject.Parse(reader.ReadToEnd());
+        }
+
+        private static string Escape(string value)
+        {
+            return Uri.EscapeDataString(value ?? "");
+        }
+    }
+}

@@ -1,0 +1,94 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using Common.Business.ReWe.ExportTool;
+using Stubs.Sdn;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The export tool's file upload (008) against the SDN stand-in on a free loopback port.</summary>
+    public class SdnUploadTests : IDisposable
+    {
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "sdn-" + Guid.NewGuid().ToString("N"));
+        private readonly SdnPortal _portal;
+        private readonly string _file;
+
+        public SdnUploadTests()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+
+            SDNHelper.Impl.SDNOAuth = $"http://localhost:{port}/sdn-local-debug/oauth";
+            SDNHelper.Impl.SDNServer = $"http://localhost:{port}/sdn-local-debug/rest";
+            SDNHelper.Impl.SDNUserName = "test";
+            SDNHelper.Impl.SDNPasswort = "geheim";
+            _portal = new SdnPortal(SDNHelper.Impl.SDNOAuth, SDNHelper.Impl.SDNServer, "test", "geheim", Path.Combine(_folder, "store"));
+            _portal.Organisations.Add(new SdnOrganisation { Selection = "root", Name = "Mandantenstamm" });
+            _portal.AddClient(Guid.NewGuid().ToString(), "10001", "Muster GmbH", true);
+            _portal.Start();
+
+            Directory.CreateDirectory(_folder);
+            _file = Path.Combine(_folder, "Buchungen_2026.csv");
+            File.WriteAllText(_file, "B;1;4400;1200;119,00;Erlöse\r\n");
+        }
+
+        public void Dispose()
+        {
+            _portal.Dispose();
+            Directory.Delete(_folder, true);
+        }
+
+        private string Upload(int mandant, string domain)
+        {
+            var output = new StringWriter();
+            var console = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                new ExportToolFileUpload(new string[0]).DoUpload(_file, mandant, domain, "BuchungsImport", "csv");
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            return output.ToString();
+        }
+
+        [Fact]
+        public void UploadLandsInTheClientsOrganisationAndDomain()
+        {
+            string output = Upload(10001, "ZBR");
+
+            Assert.Contains("File uploaded", output);
+            var upload = _portal.Uploads.Single();
+            Assert.Equal(new[] { "10001", "AccountingDomain", "ZBR", "BuchungsImport", "csv", "Buchungen_2026.csv" },
+                new[] { upload.Nummer, upload.BusinessDomain, upload.DomainObject, upload.ImportService, upload.Format, upload.FileName });
+            Assert.Equal(File.ReadAllBytes(_file), File.ReadAllBytes(upload.Path));
+        }
+
+        [Fact]
+        public void UnknownClientOrDomainUploadsNothing()
+        {
+            Assert.Contains("No Organization found for Mandant: 4711", Upload(4711, "ZBR"));
+            Assert.DoesNotContain("File uploaded", Upload(10001, "Lohn"));
+            Assert.Empty(_portal.Uploads);
+        }
+
+        [Fact]
+        public void RefusedTokenStopsBeforeAnyUpload()
+        {
+            SDNHelper.Impl.SDNPasswort = "falsch";
+
+            string output = Upload(10001, "ZBR");
+
+            Assert.Contains("401", output);
+            Assert.DoesNotContain("Organization/Id", output);
+            Assert.Empty(_portal.Uploads);
+        }
+    }
+}
