@@ -17,6 +17,7 @@ namespace Suite.Start
         private static readonly List<Verb> Verbs = new List<Verb>
         {
             new Verb("clients", "[ActivePortal|UserHasAccessTo|None ...] [type=Desktop]", "client selection: the clients that pass the filters", ClientsVerb.Run),
+            new Verb("upload", "<file> <client number> <domain object> <import service> <format>", "export tool: uploads a file to the client's domain on the SDN portal (stand-in)", UploadVerb.Run),
         };
 
         [STAThread]

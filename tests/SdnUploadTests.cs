@@ -4,7 +4,8 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using Common.Business.ReWe.ExportTool;
-using Stubs.Sdn;
+using Suite.Start;
+using Suite.Stubs.Sdn;
 using Xunit;
 
 namespace Tests
@@ -12,25 +13,22 @@ namespace Tests
     /// <summary>The export tool's file upload (008) against the SDN stand-in on a free loopback port.</summary>
     public class SdnUploadTests : IDisposable
     {
-        private readonly string _folder = Path.Combine(Path.GetTempPath(), "sdn-" + Guid.NewGuid().ToString("N"));
+        private readonly string _folder;
         private readonly SdnPortal _portal;
         private readonly string _file;
 
+        /// <summary>The stand-in as the start starts it, over fresh sample data, on a free port.</summary>
         public SdnUploadTests()
         {
+            _folder = ModelTests.FreshData();
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
-
             SDNHelper.Impl.SDNOAuth = $"http://localhost:{port}/sdn-local-debug/oauth";
             SDNHelper.Impl.SDNServer = $"http://localhost:{port}/sdn-local-debug/rest";
-            SDNHelper.Impl.SDNUserName = "test";
             SDNHelper.Impl.SDNPasswort = "geheim";
-            _portal = new SdnPortal(SDNHelper.Impl.SDNOAuth, SDNHelper.Impl.SDNServer, "test", "geheim", Path.Combine(_folder, "store"));
-            _portal.Organisations.Add(new SdnOrganisation { Selection = "root", Name = "Mandantenstamm" });
-            _portal.AddClient(Guid.NewGuid().ToString(), "10001", "Muster GmbH", true);
-            _portal.Start();
+            _portal = SdnStandIn.Start();
 
             Directory.CreateDirectory(_folder);
             _file = Path.Combine(_folder, "Buchungen_2026.csv");
@@ -62,11 +60,11 @@ namespace Tests
         [Fact]
         public void UploadLandsInTheClientsOrganisationAndDomain()
         {
-            string output = Upload(10001, "ZBR");
+            string output = Upload(10002, "ZBR");
 
             Assert.Contains("File uploaded", output);
             var upload = _portal.Uploads.Single();
-            Assert.Equal(new[] { "10001", "AccountingDomain", "ZBR", "BuchungsImport", "csv", "Buchungen_2026.csv" },
+            Assert.Equal(new[] { "10002", "AccountingDomain", "ZBR", "BuchungsImport", "csv", "Buchungen_2026.csv" },
                 new[] { upload.Nummer, upload.BusinessDomain, upload.DomainObject, upload.ImportService, upload.Format, upload.FileName });
             Assert.Equal(File.ReadAllBytes(_file), File.ReadAllBytes(upload.Path));
         }
@@ -74,8 +72,8 @@ namespace Tests
         [Fact]
         public void UnknownClientOrDomainUploadsNothing()
         {
-            Assert.Contains("No Organization found for Mandant: 4711", Upload(4711, "ZBR"));
-            Assert.DoesNotContain("File uploaded", Upload(10001, "Lohn"));
+            Assert.Contains("No Organization found for Mandant: 10003", Upload(10003, "ZBR"));
+            Assert.DoesNotContain("File uploaded", Upload(10002, "Lohn"));
             Assert.Empty(_portal.Uploads);
         }
 
@@ -84,7 +82,7 @@ namespace Tests
         {
             SDNHelper.Impl.SDNPasswort = "falsch";
 
-            string output = Upload(10001, "ZBR");
+            string output = Upload(10002, "ZBR");
 
             Assert.Contains("401", output);
             Assert.DoesNotContain("Organization/Id", output);

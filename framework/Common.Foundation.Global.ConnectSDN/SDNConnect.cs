@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Specialized;
-using System.Configuration;
 using System.IO;
 using System.Net;
 using Newtonsoft.Json.Linq;
@@ -9,25 +8,19 @@ namespace Common.Foundation.Global.ConnectSDN
 {
     /// <summary>
     /// The framework's connection to the SDN portal: a token for the configured user, a session, and the upload of a
-    /// message file. The addresses and the login come from the application settings (appSettings keys SDNServer,
-    /// SDNOAuth, SDNUserName, SDNPasswort, SDNClientNumber) and may be set by the host.
+    /// message file. The host sets the addresses and the login.
     /// </summary>
     public class SDNConnect
     {
-        public static string SDNServer { get; set; } = Setting("SDNServer", "http://localhost:8097/sdn-local-debug/rest");
-        public static string SDNOAuth { get; set; } = Setting("SDNOAuth", "http://localhost:8097/sdn-local-debug/oauth");
-        public static string SDNUserName { get; set; } = Setting("SDNUserName", "test");
-        public static string SDNPasswort { get; set; } = Setting("SDNPasswort", "");
-        public static string SDNClientNumber { get; set; } = Setting("SDNClientNumber", "10000");
+        public static string SDNServer { get; set; } = "http://localhost:8097/sdn-local-debug/rest";
+        public static string SDNOAuth { get; set; } = "http://localhost:8097/sdn-local-debug/oauth";
+        public static string SDNUserName { get; set; }
+        public static string SDNPasswort { get; set; }
+        public static string SDNClientNumber { get; set; }
 
         public string AccessToken { get; private set; }
         public string SessionId { get; private set; }
         public string TenantId { get; private set; }
-
-        private static string Setting(string key, string fallback)
-        {
-            return ConfigurationManager.AppSettings[key] ?? fallback;
-        }
 
         /// <summary>Gets a token and opens a session; throws WebException when the portal refuses.</summary>
         public void Connect()

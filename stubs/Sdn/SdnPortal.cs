@@ -12,8 +12,9 @@ using System.Text;
 using System.Threading;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using WeldeVia.Definitions;
 
-namespace Stubs.Sdn
+namespace Suite.Stubs.Sdn
 {
     /// <summary>One organisation of the portal: the firm ("practice"), a client ("client") or the tenant ("root").</summary>
     public sealed class SdnOrganisation
@@ -120,13 +121,32 @@ namespace Stubs.Sdn
         }
 
         /// <summary>Adds a client organisation with the portal's client projects.</summary>
-        public SdnOrganisation AddClient(string id, string nummer, string name, bool firma)
+        public SdnOrganisation AddClient(string id, string nummer, string name)
         {
-            var organisation = new SdnOrganisation { Id = id, Nummer = nummer, Name = name, Firma = firma };
+            var organisation = new SdnOrganisation { Id = id, Nummer = nummer, Name = name };
             foreach (var project in ClientProjects)
                 organisation.Domains.Add(new SdnDomain { BusinessDomain = project[0], DomainObject = project[1], Name = project[2] });
             Organisations.Add(organisation);
             return organisation;
+        }
+
+        /// <summary>
+        /// The organisations made from the business-object library: the tenant (root, named after the firm), the firm's
+        /// own client records and the clients that have a portal organisation id.
+        /// </summary>
+        public void AddOrganisations(IBOLibrary library)
+        {
+            Organisations.Add(new SdnOrganisation { Selection = "root", Name = library.GetHauptkanzlei()?.KanzleiName, Kanzlei = true });
+            foreach (bool kanzlei in new[] { true, false })
+            {
+                foreach (var mandant in library.GetMandanten(kanzlei).Where(m => m.GetPortalOrganizationId() != null))
+                {
+                    var organisation = AddClient(mandant.GetPortalOrganizationId().ToString(), mandant.MandantNr.ToString(), mandant.GetKurzbezeichnung());
+                    organisation.Kanzlei = kanzlei;
+                    if (kanzlei)
+                        organisation.Selection = "practice";
+                }
+            }
         }
 
         public void Start()
