@@ -64,8 +64,8 @@ namespace Tests
 
             Assert.Contains("File uploaded", output);
             var upload = _portal.Uploads.Single();
-            Assert.Equal(new[] { "10002", "AccountingDomain", "ZBR", "BuchungsImport", "csv", "Buchungen_2026.csv" },
-                new[] { upload.Nummer, upload.BusinessDomain, upload.DomainObject, upload.ImportService, upload.Format, upload.FileName });
+            Assert.Equal(new[] { "3f2c1a9e-5b7d-4e61-9a0c-1d2e3f405102", "10002", "AccountingDomain", "ZBR", "BuchungsImport", "csv", "Buchungen_2026.csv" },
+                new[] { upload.Organisation, upload.Nummer, upload.BusinessDomain, upload.DomainObject, upload.ImportService, upload.Format, upload.FileName });
             Assert.Equal(File.ReadAllBytes(_file), File.ReadAllBytes(upload.Path));
         }
 

@@ -81,7 +81,7 @@ namespace Suite.Stubs.Sdn
         public static readonly string[][] ClientProjects =
         {
             new[] { "AccountingDomain", "FinanzReport", "FinanzReport" },
-            new[] { "AccountingDomain", "ZBR", "Zahlen, Belege, Reporting" },
+            new[] { "AccountingDomain", "ZBR", "ZBR" },
             new[] { "AccountingDomain", "SmartBox", "SmartBox" },
         };
 
