@@ -4,7 +4,6 @@ using System.IO;
 using Microsoft.Extensions.Logging;
 using Common.Foundation.SDNFileUpload;
 using Common.Foundation.Global.ConnectSDN;
-using Common.Foundation.Logging;
 
 using WeldeVia.Definitions;
 using eldetec.cpm.api.proto3;

@@ -1,9 +1,7 @@
 using System;
 using System.IO;
-using Common.Foundation.Runtime;
 using Common.Foundation.Global.ConnectSDN;
 using Common.Foundation.SDNFileUpload;
-using Common.Foundation.Logging;
 using Microsoft.Extensions.Logging;
 
 using WeldeVia.Definitions;
