@@ -18,6 +18,7 @@ namespace Suite.Start
         {
             new Verb("clients", "[ActivePortal|UserHasAccessTo|None ...] [type=Desktop]", "client selection: the clients that pass the filters", ClientsVerb.Run),
             new Verb("upload", "<file> <client number> <domain object> <import service> <format>", "export tool: uploads a file to the client's domain on the SDN portal (stand-in)", UploadVerb.Run),
+            new Verb("cpm", "<ActionName> Name=Value ... | parse-request <file> | parse-response <file>", "CPM sync jobs: runs a scheduler action, its command goes to the SDN stand-in", CpmVerb.Run),
         };
 
         [STAThread]

@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using Common.Business.Global.CPM2.Messages;
-using eldetec.cpm.api.proto3.requests;
-using ProtoBuf;
 using Xunit;
 
 namespace Tests
@@ -12,21 +10,14 @@ namespace Tests
         [Fact]
         public void RequestParserReadsSubsetsAndTreatsNoSubsetsAsFullSync()
         {
+            var parser = new RequestParser();
+            parser.ParseFullSyncRequest(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "CpmFullSyncRequest.bin"));
+            Assert.False(parser.IsFullSync);
+            Assert.Equal(new[] { "Employees", "Roles" }, parser.Subset);
+
             var file = Path.GetTempFileName();
             try
             {
-                var request = new FullSyncRequest();
-                request.Subsets.Add(FullSyncRequest.Subset.Employees);
-                request.Subsets.Add(FullSyncRequest.Subset.Roles);
-                using (var stream = File.Create(file))
-                    Serializer.Serialize(stream, request);
-
-                var parser = new RequestParser();
-                parser.ParseFullSyncRequest(file);
-                Assert.False(parser.IsFullSync);
-                Assert.Equal(new[] { "Employees", "Roles" }, parser.Subset);
-
-                File.WriteAllBytes(file, new byte[0]);
                 parser.ParseFullSyncRequest(file);
                 Assert.True(parser.IsFullSync);
             }
