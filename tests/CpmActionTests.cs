@@ -207,6 +207,7 @@ namespace Tests
             Assert.Equal("Das ActionProperty \"TenantId\" fehlt.", missing.Message);
             Assert.Throws<ArithmeticException>(() => Execute("CreateOrUpdateFullClientAction", "TenantId=" + Tenant, "MandantId=10001,7a"));
             Assert.Throws<ApplicationException>(() => Execute("DeactivateClientAction", "TenantId=" + Tenant, "MandantId=999"));
+            Assert.Equal("Kanzlei Nr. 7 existiert nicht", Assert.Throws<ApplicationException>(() => Execute("UpdateTaxAdvisorFirmAction", "TenantId=" + Tenant, "KanzleiId=7")).Message);
 
             SDNConnect.SDNPasswort = "falsch";
             var refused = Assert.Throws<ApplicationException>(() => Execute("DeactivateClientAction", "TenantId=" + Tenant, "MandantId=10001"));
