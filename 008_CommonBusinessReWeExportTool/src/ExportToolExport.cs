@@ -6,6 +6,7 @@ using System.Text;
 using Dorrinex.Framework.Base;
 using System.IO;
 using WeldeVia.Definitions;
+using Enums = WeldeVia.Definitions.Enums;
 using Common.Business.ReWe.ExportTool;
 using WeldeVia.Definitions.Fibu;
 using System.Diagnostics;

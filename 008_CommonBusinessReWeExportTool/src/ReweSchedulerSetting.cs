@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dorrinex.Diagnostics;
-using Dorrinex.XFramework;
 
 namespace Common.Business.ReWe.ExportTool
 {

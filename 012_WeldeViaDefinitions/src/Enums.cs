@@ -111,6 +111,13 @@ namespace WeldeVia.Definitions.Enums
     /// <summary>
     /// Portal-Status eines Mandanten.
     /// </summary>
+    public enum KommunikationsTyp
+    {
+        Telefon,
+        Fax,
+        Email,
+    }
+
     public enum MandantenPortalStatus
     {
         keins,

@@ -7,5 +7,9 @@ namespace WeldeVia.Definitions
     /// </summary>
     public interface IContext : IDisposable
     {
+        /// <summary>
+        /// Gibt alle Stufen der Sperre frei.
+        /// </summary>
+        void ReleaseAll();
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using WeldeVia.Definitions.Common;
+using System.Collections.Generic;
 using WeldeVia.Definitions.Enums;
 
 namespace WeldeVia.Definitions
@@ -29,5 +30,26 @@ namespace WeldeVia.Definitions
         /// Der Datencontainer der Art; Änderungen an seinen Datensätzen bleiben beim Mandanten gespeichert.
         /// </summary>
         IDbDataContainer GetDataContainer(EnumDbDataType dataType);
+
+        bool IsKanzlei();
+
+        /// <summary>
+        /// Das Projekt des Sachgebiets, null wenn der Mandant keines hat.
+        /// </summary>
+        IProject GetProject(ProjektSachgebiet sachgebiet, int version = 0);
+
+        /// <summary>
+        /// Die Auswertungskreise der Fibu, null ohne Fibu.
+        /// </summary>
+        List<Auswertungskreis> LoadAuswertungskreise();
+
+        /// <summary>
+        /// Die am Stichtag gültigen Buchungskreise.
+        /// </summary>
+        IEnumerable<Buchungskreis> LoadBuchungskreise(DateTime stichtag);
+
+        Auswertungskreis GetAuswertungskreisHandelsbilanz(DateTime stichtag);
+
+        Auswertungskreis GetAuswertungskreisSteuerbilanz(DateTime stichtag);
     }
 }

@@ -103,6 +103,11 @@ namespace Suite.Stubs.BoLibrary
             Tiefe = 0;
         }
 
+        public void ReleaseAll()
+        {
+            Freigeben();
+        }
+
         public void Dispose()
         {
             if (Tiefe > 0)

@@ -1,6 +1,7 @@
 // Stand-in for a client of the business-object library (IMandant), as the JSON data set holds it.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using WeldeVia.Definitions;
@@ -27,6 +28,12 @@ namespace Suite.Stubs.BoLibrary
 
         /// <summary>Die Datencontainer des Mandanten nach Art.</summary>
         public Dictionary<EnumDbDataType, List<DbDatensatz>> Datencontainer { get; set; } = new Dictionary<EnumDbDataType, List<DbDatensatz>>();
+
+        /// <summary>Die Finanzbuchhaltung, null ohne Fibu.</summary>
+        public FibuDaten Fibu { get; set; }
+
+        /// <summary>Die Kostenrechnung, null ohne.</summary>
+        public KostenrechnungDaten Kostenrechnung { get; set; }
 
         [JsonIgnore]
         internal Datenbestand Bestand { get; set; }
@@ -61,6 +68,40 @@ namespace Suite.Stubs.BoLibrary
             if (!Datencontainer.TryGetValue(dataType, out saetze))
                 Datencontainer[dataType] = saetze = new List<DbDatensatz>();
             return new DbDatenContainer(saetze, Bestand);
+        }
+
+        bool IMandant.IsKanzlei()
+        {
+            return IsKanzlei;
+        }
+
+        public IProject GetProject(ProjektSachgebiet sachgebiet, int version = 0)
+        {
+            if (sachgebiet == ProjektSachgebiet.Kostenrechnung)
+                return Kostenrechnung == null ? null : new ControllingProjekt(Kostenrechnung);
+            return Fibu == null ? null : new FibuProjekt(this);
+        }
+
+        public List<Auswertungskreis> LoadAuswertungskreise()
+        {
+            return Fibu?.LadeAuswertungskreise().ToList();
+        }
+
+        public IEnumerable<Buchungskreis> LoadBuchungskreise(DateTime stichtag)
+        {
+            return Fibu?.Buchungskreise ?? new List<Buchungskreis>();
+        }
+
+        /// <summary>Der erste Auswertungskreis mit einem handelsrechtlichen Buchungskreis.</summary>
+        public Auswertungskreis GetAuswertungskreisHandelsbilanz(DateTime stichtag)
+        {
+            return LoadAuswertungskreise()?.FirstOrDefault(a => a.Buchungskreise.Any(b => b.BilanzierungsArtFibu == BuchKreisBilanzierungsArt.HGB));
+        }
+
+        /// <summary>Der erste Auswertungskreis mit einem steuerrechtlichen Buchungskreis.</summary>
+        public Auswertungskreis GetAuswertungskreisSteuerbilanz(DateTime stichtag)
+        {
+            return LoadAuswertungskreise()?.FirstOrDefault(a => a.Buchungskreise.Any(b => b.BilanzierungsArtFibu == BuchKreisBilanzierungsArt.Steuerlich));
         }
 
         public void Dispose()

@@ -1,0 +1,108 @@
+// The export tool asks for the last sync state under both names; they are one result type.
+global using RetCode = WeldeVia.Definitions.SynchronizationResult;
+
+using System;
+
+namespace WeldeVia.Definitions
+{
+    /// <summary>
+    /// The other side of a synchronisation; each keeps its own sync state per object type.
+    /// </summary>
+    public enum SynchronizationPartner
+    {
+        FRDWin
+    }
+
+    /// <summary>
+    /// How the last export was made: all records again or only the changes since the last state.
+    /// </summary>
+    public enum SynchronizationVariant
+    {
+        None,
+        Complete,
+        Partial
+    }
+
+    /// <summary>
+    /// Answer of a sync state query; NoState when the partner never saved one.
+    /// </summary>
+    public enum SynchronizationResult
+    {
+        OK,
+        NoState,
+        Error
+    }
+
+    public enum ActionJournalLockMode
+    {
+        Exclusive
+    }
+
+    /// <summary>
+    /// The data fields an action journal entry carries beside its object: Time1 is the fiscal year
+    /// start of an account, Time2 the posting month of a posting (both de-DE dates).
+    /// </summary>
+    public enum ActionJournalEntryDataFieldType
+    {
+        Time1,
+        Time2
+    }
+
+    /// <summary>
+    /// The state saved after a successful synchronisation: the period it covered and the journal
+    /// time up to which changes were sent.
+    /// </summary>
+    public class SynchronizationState
+    {
+        public DateTime PeriodStart { get; set; }
+        public DateTime PeriodEnd { get; set; }
+        public DateTime TimeStamp { get; set; }
+        public int TimeStampNanoSecondsPart { get; set; }
+    }
+
+    /// <summary>
+    /// Filter for a query of the action (change) journal.
+    /// </summary>
+    public class ActionJournalCriteria
+    {
+        public enum ObjectType
+        {
+            Account,
+            DebitorAccount,
+            CreditorAccount,
+            AccountingRecord,
+            SachKonto = Account,
+            DebitorKonto = DebitorAccount,
+            KreditorKonto = CreditorAccount,
+            FibuBuchung = AccountingRecord
+        }
+
+        public enum ActionType
+        {
+            New,
+            EntryChanged,
+            EntryDeleted,
+            Anlage = New,
+            Änderung = EntryChanged,
+            Löschung = EntryDeleted
+        }
+
+        public enum TimeStampFilterMode
+        {
+            After,
+            Equal,
+            LessThanOrEqual
+        }
+
+        public ObjectType ObjektTypeCriteria { get; set; }
+        public TimeStampFilterMode TimeStampFilterModeCriteria { get; set; }
+        public DateTime TimeStamp { get; set; }
+        public int TimeStampNanoSeconds { get; set; }
+
+        /// <summary>Entries without a period (account changes) pass the period filters.</summary>
+        public bool FilterOnEntryWithoutPeriod { get; set; }
+
+        public DateTime FilterPeriod1From { get; set; }
+        public DateTime FilterPeriod1To { get; set; }
+    }
+}
