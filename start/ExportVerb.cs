@@ -90,6 +90,7 @@ namespace Suite.Start
             {
                 export.WriteKontenStammdatenForZBR(datei(beschreibung.GetKontoStammFileName(), "kontenstamm"), von, bis);
                 export.WriteBuchungenForZBR(datei(beschreibung.GetBuchungenFileName(), "buchungen"), von, bis);
+                // ZBR needs no analysis either: success is that no id came twice.
                 erfolg = export.IsExportSuccessfulForTwinfieldMigration();
             }
             else

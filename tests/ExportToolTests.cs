@@ -84,6 +84,20 @@ namespace Tests
             Assert.Contains("Fr%C3%BChst%C3%BCcksgeb%C3%A4ck%20Februar", buchungen[1]);
         }
 
+        [Theory]
+        [InlineData("von=01.01.2024", "forcedCompleteCopy")]
+        [InlineData("von=01.01.2025", "bis=31.03.2025")]
+        public void AfterASavedSyncStateAForcedCopyOrAnotherStartMonthSendsEverythingAgain(string von, string weiteres)
+        {
+            ModelTests.FreshData();
+            Run(ExportVerb.Run, "mandant=10002", "von=01.01.2024", "bis=31.03.2025", "firmendaten", "kontenstamm", "buchungenFileName=" + Path.GetTempFileName());
+
+            var output = Run(ExportVerb.Run, "mandant=10002", von, "bis=31.03.2025", weiteres, "firmendaten", "buchungenFileName=" + Path.GetTempFileName());
+
+            Assert.StartsWith("type=Firma;mandNr=10002;needDomainDelete=1;", Datei(output, "firmendaten")[0]);
+            Assert.Equal(von == "von=01.01.2024" ? 13 : 7, File.ReadAllLines(output.Single(l => l.EndsWith(".tmp"))).Count(l => l.StartsWith("B;")));
+        }
+
         [Fact]
         public void ZbrExportTakesOnlyPostingsFromTheCashBookOfThePeriod()
         {

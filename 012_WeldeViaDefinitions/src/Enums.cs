@@ -114,7 +114,6 @@ namespace WeldeVia.Definitions.Enums
     public enum KommunikationsTyp
     {
         Telefon,
-        Fax,
         Email,
     }
 
