@@ -46,7 +46,12 @@ namespace Suite.Start
                 using (var projekt = mandant.GetProject(ProjektSachgebiet.Fibu) as IFibuProject)
                 using (var journal = projekt?.GetFibuActionJournalManager())
                 {
-                    if (journal == null || !journal.LockForSynchronization(ActionJournalLockMode.Exclusive))
+                    if (journal == null)
+                    {
+                        Console.Error.WriteLine("Mandant {0} hat keine Fibu.", mandant.MandantNr);
+                        return 1;
+                    }
+                    if (!journal.LockForSynchronization(ActionJournalLockMode.Exclusive))
                     {
                         Console.Error.WriteLine("Das Änderungsjournal der Fibu von Mandant {0} kann nicht gesperrt werden.", mandant.MandantNr);
                         return 1;
