@@ -1,26 +1,28 @@
 using System;
 using System.Collections.Generic;
-using WeldeVia.Definitions.Enums;
 
 namespace WeldeVia.Definitions
 {
     /// <summary>
-    /// Ein Kontakt (Person oder Firma) mit Adressen und Kommunikationsdaten.
+    /// Kontaktdaten einer Person oder eines Unternehmens.
     /// </summary>
     public interface IKontakt : IDisposable
     {
         string Name { get; }
+
         string Name2 { get; }
+
         string Name3 { get; }
+
         string Name4 { get; }
 
-        /// <summary>Die erste Adresse ist die Hauptadresse.</summary>
-        List<Adresse> Adresse { get; }
+        /// <summary>Personendaten, null bei Unternehmen.</summary>
+        PersonDaten PersonDaten { get; }
 
         List<Kommunikation> Kommunikation { get; }
 
-        /// <summary>Personendaten, null bei Firmen.</summary>
-        IKontaktPerson PersonDaten { get; }
+        /// <summary>Die erste Adresse ist die Hauptadresse.</summary>
+        List<Adresse> Adresse { get; }
     }
 
     public interface IKontaktPerson : IDisposable
@@ -29,12 +31,14 @@ namespace WeldeVia.Definitions
     }
 
     /// <summary>
-    /// Eine Telefonnummer, E-Mail-Adresse o.ä. eines Kontakts.
+    /// Persönliche Daten eines Kontakts.
     /// </summary>
-    public class Kommunikation
+    public class PersonDaten : IKontaktPerson
     {
-        public KommunikationsTyp Typ { get; set; }
-        public bool Bevorzugt { get; set; }
-        public string Nummer { get; set; }
+        public string Anrede { get; set; }
+
+        public void Dispose()
+        {
+        }
     }
 }

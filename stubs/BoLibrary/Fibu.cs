@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
 using WeldeVia.Definitions;
-using WeldeVia.Definitions.Enums;
 using WeldeVia.Definitions.Fibu;
 
 namespace Suite.Stubs.BoLibrary
@@ -142,27 +141,6 @@ namespace Suite.Stubs.BoLibrary
         public ulong Kostenstelle { get; set; }
         public decimal Betrag { get; set; }
         public decimal Menge { get; set; }
-
-        public void Dispose()
-        {
-        }
-    }
-
-    /// <summary>
-    /// Ein Kontakt (Debitor, Kreditor) im Datenbestand.
-    /// </summary>
-    public class Kontakt : IKontakt, IKontaktPerson
-    {
-        public string Anrede { get; set; }
-        public string Name { get; set; }
-        public string Name2 { get; set; }
-        public string Name3 { get; set; }
-        public string Name4 { get; set; }
-        public List<Adresse> Adresse { get; set; } = new List<Adresse>();
-        public List<Kommunikation> Kommunikation { get; set; } = new List<Kommunikation>();
-
-        [JsonIgnore]
-        public IKontaktPerson PersonDaten => Anrede == null ? null : this;
 
         public void Dispose()
         {
