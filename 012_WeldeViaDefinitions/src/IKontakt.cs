@@ -6,7 +6,7 @@ namespace WeldeVia.Definitions
     /// <summary>
     /// Kontaktdaten einer Person oder eines Unternehmens.
     /// </summary>
-    public interface IKontakt
+    public interface IKontakt : IDisposable
     {
         Guid? GUID { get; }
 
@@ -14,12 +14,16 @@ namespace WeldeVia.Definitions
 
         string Name2 { get; }
 
+        string Name3 { get; }
+
         string Name4 { get; }
 
+        /// <summary>Personendaten, null bei Unternehmen.</summary>
         PersonDaten PersonDaten { get; }
 
         List<Kommunikation> Kommunikation { get; }
 
+        /// <summary>Die erste Adresse ist die Hauptadresse.</summary>
         List<Adresse> Adresse { get; }
 
         List<SteuernummerFinanzamt> SteuernummerFinanzamtListe { get; }
@@ -27,11 +31,18 @@ namespace WeldeVia.Definitions
         List<Bankverbindung> Bankverbindungen { get; }
     }
 
+    public interface IKontaktPerson : IDisposable
+    {
+        string Anrede { get; }
+    }
+
     /// <summary>
     /// Persönliche Daten eines Kontakts.
     /// </summary>
-    public class PersonDaten
+    public class PersonDaten : IKontaktPerson
     {
+        public string Anrede { get; set; }
+
         public DateTime? Geburtstag { get; set; }
 
         public string Vorname { get; set; }
@@ -41,6 +52,10 @@ namespace WeldeVia.Definitions
         public string Titel { get; set; }
 
         public string Beruf { get; set; }
+
+        public void Dispose()
+        {
+        }
     }
 
     /// <summary>

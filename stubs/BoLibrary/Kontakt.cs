@@ -1,4 +1,5 @@
-// Stand-in for the contact data of the business-object library (IKontakt, IKind), as the JSON data set holds them.
+// Stand-in for the contact data of the business-object library (IKontakt, IKind), as the JSON data set holds them
+// (a client's person, spouse, company and children; the contact of a debtor or creditor account).
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
@@ -11,6 +12,9 @@ namespace Suite.Stubs.BoLibrary
     {
         public Guid? GUID { get; set; }
 
+        /// <summary>Anrede einer Person; Unternehmen haben keine.</summary>
+        public string Anrede { get; set; }
+
         public string Vorname { get; set; }
 
         /// <summary>Nachname einer Person.</summary>
@@ -20,6 +24,8 @@ namespace Suite.Stubs.BoLibrary
         public string Bezeichnung { get; set; }
 
         public string Name2 { get; set; }
+
+        public string Name3 { get; set; }
 
         public string Name4 { get; set; }
 
@@ -42,7 +48,15 @@ namespace Suite.Stubs.BoLibrary
 
         string IKontakt.Name => Bezeichnung ?? Name;
 
-        PersonDaten IKontakt.PersonDaten => new PersonDaten { Geburtstag = Geburtstag, Vorname = Vorname, Name = Name, Titel = Titel, Beruf = Beruf };
+        /// <summary>Personendaten; ein Unternehmen (mit Bezeichnung, ohne Anrede und Vorname) hat keine.</summary>
+        [JsonIgnore]
+        public PersonDaten PersonDaten => Bezeichnung == null && (Anrede != null || Vorname != null)
+            ? new PersonDaten { Anrede = Anrede, Geburtstag = Geburtstag, Vorname = Vorname, Name = Name, Titel = Titel, Beruf = Beruf }
+            : null;
+
+        public void Dispose()
+        {
+        }
     }
 
     public class Kind : IKind

@@ -79,6 +79,12 @@ namespace Suite.Stubs.BoLibrary
         /// <summary>Die Datencontainer des Mandanten nach Art.</summary>
         public Dictionary<EnumDbDataType, List<DbDatensatz>> Datencontainer { get; set; } = new Dictionary<EnumDbDataType, List<DbDatensatz>>();
 
+        /// <summary>Die Finanzbuchhaltung, null ohne Fibu.</summary>
+        public FibuDaten Fibu { get; set; }
+
+        /// <summary>Die Kostenrechnung, null ohne.</summary>
+        public KostenrechnungDaten Kostenrechnung { get; set; }
+
         [JsonIgnore]
         internal Datenbestand Bestand { get; set; }
 
@@ -181,6 +187,35 @@ namespace Suite.Stubs.BoLibrary
             if (!Datencontainer.TryGetValue(dataType, out saetze))
                 Datencontainer[dataType] = saetze = new List<DbDatensatz>();
             return new DbDatenContainer(saetze, Bestand);
+        }
+
+        public IProject GetProject(ProjektSachgebiet sachgebiet, int version = 0)
+        {
+            if (sachgebiet == ProjektSachgebiet.Kostenrechnung)
+                return Kostenrechnung == null ? null : new ControllingProjekt(Kostenrechnung);
+            return Fibu == null ? null : new FibuProjekt(this);
+        }
+
+        public List<Auswertungskreis> LoadAuswertungskreise()
+        {
+            return Fibu?.LadeAuswertungskreise().ToList();
+        }
+
+        public IEnumerable<Buchungskreis> LoadBuchungskreise(DateTime stichtag)
+        {
+            return Fibu?.Buchungskreise ?? new List<Buchungskreis>();
+        }
+
+        /// <summary>Der erste Auswertungskreis mit einem handelsrechtlichen Buchungskreis.</summary>
+        public Auswertungskreis GetAuswertungskreisHandelsbilanz(DateTime stichtag)
+        {
+            return LoadAuswertungskreise()?.FirstOrDefault(a => a.Buchungskreise.Any(b => b.BilanzierungsArtFibu == BuchKreisBilanzierungsArt.HGB));
+        }
+
+        /// <summary>Der erste Auswertungskreis mit einem steuerrechtlichen Buchungskreis.</summary>
+        public Auswertungskreis GetAuswertungskreisSteuerbilanz(DateTime stichtag)
+        {
+            return LoadAuswertungskreise()?.FirstOrDefault(a => a.Buchungskreise.Any(b => b.BilanzierungsArtFibu == BuchKreisBilanzierungsArt.Steuerlich));
         }
 
         public void Dispose()
