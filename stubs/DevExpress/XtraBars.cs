@@ -43,7 +43,7 @@ namespace DevExpress.XtraBars
 		internal event EventHandler Changed;
 		int _ImageIndex = -1;
 		public int ImageIndex { get => _ImageIndex; set { _ImageIndex = value; Changed?.Invoke(this, EventArgs.Empty); } }
-		public bool AllowStubGlyph { get; set; }
+		public DefaultBoolean AllowStubGlyph { get; set; }
 		public Size DisabledSvgImageSize { get; set; }
 	}
 

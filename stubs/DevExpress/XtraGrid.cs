@@ -161,7 +161,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		public string Name { get; set; }
 		public virtual GridControl GridControl { get; set; }
 		public virtual void RefreshData() { }
-		public void BeginInit() { }
+		public virtual void BeginInit() { }
 		public virtual void EndInit() { }
 	}
 }
@@ -251,10 +251,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public int RowCount => _Order.Count;
 		public int FocusedRowHandle { get => _FocusedHandle; set => SetFocus(value); }
 
+		public override void BeginInit() => _UpdateLock++;
+
 		public override void EndInit()
 		{
 			foreach (GridColumn column in Columns) column.View = this;
-			RefreshData();
+			EndUpdate();
 		}
 
 		public void BeginUpdate() => _UpdateLock++;
@@ -308,7 +310,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			return TypeDescriptor.GetProperties(row)[column.FieldName]?.GetValue(row);
 		}
 
-		/// <summary>Reads the data source again, sorts it and shows it.</summary>
+		/// <summary>Reads the data source again, sorts it and shows it (after the last EndUpdate).</summary>
 		public override void RefreshData()
 		{
 			_List = _Grid?.List;
@@ -380,7 +382,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 				else
 					view = new DataGridViewTextBoxColumn();
 				view.Name = column.Name ?? column.FieldName;
-				view.HeaderText = column.Caption;
+				view.HeaderText = string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption;
 				view.Width = Math.Max(column.Width, column.MinWidth);
 				view.MinimumWidth = Math.Max(2, column.MinWidth);
 				view.SortMode = DataGridViewColumnSortMode.NotSortable;
