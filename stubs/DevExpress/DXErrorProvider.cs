@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
-	public enum ErrorType { None, Default, Information, Warning, Critical }
+	public enum ErrorType { None, Information, Warning, Critical }
 	public enum ConditionOperator { None, Equals, Greater, IsNotBlank, AnyOf }
 
 	public class ErrorInfo

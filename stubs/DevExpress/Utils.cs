@@ -98,15 +98,10 @@ namespace DevExpress.Utils.DragDrop
 		public DragDropEvents(IContainer container) { container?.Add(this); }
 	}
 
+	/// <summary>Drag and drop of a control's items; nothing handles the drag events, so it is kept, not acted on.</summary>
 	public class DragDropBehavior : Behaviors.Behavior
 	{
-		public Type SourceType { get; private set; }
-		public DragDropEvents Events { get; private set; }
-
-		public static DragDropBehavior Create(Type sourceType, bool previewVisible, bool insertIndicatorVisible, bool allowDrop, bool allowDrag, DragDropEvents events)
-		{
-			return new DragDropBehavior { SourceType = sourceType, Events = events };
-		}
+		public static DragDropBehavior Create(Type sourceType, bool previewVisible, bool insertIndicatorVisible, bool allowDrop, bool allowDrag, DragDropEvents events) => new DragDropBehavior();
 	}
 }
 
@@ -115,12 +110,7 @@ namespace DevExpress.Data
 	public enum ColumnSortOrder { None, Ascending, Descending }
 
 	public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
-	public class SelectionChangedEventArgs : EventArgs
-	{
-		public SelectionChangedEventArgs(CollectionChangeAction action, int controllerRow) { Action = action; ControllerRow = controllerRow; }
-		public CollectionChangeAction Action { get; }
-		public int ControllerRow { get; }
-	}
+	public class SelectionChangedEventArgs : EventArgs { }
 }
 
 namespace DevExpress.Data.Mask

@@ -115,8 +115,7 @@ namespace DevExpress.XtraBars
 	public class BarCheckItem : BarItem
 	{
 		bool _Checked;
-		public bool Checked { get => _Checked; set { if (_Checked == value) return; _Checked = value; UpdateViews(); CheckedChanged?.Invoke(this, new ItemClickEventArgs(this)); } }
-		public event ItemClickEventHandler CheckedChanged;
+		public bool Checked { get => _Checked; set { _Checked = value; UpdateViews(); } }
 		protected override void OnClick() => Checked = !Checked;
 
 		protected override void UpdateView(ToolStripItem view)
@@ -180,7 +179,7 @@ namespace DevExpress.XtraBars
 			if (Edit is RepositoryItemComboBox combo)
 			{
 				var box = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = width };
-				box.DropDown += (s, e) => { box.Items.Clear(); box.Items.AddRange(combo.Items.ToArray()); box.SelectedItem = EditValue; };
+				box.DropDown += (s, e) => UpdateView(box);
 				box.SelectedIndexChanged += (s, e) => { if (!_Showing && box.SelectedIndex >= 0) EditValue = box.SelectedItem; };
 				view = box;
 			}
@@ -218,6 +217,8 @@ namespace DevExpress.XtraBars
 			{
 				if (view is ToolStripComboBox box)
 				{
+					box.Items.Clear();
+					box.Items.AddRange(((RepositoryItemComboBox)Edit).Items.ToArray());
 					if (EditValue != null && !box.Items.Contains(EditValue)) box.Items.Add(EditValue);
 					box.SelectedItem = EditValue;
 				}

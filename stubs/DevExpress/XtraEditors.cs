@@ -16,11 +16,11 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors.Controls
 {
-	public enum ButtonPredefines { Glyph, Combo, Ellipsis, Down, Up, Close, OK, Delete, Search, Clear }
-	public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-	public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-	public enum ShowDropDown { SingleClick, DoubleClick, Never }
-	public enum CameraMenuItemVisibility { Auto, Always, Never }
+	public enum ButtonPredefines { Glyph, Combo }
+	public enum TextEditStyles { Standard, DisableTextEditor }
+	public enum BorderStyles { Default, NoBorder }
+	public enum ShowDropDown { SingleClick, Never }
+	public enum CameraMenuItemVisibility { Auto }
 
 	public class EditorButton
 	{
@@ -113,7 +113,6 @@ namespace DevExpress.XtraEditors.Repository
 		public event EventHandler PropertiesChanged;
 		public string Name { get; set; }
 		public bool AutoHeight { get; set; } = true;
-		public bool ReadOnly { get; set; }
 		public object Tag { get; set; }
 		public BorderStyles BorderStyle { get; set; }
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -309,12 +308,12 @@ namespace DevExpress.XtraEditors
 
 	public class TextEdit : BaseEdit
 	{
-		bool _Showing;
+		protected bool Showing;
 		public TextEdit() : this(new RepositoryItemTextEdit()) { }
 		protected TextEdit(RepositoryItemTextEdit properties) : this(properties, new TextBox()) { }
 		protected TextEdit(RepositoryItemTextEdit properties, Control inner) : base(properties, inner)
 		{
-			Inner.TextChanged += (s, e) => { if (!_Showing) TextFromUser(Inner.Text); };
+			Inner.TextChanged += (s, e) => { if (!Showing) TextFromUser(Inner.Text); };
 			Inner.KeyPress += (s, e) => { if (!Properties.AcceptsChar(e.KeyChar)) e.Handled = true; };
 		}
 
@@ -333,9 +332,9 @@ namespace DevExpress.XtraEditors
 
 		protected override void ShowValue()
 		{
-			_Showing = true;
+			Showing = true;
 			try { Inner.Text = FormatValue(EditValue); }
-			finally { _Showing = false; }
+			finally { Showing = false; }
 			base.OnTextChanged(EventArgs.Empty);
 		}
 
@@ -375,7 +374,7 @@ namespace DevExpress.XtraEditors
 			return string.IsNullOrEmpty(Properties.DisplayFormat.FormatString) ? d.ToShortDateString() : d.ToString(Properties.DisplayFormat.FormatString, CultureInfo.CurrentCulture);
 		}
 
-		public void ShowPopup()
+		void ShowPopup()
 		{
 			var args = new CancelEventArgs();
 			QueryPopUp?.Invoke(this, args);
@@ -448,17 +447,17 @@ namespace DevExpress.XtraEditors
 		{
 			Combo.DropDownStyle = Properties.TextEditStyle == TextEditStyles.DisableTextEditor ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
 			Combo.MaxDropDownItems = Math.Max(1, Properties.DropDownRows);
-			_Filling = true;
+			_Filling = Showing = true;
 			try
 			{
 				Combo.BeginUpdate();
 				Combo.Items.Clear();
 				Combo.Items.AddRange(Properties.Items.ToArray());
 				Combo.EndUpdate();
-				int index = EditValue == null ? -1 : Properties.Items.IndexOf(EditValue);
-				Combo.SelectedIndex = index;
+				Combo.SelectedIndex = EditValue == null ? -1 : Properties.Items.IndexOf(EditValue);
 			}
-			finally { _Filling = false; }
+			finally { _Filling = Showing = false; }
+			if (Combo.SelectedIndex < 0) ShowValue();
 		}
 	}
 
@@ -466,14 +465,12 @@ namespace DevExpress.XtraEditors
 	{
 		public CheckEdit() : base(new RepositoryItemCheckEdit(), new CheckBox())
 		{
-			Box.CheckedChanged += (s, e) => { SetEditValueFromUser(Box.Checked); CheckedChanged?.Invoke(this, EventArgs.Empty); };
+			Box.CheckedChanged += (s, e) => SetEditValueFromUser(Box.Checked);
 		}
 
 		CheckBox Box => (CheckBox)Inner;
 		public RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)PropertiesCore;
-		public event EventHandler CheckedChanged;
 		public bool Checked { get => Box.Checked; set => Box.Checked = value; }
-		public CheckState CheckState { get => Box.CheckState; set => Box.CheckState = value; }
 
 		public override object EditValue { get => Box.Checked; set => Box.Checked = value is bool b && b; }
 		protected override void OnPropertiesChanged() => Box.Text = Properties.Caption;
@@ -533,7 +530,6 @@ namespace DevExpress.XtraEditors
 		public PictureEdit() : base(new RepositoryItemPictureEdit(), new PictureBox { SizeMode = PictureBoxSizeMode.Zoom }) { }
 
 		public RepositoryItemPictureEdit Properties => (RepositoryItemPictureEdit)PropertiesCore;
-		public Image Image => ((PictureBox)Inner).Image;
 
 		protected override void ShowValue()
 		{

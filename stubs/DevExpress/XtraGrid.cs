@@ -241,15 +241,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 				_Grid.CellValueChanged += Grid_CellValueChanged;
 				_Grid.CurrentCellDirtyStateChanged += (s, e) => { if (_Grid.CurrentCell is DataGridViewComboBoxCell || _Grid.CurrentCell is DataGridViewCheckBoxCell) _Grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
 				_Grid.SelectionChanged += Grid_SelectionChanged;
-				_Grid.CurrentCellChanged += (s, e) => { if (!_Filling && _Grid.CurrentCell != null) SetFocus(_Grid.CurrentCell.RowIndex); };
+				_Grid.CurrentCellChanged += (s, e) => { if (!_Filling && _Grid.CurrentCell != null) SetFocus(_Grid.CurrentCell.RowIndex, true); };
 				_Grid.DataError += (s, e) => e.ThrowException = false;
 				if (_Grid.MainView == null) _Grid.MainView = this;
 				RefreshData();
 			}
 		}
 
-		public int RowCount => _Order.Count;
-		public int FocusedRowHandle { get => _FocusedHandle; set => SetFocus(value); }
+		public int FocusedRowHandle { get => _FocusedHandle; set => SetFocus(value, false); }
 
 		public override void BeginInit() => _UpdateLock++;
 
@@ -267,7 +266,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < _Order.Count ? _List[_Order[rowHandle]] : null;
 		public object GetFocusedRow() => GetRow(_FocusedHandle);
 		public int GetRowHandle(int listSourceRowIndex) => _Order.IndexOf(listSourceRowIndex);
-		public int GetDataSourceRowIndex(int rowHandle) => rowHandle >= 0 && rowHandle < _Order.Count ? _Order[rowHandle] : -1;
 
 		public int[] GetSelectedRows()
 		{
@@ -354,14 +352,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 				{
 					int r = _Grid.Rows.Add();
 					for (int c = 0; c < columns.Count; c++) _Grid.Rows[r].Cells[c].Value = GetRowCellValue(h, columns[c]);
-					_Grid.Rows[r].Selected = OptionsSelection.MultiSelect && _Selected.Contains(GetRow(h));
 				}
 			}
 			finally { _Filling = false; }
 
 			int focus = _Focused == null ? -1 : _Order.FindIndex(i => ReferenceEquals(_List[i], _Focused));
 			if (focus < 0 && _Order.Count > 0) focus = Math.Max(0, Math.Min(_FocusedHandle, _Order.Count - 1));
-			SetFocus(focus);
+			SetFocus(focus, false);
+			ShowSelection();
 		}
 
 		void BuildColumns()
@@ -392,7 +390,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 			}
 		}
 
-		void SetFocus(int rowHandle)
+		/// <summary>
+		/// Moves the focus and the data source's position to a row. Focus set by code also makes the row the selection,
+		/// a click leaves the selection to the grid.
+		/// </summary>
+		void SetFocus(int rowHandle, bool byUser)
 		{
 			if (rowHandle >= _Order.Count) rowHandle = _Order.Count - 1;
 			if (rowHandle < -1) rowHandle = -1;
@@ -406,19 +408,31 @@ namespace DevExpress.XtraGrid.Views.Grid
 				_Filling = true;
 				try { _Grid.CurrentCell = _Grid.Rows[rowHandle].Cells[_Grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index]; }
 				finally { _Filling = false; }
+				if (!byUser) ShowSelection();
 			}
-			if (changed) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous < -1 ? -1 : previous, rowHandle));
+			if (!changed) return;
+			if (_Grid?.DataSource is BindingSource source && rowHandle >= 0 && source.Position != _Order[rowHandle]) source.Position = _Order[rowHandle];
+			if (!byUser && row != null && OptionsSelection.MultiSelect)
+			{
+				_Selected.Clear();
+				_Selected.Add(row);
+				SelectionDone();
+			}
+			FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, rowHandle));
 		}
 
 		void SelectionDone()
 		{
-			if (_Grid != null && _UpdateLock == 0)
-			{
-				_Filling = true;
-				try { for (int h = 0; h < _Grid.Rows.Count; h++) _Grid.Rows[h].Selected = _Selected.Contains(GetRow(h)); }
-				finally { _Filling = false; }
-			}
-			SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, -1));
+			if (_UpdateLock == 0) ShowSelection();
+			SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
+		}
+
+		void ShowSelection()
+		{
+			if (_Grid == null || !OptionsSelection.MultiSelect) return;
+			_Filling = true;
+			try { for (int h = 0; h < _Grid.Rows.Count; h++) _Grid.Rows[h].Selected = _Selected.Contains(GetRow(h)); }
+			finally { _Filling = false; }
 		}
 
 		void Grid_SelectionChanged(object sender, EventArgs e)
@@ -426,7 +440,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			if (_Filling) return;
 			_Selected.Clear();
 			foreach (DataGridViewRow r in _Grid.SelectedRows) { object row = GetRow(r.Index); if (row != null) _Selected.Add(row); }
-			SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, -1));
+			SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
 		}
 
 		void Grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)

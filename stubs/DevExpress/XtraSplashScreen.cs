@@ -81,7 +81,7 @@ namespace DevExpress.XtraSplashScreen
 		/// <summary>The manager of the form ShowForm opened.</summary>
 		public static SplashScreenManager Default { get; private set; }
 
-		public bool IsSplashFormVisible => _Form != null && !_Form.IsDisposed && _Form.Visible;
+		bool IsSplashFormVisible => _Form != null && !_Form.IsDisposed && _Form.Visible;
 
 		public static void ShowForm(Type formType)
 		{

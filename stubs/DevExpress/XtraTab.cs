@@ -23,7 +23,6 @@ namespace DevExpress.XtraTab
 	{
 		readonly XtraTabControl _Owner;
 		internal XtraTabPageCollection(XtraTabControl owner) { _Owner = owner; }
-		public new void Add(XtraTabPage page) => AddRange(new[] { page });
 		public new void AddRange(IEnumerable<XtraTabPage> pages)
 		{
 			foreach (XtraTabPage page in pages) { page.Owner = _Owner; base.Add(page); }

@@ -126,17 +126,14 @@ namespace DevExpress.XtraTreeList
 	public delegate void CheckNodeEventHandler(object sender, CheckNodeEventArgs e);
 	public class CheckNodeEventArgs : NodeEventArgs
 	{
-		public CheckNodeEventArgs(TreeListNode node, CheckState prevState, CheckState state) : base(node) { PrevState = prevState; State = state; }
-		public CheckState PrevState { get; }
+		public CheckNodeEventArgs(TreeListNode node, CheckState state) : base(node) { State = state; }
 		public CheckState State { get; set; }
-		public bool CanCheck { get; set; } = true;
 	}
 
 	public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
 	public class FocusedNodeChangedEventArgs : NodeEventArgs
 	{
-		public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) : base(node) { OldNode = oldNode; }
-		public TreeListNode OldNode { get; }
+		public FocusedNodeChangedEventArgs(TreeListNode node) : base(node) { }
 	}
 
 	public class TreeListOptionsView
@@ -190,12 +187,11 @@ namespace DevExpress.XtraTreeList
 			set
 			{
 				if (_Focused == value) return;
-				TreeListNode old = _Focused;
 				_Focused = value;
 				_Showing = true;
 				try { _Tree.SelectedNode = value?.View; }
 				finally { _Showing = false; }
-				FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, value));
+				FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(value));
 			}
 		}
 
@@ -256,15 +252,14 @@ namespace DevExpress.XtraTreeList
 			finally { _Showing = false; }
 		}
 
-		/// <summary>A click on a check box: the handlers may refuse it or change other nodes, then the node takes the new state.</summary>
+		/// <summary>A click on a check box: the handlers may change other nodes first, then the node takes the new state.</summary>
 		void Tree_BeforeCheck(object sender, TreeViewCancelEventArgs e)
 		{
 			if (_Showing) return;
 			e.Cancel = true;
 			var node = (TreeListNode)e.Node.Tag;
-			var args = new CheckNodeEventArgs(node, node.CheckState, node.Checked ? CheckState.Unchecked : CheckState.Checked);
+			var args = new CheckNodeEventArgs(node, node.Checked ? CheckState.Unchecked : CheckState.Checked);
 			BeforeCheckNode?.Invoke(this, args);
-			if (!args.CanCheck) return;
 			node.CheckState = args.State;
 			AfterCheckNode?.Invoke(this, new NodeEventArgs(node));
 		}
