@@ -33,7 +33,6 @@ namespace DevExpress.XtraEditors.Controls
 
 	public class RadioGroupItem
 	{
-		public RadioGroupItem() { }
 		public RadioGroupItem(object value, string description) { Value = value; Description = description; }
 		public object Value { get; set; }
 		public string Description { get; set; }
@@ -53,16 +52,12 @@ namespace DevExpress.XtraEditors.Controls
 
 	public class RadioGroupItemCollection : OwnedList<RadioGroupItem> { }
 
-	public class ComboBoxItemCollection : OwnedList<object>
-	{
-		public void AddRange(object[] items) => base.AddRange(items);
-	}
+	public class ComboBoxItemCollection : OwnedList<object> { }
 
 	public class CheckedListBoxItem
 	{
 		CheckState _CheckState;
 		internal event EventHandler CheckStateChanged;
-		public CheckedListBoxItem() { }
 		public CheckedListBoxItem(object value, string description) { Value = value; Description = description; }
 		public object Value { get; set; }
 		public string Description { get; set; }
@@ -93,7 +88,7 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Mask
 {
-	public enum MaskType { None, Simple, RegEx, Numeric, DateTime }
+	public enum MaskType { None, Simple, RegEx, Numeric }
 
 	public class MaskProperties
 	{
@@ -203,8 +198,8 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.XtraEditors
 {
-	public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
-	public enum SplitPanelVisibility { Both, Panel1, Panel2 }
+	public enum LabelAutoSizeMode { Default, None }
+	public enum SplitPanelVisibility { Both, Panel2 }
 
 	public class FormIconOptions
 	{
@@ -253,7 +248,6 @@ namespace DevExpress.XtraEditors
 
 		protected override void OnLayout(LayoutEventArgs e)
 		{
-			ApplyAppearance();
 			if (Appearance.Options.UseTextOptions && Appearance.TextOptions.HAlignment == HorzAlignment.Center) TextAlign = ContentAlignment.MiddleCenter;
 			base.OnLayout(e);
 		}
@@ -302,7 +296,6 @@ namespace DevExpress.XtraEditors
 		protected virtual void ShowValue() { }
 		protected virtual void OnPropertiesChanged() { }
 
-		protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); Inner.Enabled = Enabled; }
 		protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Inner.Focus(); }
 	}
 
@@ -332,9 +325,10 @@ namespace DevExpress.XtraEditors
 
 		protected override void ShowValue()
 		{
+			bool showing = Showing;
 			Showing = true;
 			try { Inner.Text = FormatValue(EditValue); }
-			finally { Showing = false; }
+			finally { Showing = showing; }
 			base.OnTextChanged(EventArgs.Empty);
 		}
 
@@ -429,9 +423,16 @@ namespace DevExpress.XtraEditors
 			get => base.EditValue;
 			set
 			{
-				base.EditValue = value;
-				int index = value == null ? -1 : Properties.Items.IndexOf(value);
-				if (index != Combo.SelectedIndex) Combo.SelectedIndex = index;
+				int index = value == null ? -1 : Properties.Items.IndexOf(value), before = Combo.SelectedIndex;
+				_Filling = Showing = true;
+				try
+				{
+					base.EditValue = value;
+					Combo.SelectedIndex = index;
+					if (index < 0) ShowValue();
+				}
+				finally { _Filling = Showing = false; }
+				if (index != before) SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
 			}
 		}
 
@@ -595,6 +596,7 @@ namespace DevExpress.XtraEditors
 	public class SplitContainerControl : SplitContainer, ISupportInitialize
 	{
 		int _SplitterPosition = -1;
+		bool _Applying;
 
 		public SplitContainerControl()
 		{
@@ -603,6 +605,7 @@ namespace DevExpress.XtraEditors
 			base.Panel1.Controls.Add(Panel1);
 			base.Panel2.Controls.Add(Panel2);
 			Orientation = Orientation.Vertical;
+			SplitterMoved += (s, e) => { if (!_Applying) _SplitterPosition = SplitterDistance; };
 		}
 
 		public new SplitGroupPanel Panel1 { get; }
@@ -623,12 +626,8 @@ namespace DevExpress.XtraEditors
 
 		public SplitPanelVisibility PanelVisibility
 		{
-			get => Panel1Collapsed ? SplitPanelVisibility.Panel2 : Panel2Collapsed ? SplitPanelVisibility.Panel1 : SplitPanelVisibility.Both;
-			set
-			{
-				Panel1Collapsed = value == SplitPanelVisibility.Panel2;
-				Panel2Collapsed = value == SplitPanelVisibility.Panel1;
-			}
+			get => Panel1Collapsed ? SplitPanelVisibility.Panel2 : SplitPanelVisibility.Both;
+			set => Panel1Collapsed = value == SplitPanelVisibility.Panel2;
 		}
 
 		void ApplySplitterPosition()
@@ -636,7 +635,10 @@ namespace DevExpress.XtraEditors
 			int length = Orientation == Orientation.Vertical ? Width : Height;
 			if (_SplitterPosition < 0 || length <= SplitterWidth) return;
 			int position = Math.Max(Panel1MinSize, Math.Min(_SplitterPosition, length - SplitterWidth - Panel2MinSize));
-			if (position >= 0 && position != SplitterDistance) SplitterDistance = position;
+			if (position < 0 || position == SplitterDistance) return;
+			_Applying = true;
+			try { SplitterDistance = position; }
+			finally { _Applying = false; }
 		}
 
 		protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); ApplySplitterPosition(); }
