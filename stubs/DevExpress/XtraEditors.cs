@@ -481,7 +481,17 @@ namespace DevExpress.XtraEditors
 	{
 		int _SelectedIndex = -1;
 
-		public RadioGroup() : base(new RepositoryItemRadioGroup(), new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true }) { }
+		public RadioGroup() : base(new RepositoryItemRadioGroup(), new Panel())
+		{
+			Inner.Layout += (s, e) => ArrangeItems();
+		}
+
+		/// <summary>The items share the height evenly, one under the other.</summary>
+		void ArrangeItems()
+		{
+			int count = Inner.Controls.Count, height = count == 0 ? 0 : Inner.ClientSize.Height / count;
+			for (int i = 0; i < count; i++) Inner.Controls[i].SetBounds(0, i * height, Inner.ClientSize.Width, height);
+		}
 
 		public RepositoryItemRadioGroup Properties => (RepositoryItemRadioGroup)PropertiesCore;
 		public event EventHandler SelectedIndexChanged;
@@ -517,7 +527,7 @@ namespace DevExpress.XtraEditors
 			for (int i = 0; i < Properties.Items.Count; i++)
 			{
 				int index = i;
-				var button = new RadioButton { Text = Properties.Items[i].Description, AutoSize = true, Checked = i == _SelectedIndex };
+				var button = new RadioButton { Text = Properties.Items[i].Description, Checked = i == _SelectedIndex };
 				button.CheckedChanged += (s, e) => { if (button.Checked) SelectedIndex = index; };
 				Inner.Controls.Add(button);
 			}

@@ -72,10 +72,12 @@ namespace DevExpress.XtraTab
 namespace DevExpress.XtraTabbedMdi
 {
 	/// <summary>Shows the MDI children of MdiParent; the children stay plain MDI windows here.</summary>
-	public class XtraTabbedMdiManager : Component
+	public class XtraTabbedMdiManager : Component, ISupportInitialize
 	{
 		public XtraTabbedMdiManager() { }
 		public XtraTabbedMdiManager(IContainer container) { container?.Add(this); }
 		public Form MdiParent { get; set; }
+		public void BeginInit() { }
+		public void EndInit() { }
 	}
 }
