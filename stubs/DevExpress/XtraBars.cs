@@ -13,13 +13,13 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars.Docking2010.Views
 {
-	public enum DockingViewStyle { Default, Classic, Light }
+	public enum DockingViewStyle { Default, Light }
 }
 
 namespace DevExpress.XtraBars
 {
-	public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
-	public enum BarCanDockStyle { All, Bottom }
+	public enum BarDockStyle { None, Top, Bottom }
+	public enum BarCanDockStyle { Bottom }
 	public enum BarItemVisibility { Always, Never }
 	public enum BarItemPaintStyle { Standard, Caption, CaptionGlyph }
 	public enum BarLinkUserDefines { None, PaintStyle, Width }
@@ -38,11 +38,10 @@ namespace DevExpress.XtraBars
 		public BarItem Item { get; }
 	}
 
+	/// <summary>The item's glyph; the bars here show captions only.</summary>
 	public class BarItemImageOptions
 	{
-		internal event EventHandler Changed;
-		int _ImageIndex = -1;
-		public int ImageIndex { get => _ImageIndex; set { _ImageIndex = value; Changed?.Invoke(this, EventArgs.Empty); } }
+		public int ImageIndex { get; set; } = -1;
 		public DefaultBoolean AllowStubGlyph { get; set; }
 		public Size DisabledSvgImageSize { get; set; }
 	}
@@ -55,8 +54,6 @@ namespace DevExpress.XtraBars
 		BarItemVisibility _Visibility;
 		SuperToolTip _SuperTip;
 		protected readonly List<ToolStripItem> Views = new List<ToolStripItem>();
-
-		protected BarItem() { ImageOptions.Changed += (s, e) => UpdateViews(); }
 
 		public BarManager Manager { get; internal set; }
 		public string Name { get; set; }
@@ -106,7 +103,6 @@ namespace DevExpress.XtraBars
 			view.Enabled = Enabled;
 			view.Visible = Visibility != BarItemVisibility.Never;
 			view.ToolTipText = SuperTip?.ToString() ?? Description ?? "";
-			view.ImageIndex = view.Owner?.ImageList != null && ImageIndex < view.Owner.ImageList.Images.Count ? ImageIndex : -1;
 		}
 	}
 
@@ -320,7 +316,6 @@ namespace DevExpress.XtraBars
 				strip.GripStyle = ToolStripGripStyle.Hidden;
 				strip.Text = bar.Text;
 				strip.Visible = bar.Visible;
-				strip.ImageList = Images as ImageList;
 				foreach (LinkPersistInfo link in bar.LinksPersistInfo)
 				{
 					if (link.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
