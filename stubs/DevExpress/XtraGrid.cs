@@ -98,7 +98,6 @@ namespace DevExpress.XtraGrid.Columns
 		public int VisibleIndex { get; set; } = -1;
 		public int Width { get; set; } = 75;
 		public int MinWidth { get; set; } = 20;
-		public GridView View { get; internal set; }
 	}
 
 	public class GridColumnCollection : List<GridColumn>
@@ -252,11 +251,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 		public override void BeginInit() => _UpdateLock++;
 
-		public override void EndInit()
-		{
-			foreach (GridColumn column in Columns) column.View = this;
-			EndUpdate();
-		}
+		public override void EndInit() => EndUpdate();
 
 		public void BeginUpdate() => _UpdateLock++;
 		public void EndUpdate() { if (_UpdateLock > 0) _UpdateLock--; RefreshData(); }
@@ -295,13 +290,16 @@ namespace DevExpress.XtraGrid.Views.Grid
 			if (_Grid != null && _Grid.IsCurrentCellInEditMode) _Grid.EndEdit();
 		}
 
-		public object GetRowCellValue(int rowHandle, GridColumn column)
+		public object GetRowCellValue(int rowHandle, GridColumn column) => rowHandle >= 0 && rowHandle < _Order.Count ? CellValue(_Order[rowHandle], column) : null;
+
+		/// <summary>The row's property named by the column, or for an unbound column what CustomUnboundColumnData gives.</summary>
+		object CellValue(int listIndex, GridColumn column)
 		{
-			object row = GetRow(rowHandle);
+			object row = _List[listIndex];
 			if (row == null || column == null) return null;
 			if (column.UnboundDataType != null)
 			{
-				var args = new CustomColumnDataEventArgs(column, _Order[rowHandle], row);
+				var args = new CustomColumnDataEventArgs(column, listIndex, row);
 				CustomUnboundColumnData?.Invoke(this, args);
 				return args.Value;
 			}
@@ -333,7 +331,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 		object SortValue(int listIndex, GridColumn column)
 		{
-			object value = GetRowCellValue(_Order.IndexOf(listIndex), column);
+			object value = CellValue(listIndex, column);
 			return value is string s ? s.ToUpperInvariant() : value;
 		}
 

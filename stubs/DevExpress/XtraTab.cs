@@ -35,12 +35,25 @@ namespace DevExpress.XtraTab
 	{
 		DefaultBoolean _ShowTabHeader;
 		Size _HeaderSize;
+		XtraTabPage _SelectedPage;
+		bool _Showing;
 
 		public XtraTabControl() { TabPages = new XtraTabPageCollection(this); }
 
 		public new XtraTabPageCollection TabPages { get; }
 
-		public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
+		/// <summary>The page to show; one that is not (yet) among the visible pages is shown once it is.</summary>
+		public XtraTabPage SelectedTabPage
+		{
+			get => SelectedTab as XtraTabPage ?? _SelectedPage;
+			set { _SelectedPage = value; if (value != null && base.TabPages.Contains(value)) SelectedTab = value; }
+		}
+
+		protected override void OnSelectedIndexChanged(EventArgs e)
+		{
+			if (!_Showing && SelectedTab is XtraTabPage page) _SelectedPage = page;
+			base.OnSelectedIndexChanged(e);
+		}
 
 		public DefaultBoolean ShowTabHeader
 		{
@@ -58,10 +71,14 @@ namespace DevExpress.XtraTab
 
 		internal void ShowPages()
 		{
-			TabPage selected = SelectedTab;
-			base.TabPages.Clear();
-			foreach (XtraTabPage page in TabPages.Where(p => p.PageVisible)) base.TabPages.Add(page);
-			if (selected != null && base.TabPages.Contains(selected)) SelectedTab = selected;
+			_Showing = true;
+			try
+			{
+				base.TabPages.Clear();
+				foreach (XtraTabPage page in TabPages.Where(p => p.PageVisible)) base.TabPages.Add(page);
+				if (_SelectedPage != null && base.TabPages.Contains(_SelectedPage)) SelectedTab = _SelectedPage;
+			}
+			finally { _Showing = false; }
 		}
 
 		public void BeginInit() { }
