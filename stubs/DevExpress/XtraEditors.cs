@@ -344,6 +344,7 @@ namespace DevExpress.XtraEditors
 		{
 			Controls.Add(_DropButton);
 			_DropButton.Click += (s, e) => ShowPopup();
+			Inner.Validated += (s, e) => ShowValue();
 		}
 
 		public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)PropertiesCore;
@@ -356,9 +357,10 @@ namespace DevExpress.XtraEditors
 			set => EditValue = value;
 		}
 
+		/// <summary>A date typed in becomes the value; an empty text clears it unless AllowNullInput is False.</summary>
 		protected override void TextFromUser(string text)
 		{
-			if (string.IsNullOrWhiteSpace(text)) SetEditValueFromUser(null);
+			if (string.IsNullOrWhiteSpace(text)) { if (Properties.AllowNullInput != DefaultBoolean.False) SetEditValueFromUser(null); }
 			else if (DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out DateTime d)) SetEditValueFromUser(d);
 		}
 
