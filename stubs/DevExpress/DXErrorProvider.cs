@@ -1,6 +1,6 @@
 // Stand-in for DevExpress (DevExpress.XtraEditors.DXErrorProvider): error and validation providers on top of the
 // WinForms ErrorProvider; validation rules check an editor's value and show their error text beside it.
-// Not the maker's library.
+// Written from the callers; not DevExpress code.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -28,7 +28,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 
 	public class DXErrorProvider : ErrorProvider
 	{
-		public DXErrorProvider() { }
 		public DXErrorProvider(IContainer container) : base(container) { }
 	}
 
@@ -77,7 +76,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 		readonly Dictionary<Control, ValidationRule> _Rules = new Dictionary<Control, ValidationRule>();
 		readonly ErrorProvider _Errors = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
 
-		public DXValidationProvider() { }
 		public DXValidationProvider(IContainer container) { container?.Add(this); }
 
 		public void SetValidationRule(Control control, ValidationRule rule)

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress (DevExpress.Utils, DevExpress.Data): the shared helper types the parts use,
-// written plainly on System.Drawing / WinForms. Not the maker's library.
+// written plainly on System.Drawing / WinForms from the callers; not DevExpress code.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -82,7 +82,6 @@ namespace DevExpress.Utils.Behaviors
 	public class BehaviorManager : Component, ISupportInitialize
 	{
 		readonly Dictionary<Control, Behavior[]> _Behaviors = new Dictionary<Control, Behavior[]>();
-		public BehaviorManager() { }
 		public BehaviorManager(IContainer container) { container?.Add(this); }
 		public void SetBehaviors(Control control, Behavior[] behaviors) { _Behaviors[control] = behaviors; }
 		public void BeginInit() { }
@@ -94,7 +93,6 @@ namespace DevExpress.Utils.DragDrop
 {
 	public class DragDropEvents : Component
 	{
-		public DragDropEvents() { }
 		public DragDropEvents(IContainer container) { container?.Add(this); }
 	}
 

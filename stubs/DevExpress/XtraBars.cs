@@ -1,6 +1,6 @@
 // Stand-in for DevExpress (DevExpress.XtraBars): a bar manager that shows its bars as WinForms tool strips
 // (the main menu as a menu strip) in the dock controls of its form, with sub-items as drop-downs, and raises
-// ItemClick when an item is clicked. Not the maker's library.
+// ItemClick when an item is clicked. Written from the callers; not DevExpress code.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -274,7 +274,6 @@ namespace DevExpress.XtraBars
 	public class BarAndDockingController : Component, ISupportInitialize
 	{
 		public class DockingProperties { public Docking2010.Views.DockingViewStyle ViewStyle { get; set; } }
-		public BarAndDockingController() { }
 		public BarAndDockingController(IContainer container) { container?.Add(this); }
 		public DockingProperties PropertiesDocking { get; } = new DockingProperties();
 		public void BeginInit() { }
@@ -287,7 +286,6 @@ namespace DevExpress.XtraBars
 		public class BarCollection : List<Bar> { }
 		public class BarItemCollection : List<BarItem> { }
 
-		public BarManager() { }
 		public BarManager(IContainer container) { container?.Add(this); }
 
 		public bool AllowCustomization { get; set; }

@@ -1,6 +1,6 @@
 // Stand-in for DevExpress (DevExpress.XtraEditors and its Controls, Mask and Repository namespaces): the editors
 // the parts use, each a plain WinForms control (or a WinForms control inside one) that edits its value and raises
-// the events the code listens to. Not the maker's library.
+// the events the code listens to. Written from the callers; not DevExpress code.
 using System;
 using System.Collections;
 using System.Collections.Generic;

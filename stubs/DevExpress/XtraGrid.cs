@@ -1,7 +1,7 @@
 // Stand-in for DevExpress (DevExpress.XtraGrid): a grid control on the WinForms DataGridView. Its GridView shows
 // the DataSource rows in the defined columns (unbound columns filled through CustomUnboundColumnData, text through
 // CustomColumnDisplayText, colours through RowStyle/RowCellStyle), sorts by SortInfo, selects, focuses, edits and
-// deletes rows and raises the view events. Not the maker's library.
+// deletes rows and raises the view events. Written from the callers; not DevExpress code.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress (DevExpress.XtraSplashScreen, DevExpress.XtraWaitForm): a wait form with a caption and a
-// description, which the splash screen manager shows without blocking and closes again. Not the maker's library.
+// description, which the splash screen manager shows without blocking and closes again. Written from the callers; not DevExpress code.
 using System;
 using System.Drawing;
 using System.Windows.Forms;

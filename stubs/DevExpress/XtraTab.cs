@@ -1,5 +1,5 @@
 // Stand-in for DevExpress (DevExpress.XtraTab, DevExpress.XtraTabbedMdi): a tab control on the WinForms TabControl
-// whose pages can be hidden, and an MDI tab manager component. Not the maker's library.
+// whose pages can be hidden, and an MDI tab manager component. Written from the callers; not DevExpress code.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -91,7 +91,6 @@ namespace DevExpress.XtraTabbedMdi
 	/// <summary>Shows the MDI children of MdiParent; the children stay plain MDI windows here.</summary>
 	public class XtraTabbedMdiManager : Component, ISupportInitialize
 	{
-		public XtraTabbedMdiManager() { }
 		public XtraTabbedMdiManager(IContainer container) { container?.Add(this); }
 		public Form MdiParent { get; set; }
 		public void BeginInit() { }

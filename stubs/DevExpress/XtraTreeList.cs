@@ -1,6 +1,6 @@
 // Stand-in for DevExpress (DevExpress.XtraTreeList): a tree list on the WinForms TreeView. Nodes hold one value
 // per column and show the first visible column; check boxes raise BeforeCheckNode/AfterCheckNode on user clicks
-// only, and setting FocusedNode raises FocusedNodeChanged. Not the maker's library.
+// only, and setting FocusedNode raises FocusedNodeChanged. Written from the callers; not DevExpress code.
 using System;
 using System.Collections;
 using System.Collections.Generic;
