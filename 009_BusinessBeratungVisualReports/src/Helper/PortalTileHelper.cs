@@ -1,5 +1,4 @@
 using Business.Beratung.VisualReports.Model;
-using DevExpress.Data.Filtering;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Serialization;

@@ -1,6 +1,6 @@
 using Business.Beratung.VisualReports.Jahresabschlusspraesentation.Model;
 using Business.Beratung.VisualReports.Model;
-using Business.Beratung.VisualReports.Model.Constants;
+using static Business.Beratung.VisualReports.Model.Constants;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -52,7 +52,7 @@ namespace Business.Beratung.VisualReports.Helper
         /// <param name="sourceList"></param>
         /// <param name="detailsList"></param>
         /// <returns></returns>
-        public static List<Details> GetAvailableFromSource(List<Auswertungsposition> sourceList, List<Details> detailsList)
+        public static List<Details> GetAvailableFromSource(this List<Auswertungsposition> sourceList, List<Details> detailsList)
         {
             List<Details> list = new List<Details>();
             for (int i = 0; i < detailsList.Count; i++)

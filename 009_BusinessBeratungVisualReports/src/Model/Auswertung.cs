@@ -64,6 +64,24 @@ namespace Business.Beratung.VisualReports.Model
             PositionenHochrechnung = listOfAuswertungsPositionen;
         }
 
+        /// <summary>
+        /// Named forms used by the EÜR classic layouts.
+        /// </summary>
+        public Auswertung(string Bezeichnung, List<Auswertungsposition> Auswertungspositionen, Constants.ReportLayout Layout, string POID, string Art, string POIDPortal, int Decimals, bool ShowZeroDecimals, bool ShowChartOnStart)
+            : this(Bezeichnung, Auswertungspositionen, Layout, Decimals, ShowZeroDecimals, ShowChartOnStart, POID, Art, POIDPortal)
+        {
+        }
+
+        public Auswertung(string Bezeichnung, List<Auswertungsposition> Auswertungspositionen, Constants.ReportLayout Layout, string POID, string Art, string POIDPortal, bool ExpandedStartlevel, bool ShowChartOnStart)
+            : this(Bezeichnung, Auswertungspositionen, Layout, ExpandedStartlevel, ShowChartOnStart, POID, Art, POIDPortal)
+        {
+        }
+
+        public Auswertung(string Bezeichnung, List<AuswertungspositionHochrechnung> Auswertungspositionen, Constants.ReportLayout Layout, string POID, string Art, string POIDPortal, bool ExpandedStartlevel, bool ShowChartOnStart)
+            : this(Bezeichnung, Auswertungspositionen, Layout, ExpandedStartlevel, ShowChartOnStart, POID, Art, POIDPortal)
+        {
+        }
+
         private void CreateAuswertung(string name, List<Auswertungsposition> listOfAuswertungsPositionen, Constants.ReportLayout reportLayout, bool euroProzent, bool JahresuebersichtMonateAbbildbar, string uuid, string art, string poid)
         {
             Name = name;

@@ -260,6 +260,30 @@ namespace Business.Beratung.VisualReports.Model
         /// <summary>
         /// The parameterless constructor leaves SignString, POID and the rest unset.
         /// </summary>
+        /// <summary>
+        /// Named form used by the EÜR classic layouts; ZielKZ is the month position and defaults to 0.
+        /// </summary>
+        public Auswertungsposition(string Posbezeichnung, string Zusatzzeile, string PosBemerkung, string Art, int Website, int XAchsePos, int Zeilenpos, int Category, Operatoren Operator, Formatting Formatting, Operatoren Summierung, DisplayType DisplayType, Orientation Orientation, bool Animation, bool ShowCaption, bool ShowPercentValue, bool Abgrenzung, bool IsPlaningValue, int ZielKZ = 0)
+            : this(Posbezeichnung, Zusatzzeile, PosBemerkung, Website, XAchsePos, Zeilenpos, ZielKZ, Category, Operator, Formatting, Summierung, DisplayType, Orientation, Animation, ShowCaption, ShowPercentValue, Abgrenzung, Art, IsPlaningValue)
+        {
+        }
+
+        /// <summary>
+        /// Named form used by the balance-sheet 80/81 layouts.
+        /// </summary>
+        public Auswertungsposition(string name, string zusatzbezeichnung, string negativBezeichnung, int schema, int positionNr, int quoteNr, int positionNrMonat, int decimalStellenNachKomma, Operatoren vorzeichen, Formatting formatierung, Operatoren tendenz, DisplayType ChartOrGrid, Orientation orientierung, bool draw, bool korrekturWert, bool prozentWert, string art, bool showLastPeriod, bool XmlHasFormula)
+            : this(name, zusatzbezeichnung, negativBezeichnung, schema, positionNr, quoteNr, positionNrMonat, decimalStellenNachKomma, vorzeichen, formatierung, tendenz, ChartOrGrid, orientierung, draw, korrekturWert, prozentWert, showLastPeriod, art, XmlHasFormula)
+        {
+        }
+
+        /// <summary>
+        /// Named form used by the EÜR annual-accounts layouts.
+        /// </summary>
+        public Auswertungsposition(string name, string zusatzbezeichnung, string negativBezeichnung, int schema, int positionNr, int quoteNr, int positionNrMonat, int decimalStellenNachKomma, Operatoren vorzeichen, Formatting formatierung, Operatoren tendenz, DisplayType ChartOrGrid, Orientation orientierung, string fristigkeit, bool useKennzahlenModul, bool useFirmenkennzahlenModul, bool useOrganisationKennzahlenModul, bool useChartApi, bool isHigher)
+            : this(name, zusatzbezeichnung, negativBezeichnung, schema, positionNr, quoteNr, positionNrMonat, decimalStellenNachKomma, vorzeichen, formatierung, tendenz, ChartOrGrid, orientierung, useKennzahlenModul, useFirmenkennzahlenModul, useOrganisationKennzahlenModul, useChartApi, fristigkeit, isHigher)
+        {
+        }
+
         public Auswertungsposition()
         {
             UnterPositionBwaArt = 0;

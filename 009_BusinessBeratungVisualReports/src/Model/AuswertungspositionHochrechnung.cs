@@ -229,6 +229,35 @@ namespace Business.Beratung.VisualReports.Model
         }
 
         /// <summary>
+        /// Named form used by the EÜR classic layouts; Website is the schema (40 when omitted).
+        /// </summary>
+        public AuswertungspositionHochrechnung(string Posbezeichnung, int Website = 40, string Art = null, int XAchsePos = 0, int Zeilenpos = 0, int ZielKZ = 0, int Category = 0, Constants.Operatoren Operator = Constants.Operatoren.None, Constants.Formatting Formatting = Constants.Formatting.None, Constants.Operatoren Summierung = Constants.Operatoren.Plus, Constants.DisplayType DisplayType = Constants.DisplayType.grid, Constants.Orientation Orientation = Constants.Orientation.none, bool Animation = false, bool ShowCaption = false, bool ShowPercentValue = false, bool Abgrenzung = false, bool IsPlaning = false, string ReplaceWert1 = "", string ReplaceWert2 = "")
+            : this(Posbezeichnung, Website, XAchsePos, Zeilenpos, ZielKZ, Category, Operator, Formatting, Summierung, DisplayType, Orientation, Animation, ShowCaption, ShowPercentValue, Abgrenzung, IsPlaning, ReplaceWert1, ReplaceWert2, Art)
+        {
+        }
+
+        /// <summary>
+        /// Named form used by the EÜR classic layouts with a default percentage rate (schema 40).
+        /// </summary>
+        public AuswertungspositionHochrechnung(string Posbezeichnung, int XAchsePos, int Zeilenpos, int ZielKZ, int Category, Constants.Operatoren Operator, Constants.Formatting Formatting, Constants.Operatoren Summierung, Constants.DisplayType DisplayType, Constants.Orientation Orientation, bool Animation, bool ShowCaption, bool ShowPercentValue, bool Abgrenzung, bool IsPlaning, decimal ReplaceWert1, int ZielKZOrigin, int ZeilenposOrigin, string Art)
+            : this(Posbezeichnung, 40, XAchsePos, Zeilenpos, ZielKZ, Category, Operator, Formatting, Summierung, DisplayType, Orientation, Animation, ShowCaption, ShowPercentValue, Abgrenzung, IsPlaning, ReplaceWert1, ZielKZOrigin, ZeilenposOrigin, Art)
+        {
+        }
+
+        /// <summary>
+        /// Named forms used by the balance-sheet 80/81 layouts.
+        /// </summary>
+        public AuswertungspositionHochrechnung(string name, int schema, int positionNr, int quoteNr, int positionNrMonat, int decimalStellenNachKomma, Constants.Operatoren vorzeichen, Constants.Formatting formatierung, Constants.Operatoren tendenz, Constants.DisplayType ChartOrGrid, Constants.Orientation orientierung, bool draw, bool korrekturWert, bool prozentWert, string art, bool showLastPeriod, bool ermittelt, string formelKlartext, string exklusionText)
+            : this(name, schema, positionNr, quoteNr, positionNrMonat, decimalStellenNachKomma, vorzeichen, formatierung, tendenz, ChartOrGrid, orientierung, draw, korrekturWert, prozentWert, showLastPeriod, ermittelt, formelKlartext, exklusionText, art)
+        {
+        }
+
+        public AuswertungspositionHochrechnung(string name, int schema, int positionNr, int quoteNr, int positionNrMonat, int decimalStellenNachKomma, Constants.Operatoren vorzeichen, Constants.Formatting formatierung, Constants.Operatoren tendenz, Constants.DisplayType ChartOrGrid, Constants.Orientation orientierung, bool draw, bool korrekturWert, bool prozentWert, string art, bool showLastPeriod, bool ermittelt, decimal formelWert, int formelIst, int formelSollHaben)
+            : this(name, schema, positionNr, quoteNr, positionNrMonat, decimalStellenNachKomma, vorzeichen, formatierung, tendenz, ChartOrGrid, orientierung, draw, korrekturWert, prozentWert, showLastPeriod, ermittelt, formelWert, formelIst, formelSollHaben, art)
+        {
+        }
+
+        /// <summary>
         /// Parameterless constructor. It fills only the thirteen zero-valued month entries; every
         /// other field keeps its default.
         /// </summary>

@@ -167,6 +167,24 @@ namespace Business.Beratung.VisualReports.Model
             waterfall
         }
 
+        /// <summary>
+        /// Colour code of a deviation, written to the report as a number.
+        /// </summary>
+        public enum AbweichungFarbe
+        {
+            Standard = 0,
+            Gruen = 1,
+            Rot = 2
+        }
+
+        /// <summary>
+        /// Schema numbers of the monthly reports; the BWA key-figure schema is 40.
+        /// </summary>
+        public enum OE
+        {
+            Bilanz = 40
+        }
+
         public const Decimal ZERO_DECIMAL = 0m;
 
 

@@ -1,5 +1,5 @@
 using Business.Beratung.VisualReports.Jahresabschlusspraesentation.Model;
-using Business.Beratung.VisualReports.Model.Constants;
+using static Business.Beratung.VisualReports.Model.Constants;
 using System.Collections.Generic;
 using Business.Beratung.VisualReports.Helper;
 using Business.Beratung.VisualReports.Model;

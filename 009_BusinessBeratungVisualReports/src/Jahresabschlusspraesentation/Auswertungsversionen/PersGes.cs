@@ -3,7 +3,7 @@ using System.Linq;
 using Business.Beratung.VisualReports.Jahresabschlusspraesentation.Auswertungsversionen;
 using Business.Beratung.VisualReports.Jahresabschlusspraesentation.Model;
 using Business.Beratung.VisualReports.Helper;
-using Business.Beratung.VisualReports.Model.Constants;
+using static Business.Beratung.VisualReports.Model.Constants;
 using Business.Beratung.VisualReports.Model;
 
 namespace Business.Beratung.VisualReports.Jahresabschlusspraesentation.Auswertungsversionen

@@ -1,22 +1,9 @@
 using Business.Beratung.VisualReports.Model;
-using Business.Beratung.VisualReports.Model.Constants;
-using Business.Beratung.VisualReports.Utility;
+using static Business.Beratung.VisualReports.Model.Constants;
 using System.Collections.Generic;
-using Business.Beratung.VisualReports.Model.Database;
-using Common.Helper;
 using Dorrinex.ModelSystem;
-using Business.Beratung.VisualReports.ContractClasses;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.BarCode;
 using System.Drawing.Drawing2D;
-using WeldeVia.Contracts;
 using WeldeVia.Definitions;
-using WeldeVia.Definitions.Request;
-using System.Windows.Forms;
-using Business.Beratung.VisualReports.UserControls;
-using DevExpress.Xpo;
-using WeldeVia.Definitions.FinanzBuchhaltung.Kontoblatt;
-using Business.Beratung.VisualReports.UserControls.Managementcharts;
 
 namespace Business.Beratung.VisualReports.Jahresabschlusspraesentation.Auswertungsversionen
 {

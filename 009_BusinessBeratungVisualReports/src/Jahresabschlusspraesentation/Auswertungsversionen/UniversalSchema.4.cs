@@ -1,7 +1,7 @@
 using Business.Beratung.VisualReports.Helper;
 using Business.Beratung.VisualReports.Jahresabschlusspraesentation.Model;
 using Business.Beratung.VisualReports.Model;
-using Business.Beratung.VisualReports.Model.Constants;
+using static Business.Beratung.VisualReports.Model.Constants;
 using System.Collections.Generic;
 
 namespace Business.Beratung.VisualReports.Jahresabschlusspraesentation.Auswertungsversionen
@@ -10,7 +10,7 @@ namespace Business.Beratung.VisualReports.Jahresabschlusspraesentation.Auswertun
     /// Builds the fixed profit-and-loss layout for this schema; each block names positions by key
     /// and keeps only those the source offers.
     /// </summary>
-    public static class UniversalSchema
+    public static partial class UniversalSchema
     {
         /// <summary>
         /// Never returns null: every block may come back empty, but the overview itself is always

@@ -5,7 +5,7 @@ using Operatoren = Business.Beratung.VisualReports.Model.Constants.Operatoren;
 
 namespace Business.Beratung.VisualReports.Jahresabschlusspraesentation.Auswertungsversionen
 {
-    public static class UniversalSchema
+    public static partial class UniversalSchema
     {
         /// <summary>
         /// Builds the whole liquidity layout as a flat list of top-level positions, some of which

@@ -1,6 +1,6 @@
 using Business.Beratung.VisualReports.Model;
 using System.Collections.Generic;
-using Business.Beratung.VisualReports.Model.Constants;
+using static Business.Beratung.VisualReports.Model.Constants;
 
 namespace Business.Beratung.VisualReports.Jahresabschlusspraesentation.Auswertungsversionen
 {

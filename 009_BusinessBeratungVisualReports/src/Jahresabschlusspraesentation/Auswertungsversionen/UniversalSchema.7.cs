@@ -1,7 +1,7 @@
 using Business.Beratung.VisualReports.Helper;
 using Business.Beratung.VisualReports.Jahresabschlusspraesentation.Model;
 using Business.Beratung.VisualReports.Model;
-using Business.Beratung.VisualReports.Model.Constants;
+using static Business.Beratung.VisualReports.Model.Constants;
 using System.Collections.Generic;
 
 namespace Business.Beratung.VisualReports.Jahresabschlusspraesentation.Auswertungsversionen

@@ -10,7 +10,7 @@ namespace Business.Beratung.VisualReports.Jahresabschlusspraesentation.Auswertun
     /// number pairs (36 with 3420, 3810, 3811, 3830) to PositionHelper.GetAvailableFromSource, so a
     /// number changed here must also change there.
     /// </summary>
-    public static class UniversalSchema
+    public static partial class UniversalSchema
     {
         #region Entnahmen EU
 

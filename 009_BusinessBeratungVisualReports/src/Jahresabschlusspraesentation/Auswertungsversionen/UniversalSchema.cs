@@ -7,7 +7,9 @@ using static Business.Beratung.VisualReports.Model.Constants.Orientation;
 
 namespace Business.Beratung.VisualReports.Jahresabschlusspraesentation.Auswertungsversionen
 {
-    public static class UniversalSchema
+    using static Business.Beratung.VisualReports.Model.Constants.Formatting;
+    using static Business.Beratung.VisualReports.Model.Constants.Orientation;
+    public static partial class UniversalSchema
     {
         /// <summary>
         /// Universelle Bilanz mit hinterlegten Kontenbereichen

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Business.Beratung.VisualReports.Helper;
 using Business.Beratung.VisualReports.Model;
-using Business.Beratung.VisualReports.Model.Constants;
+using static Business.Beratung.VisualReports.Model.Constants;
 
 namespace Business.Beratung.VisualReports.Monatsreporting.Auswertungsversionen
 {
