@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Business.Beratung.VisualReports.Report;
 using System.IO;
 using Business.Beratung.VisualReports.Business;
 using Business.Beratung.VisualReports.Model;

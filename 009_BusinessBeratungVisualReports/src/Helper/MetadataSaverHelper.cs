@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Dorrinex.ModelSystem.Common.Core;
-using Dorrinex.ModelSystem.Contracts.Core;
-using Dorrinex.ModelSystem.Runtime.Core;
 using Business.Beratung.VisualReports.Model;
 using WeldeVia.Definitions;
 using WeldeVia.Definitions.Common;
@@ -102,6 +100,14 @@ namespace Business.Beratung.VisualReports.Helper
                 }
             }
             return null;
+        }
+
+        /// <summary>
+        /// Speichert die Metadaten und behält, ob sie aus dem Konfigurator stammen.
+        /// </summary>
+        public Metadata SaveMetadata(IMandant iMandant, Metadata metadataIn)
+        {
+            return SaveMetadata(iMandant, metadataIn, metadataIn != null && metadataIn.configureConfiguration);
         }
 
         /// <summary>

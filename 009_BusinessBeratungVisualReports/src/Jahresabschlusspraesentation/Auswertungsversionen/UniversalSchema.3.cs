@@ -7,8 +7,8 @@ using static Business.Beratung.VisualReports.Model.Constants.Orientation;
 
 namespace Business.Beratung.VisualReports.Jahresabschlusspraesentation.Auswertungsversionen
 {
-    using static Business.Beratung.VisualReports.Model.Constants.Formatting;
-    using static Business.Beratung.VisualReports.Model.Constants.Orientation;
+    using static global::Business.Beratung.VisualReports.Model.Constants.Formatting;
+    using static global::Business.Beratung.VisualReports.Model.Constants.Orientation;
     public static partial class UniversalSchema
     {
         /// <summary>
