@@ -1,9 +1,7 @@
 using System;
 using System.IO;
-using Common.Foundation.Runtime;
 using Common.Foundation.Global.ConnectSDN;
 using Common.Foundation.SDNFileUpload;
-using Common.Foundation.Logging;
 using Microsoft.Extensions.Logging;
 
 using WeldeVia.Definitions;
@@ -133,7 +131,7 @@ namespace Common.Business.Global.CPM2.Messages
 
 			mandantName = mandant.GetKurzbezeichnung();
 			// The client is identified to the service by the Mandant UUID, not by its number.
-			string mdt_ID = FillCommandHelper.GetMandantUuid(mandant);
+			Uuid mdt_ID = FillCommandHelper.GetMandantUuid(mandant);
 			command.ClientId = mdt_ID;
 			return command;
 		}
