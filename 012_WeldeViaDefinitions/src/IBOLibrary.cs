@@ -47,6 +47,11 @@ namespace WeldeVia.Definitions
         IMandant GetMandant(uint mandantNr, bool isKanzlei = false);
 
         /// <summary>
+        /// Die Kanzleistempel der Kanzlei.
+        /// </summary>
+        IKanzleistempelContainer KanzleistempelContainer { get; }
+
+        /// <summary>
         /// Mandant oder Kanzlei-Mandant mit der Nummer, geladen für den Zweck; null wenn es ihn nicht gibt.
         /// </summary>
         IMandant GetMandant(uint mandantNr, MandantLoadContext loadContext);

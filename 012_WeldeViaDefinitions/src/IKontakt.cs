@@ -18,6 +18,9 @@ namespace WeldeVia.Definitions
 
         PersonDaten PersonDaten { get; }
 
+        /// <summary>Firmendaten, null bei Personen.</summary>
+        FirmenDaten FirmenDaten { get; }
+
         List<Kommunikation> Kommunikation { get; }
 
         List<Adresse> Adresse { get; }
@@ -41,6 +44,14 @@ namespace WeldeVia.Definitions
         public string Titel { get; set; }
 
         public string Beruf { get; set; }
+    }
+
+    /// <summary>
+    /// Daten eines Unternehmens als Kontakt.
+    /// </summary>
+    public class FirmenDaten
+    {
+        public string Bezeichnung { get; set; }
     }
 
     /// <summary>

@@ -28,6 +28,8 @@ namespace WeldeVia.Definitions
 
         string RechtsformBezeichnung { get; }
 
+        string UnternehmensArt { get; }
+
         List<SteuernummerFinanzamt> SteuernummerFinanzamtListe { get; }
 
         List<Bankverbindung> Bankverbindungen { get; }

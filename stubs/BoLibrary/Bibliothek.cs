@@ -89,6 +89,8 @@ namespace Suite.Stubs.BoLibrary
             return Bestand.FindeMandant(mandantNr, isKanzlei);
         }
 
+        public IKanzleistempelContainer KanzleistempelContainer => new KanzleistempelContainer(Bestand);
+
         public IMandant GetMandant(uint mandantNr, MandantLoadContext loadContext)
         {
             return Bestand.Mandanten.FirstOrDefault(m => m.MandantNr == mandantNr);

@@ -43,6 +43,8 @@ namespace Suite.Stubs.BoLibrary
         string IKontakt.Name => Bezeichnung ?? Name;
 
         PersonDaten IKontakt.PersonDaten => new PersonDaten { Geburtstag = Geburtstag, Vorname = Vorname, Name = Name, Titel = Titel, Beruf = Beruf };
+
+        FirmenDaten IKontakt.FirmenDaten => Bezeichnung == null ? null : new FirmenDaten { Bezeichnung = Bezeichnung };
     }
 
     public class Kind : IKind

@@ -53,6 +53,8 @@ namespace Suite.Stubs.BoLibrary
 
         public string RechtsformBezeichnung { get; set; }
 
+        public string UnternehmensArt { get; set; }
+
         public string BrancheId { get; set; }
 
         public string Branche { get; set; }

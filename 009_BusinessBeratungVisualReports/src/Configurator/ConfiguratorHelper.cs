@@ -2,7 +2,6 @@ using Dorrinex.Configuration;
 using Business.Beratung.VisualReports.Helper;
 using Business.Beratung.VisualReports.Jahresabschlusspraesentation.Model;
 using Business.Beratung.VisualReports.Model;
-using DevExpress.XtraEditors.Filtering.Templates;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTreeList.Nodes;
 using Newtonsoft.Json;

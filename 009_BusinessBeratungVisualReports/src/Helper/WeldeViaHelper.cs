@@ -563,7 +563,7 @@ namespace Business.Beratung.VisualReports.Helper
                     if (periode == 0)
                         wert = 0;
                     else
-                        cube.GetWert(ref wert, ident, dimensions, Convert.ToUInt32(periode));
+                        cube.GetWert(out wert, ident, dimensions, Convert.ToUInt32(periode));
                     
                     // A zero value leaves result fields at their defaults, including TendencyYear.
                     if (wert != 0.0M)
@@ -602,7 +602,7 @@ namespace Business.Beratung.VisualReports.Helper
                 ident.Nummer = (ulong)position.QuoteNr;
 
                 if (periode != 0)
-                    cube.GetWert(ref wert, ident, dimensions, Convert.ToUInt32(periode));
+                    cube.GetWert(out wert, ident, dimensions, Convert.ToUInt32(periode));
                 
                 if (wert != 0.0M)
                     result.QuoteJahr = CalculationHelper.GetPercent(wert);

@@ -1,4 +1,3 @@
-using Dorrinex.ModelSystem.Common.Core.Log;
 using DevExpress.XtraSplashScreen;
 using System.Linq;
 
@@ -91,7 +90,7 @@ namespace Business.Beratung.VisualReports.Popups
         /// </summary>
         /// <param name="inDescription">New description</param>
         /// <param name="inCaption">New caption</param>
-        public static void ChangeDescription(string inDescription, string inCaption)
+        public static void ChangeDescription(string inDescription, string inCaption = null)
         {
             // Does nothing before the first ShowWaitForm. Call it only while the form is shown,
             // because WaitFormManager's setters need a live splash manager.
