@@ -21,6 +21,9 @@ namespace WeldeVia.Definitions
         /// <summary>Personendaten, null bei Unternehmen.</summary>
         PersonDaten PersonDaten { get; }
 
+        /// <summary>Firmendaten, null bei Personen.</summary>
+        FirmenDaten FirmenDaten { get; }
+
         List<Kommunikation> Kommunikation { get; }
 
         /// <summary>Die erste Adresse ist die Hauptadresse.</summary>
@@ -56,6 +59,14 @@ namespace WeldeVia.Definitions
         public void Dispose()
         {
         }
+    }
+
+    /// <summary>
+    /// Daten eines Unternehmens als Kontakt.
+    /// </summary>
+    public class FirmenDaten
+    {
+        public string Bezeichnung { get; set; }
     }
 
     /// <summary>

@@ -54,6 +54,8 @@ namespace Suite.Stubs.BoLibrary
             ? new PersonDaten { Anrede = Anrede, Geburtstag = Geburtstag, Vorname = Vorname, Name = Name, Titel = Titel, Beruf = Beruf }
             : null;
 
+        FirmenDaten IKontakt.FirmenDaten => Bezeichnung == null ? null : new FirmenDaten { Bezeichnung = Bezeichnung };
+
         public void Dispose()
         {
         }
