@@ -344,6 +344,7 @@ namespace DevExpress.XtraEditors
 		{
 			Controls.Add(_DropButton);
 			_DropButton.Click += (s, e) => ShowPopup();
+			Inner.Validated += (s, e) => ShowValue();
 		}
 
 		public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)PropertiesCore;
@@ -356,9 +357,10 @@ namespace DevExpress.XtraEditors
 			set => EditValue = value;
 		}
 
+		/// <summary>A date typed in becomes the value; an empty text clears it unless AllowNullInput is False.</summary>
 		protected override void TextFromUser(string text)
 		{
-			if (string.IsNullOrWhiteSpace(text)) SetEditValueFromUser(null);
+			if (string.IsNullOrWhiteSpace(text)) { if (Properties.AllowNullInput != DefaultBoolean.False) SetEditValueFromUser(null); }
 			else if (DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out DateTime d)) SetEditValueFromUser(d);
 		}
 
@@ -481,7 +483,17 @@ namespace DevExpress.XtraEditors
 	{
 		int _SelectedIndex = -1;
 
-		public RadioGroup() : base(new RepositoryItemRadioGroup(), new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true }) { }
+		public RadioGroup() : base(new RepositoryItemRadioGroup(), new Panel())
+		{
+			Inner.Layout += (s, e) => ArrangeItems();
+		}
+
+		/// <summary>The items share the height evenly, one under the other.</summary>
+		void ArrangeItems()
+		{
+			int count = Inner.Controls.Count, height = count == 0 ? 0 : Inner.ClientSize.Height / count;
+			for (int i = 0; i < count; i++) Inner.Controls[i].SetBounds(0, i * height, Inner.ClientSize.Width, height);
+		}
 
 		public RepositoryItemRadioGroup Properties => (RepositoryItemRadioGroup)PropertiesCore;
 		public event EventHandler SelectedIndexChanged;
@@ -517,7 +529,7 @@ namespace DevExpress.XtraEditors
 			for (int i = 0; i < Properties.Items.Count; i++)
 			{
 				int index = i;
-				var button = new RadioButton { Text = Properties.Items[i].Description, AutoSize = true, Checked = i == _SelectedIndex };
+				var button = new RadioButton { Text = Properties.Items[i].Description, Checked = i == _SelectedIndex };
 				button.CheckedChanged += (s, e) => { if (button.Checked) SelectedIndex = index; };
 				Inner.Controls.Add(button);
 			}
