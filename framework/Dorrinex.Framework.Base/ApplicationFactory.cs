@@ -14,6 +14,18 @@ namespace Dorrinex.Framework.Base
 
         /// <summary>Meldet den Fortschritt einer Arbeit an den Host; MaxCount = 0 beendet die Anzeige.</summary>
         void OnRaiseProgress(object sender, ProgressEventArgs e);
+
+        /// <summary>Meldet dem Host einen geänderten Text eines Moduls, etwa den Titel (<c>name://Dorrinex.Framework.Base/controltitle</c>).</summary>
+        void OnRaiseTextChanged(object sender, ChangeEventArgs<string> e);
+
+        /// <summary>Schließt die Ansicht, die der Host unter dieser Adresse geöffnet hat.</summary>
+        void CloseLink(string uri);
+
+        /// <summary>Daten zu einem Thema wurden außerhalb der Ansicht geändert (Wert "All": alles neu laden).</summary>
+        event EventHandler<ChangeEventArgs<string>> ExternalDataChanged;
+
+        /// <summary>Eine Nummer wurde gewechselt, etwa der aktive Mandant (<c>name://Dorrinex.Framework.Base/client</c>).</summary>
+        event EventHandler<ChangeEventArgs<int>> NumberChanged;
     }
 
     /// <summary>
