@@ -55,6 +55,11 @@ namespace WeldeVia.Definitions
         IDbDataContainer GetDataContainer(EnumDbDataType dataType);
 
         /// <summary>
+        /// Der Kennzahlenwürfel des Mandanten, null ohne Fibu.
+        /// </summary>
+        IWuerfel GetWuerfel();
+
+        /// <summary>
         /// Das Projekt des Sachgebiets, null wenn der Mandant keines hat.
         /// </summary>
         IProject GetProject(ProjektSachgebiet sachgebiet, int version = 0);

@@ -11,5 +11,7 @@ namespace WeldeVia.Definitions
         /// Abstrakt: das Projekt ist angelegt, hat aber keine Daten.
         /// </summary>
         bool IsAbstract { get; }
+
+        string ProjektName { get; }
     }
 }

@@ -58,6 +58,12 @@ namespace Suite.Stubs.BoLibrary
         public AbcAnalyseEinstellung AbcAnalyse { get; set; } = new AbcAnalyseEinstellung();
         public List<KontoDaten> Konten { get; set; } = new List<KontoDaten>();
         public List<BuchungDaten> Buchungen { get; set; } = new List<BuchungDaten>();
+        /// <summary>Einnahmenüberschussrechnung statt Bilanz.</summary>
+        public bool EinnahmeUeberschuss { get; set; }
+        /// <summary>Die BWA- und Bilanzschemata des Jahres.</summary>
+        public List<AuswSchemaInfos> Schemata { get; set; } = new List<AuswSchemaInfos>();
+        /// <summary>Die Kennzahlen des Jahres (der Kennzahlenwürfel).</summary>
+        public List<KennzahlDaten> Kennzahlen { get; set; } = new List<KennzahlDaten>();
     }
 
     public class KontenrahmenDaten : IKontenrahmen
@@ -163,6 +169,20 @@ namespace Suite.Stubs.BoLibrary
 
         public bool IsAbstract => Daten.Wirtschaftsjahre.Count == 0;
 
+        public string ProjektName => "Finanzbuchhaltung";
+
+        public int AnzahlWJ => Daten.Wirtschaftsjahre.Count;
+
+        public IWirtschaftsjahr GetWJAt(int index)
+        {
+            return Jahre.ElementAtOrDefault(index);
+        }
+
+        public IWirtschaftsjahr GetLastWJFuerVeranlagungsjahr(int jahr)
+        {
+            return Jahre.LastOrDefault(w => w.Ende.Year == jahr);
+        }
+
         internal IEnumerable<Wirtschaftsjahr> Jahre => Daten.Wirtschaftsjahre.OrderBy(w => w.Beginn).Select(w => new Wirtschaftsjahr(this, w));
 
         public IEnumerator<IWirtschaftsjahr> GetEnumerator()
@@ -247,6 +267,23 @@ namespace Suite.Stubs.BoLibrary
         public DateTime Ende => Daten.Ende;
         public WirtschaftsjahrTyp Typ => Daten.Typ;
         public int AktuellePeriode => Daten.AktuellePeriode;
+        public bool EinnahmeUeberschuss => Daten.EinnahmeUeberschuss;
+        public int KRNummer => Daten.Kontenrahmen?.Nummer ?? 0;
+
+        public List<AuswSchemaInfos> GetBilanzSchemenFiltered(BilanzSchemenFilter filter)
+        {
+            return Daten.Schemata.Where(s => s.Kennzeichen == filter.Kennzeichen && s.Gesellschaftstyp == filter.Gesellschaftstyp).ToList();
+        }
+
+        public AuswSchemaInfos GetBwaSchema(string bezeichnung)
+        {
+            return Daten.Schemata.FirstOrDefault(s => s.Kennzeichen == BilanzSchemaKennzeichen.BWA && (s.Bezeichnung == bezeichnung || s.Schema.ToString() == bezeichnung));
+        }
+
+        public BwaInfoParameter GetDefaultBwaParameter(AuswSchemaInfos schema)
+        {
+            return new BwaInfoParameter { BwaRahmen = Projekt.Daten.Bwa?.Rahmen ?? 0, Periode = AktuellePeriode };
+        }
 
         public IKontenrahmen GetKontenrahmen()
         {

@@ -67,6 +67,8 @@ namespace Suite.Stubs.BoLibrary
         }
 
         public bool IsAbstract => _daten.Kostkreise.Count == 0;
+
+        public string ProjektName => "Kostenrechnung";
         public int AnzahlWJ => _daten.Wirtschaftsjahre.Count;
         public int AnzahlKostkreise => _daten.Kostkreise.Count;
 

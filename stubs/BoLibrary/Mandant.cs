@@ -191,6 +191,11 @@ namespace Suite.Stubs.BoLibrary
             return new DbDatenContainer(saetze, Bestand);
         }
 
+        public IWuerfel GetWuerfel()
+        {
+            return Fibu == null ? null : new Wuerfel(this);
+        }
+
         public IProject GetProject(ProjektSachgebiet sachgebiet, int version = 0)
         {
             if (sachgebiet == ProjektSachgebiet.Kostenrechnung)

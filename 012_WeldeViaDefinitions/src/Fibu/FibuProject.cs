@@ -26,6 +26,14 @@ namespace WeldeVia.Definitions.Fibu
         /// <summary>The youngest fiscal year that is not a planning year, or null.</summary>
         IWirtschaftsjahr GetLastWJ();
 
+        int AnzahlWJ { get; }
+
+        /// <summary>The fiscal year at the index, oldest first.</summary>
+        IWirtschaftsjahr GetWJAt(int index);
+
+        /// <summary>The last fiscal year that ends in the year.</summary>
+        IWirtschaftsjahr GetLastWJFuerVeranlagungsjahr(int jahr);
+
         IFibuActionJournalManager GetFibuActionJournalManager();
 
         IOPs GetOPs();
@@ -45,6 +53,13 @@ namespace WeldeVia.Definitions.Fibu
         DateTime Ende { get; }
         WirtschaftsjahrTyp Typ { get; }
         int AktuellePeriode { get; }
+        bool EinnahmeUeberschuss { get; }
+        /// <summary>Number of the chart of accounts.</summary>
+        int KRNummer { get; }
+
+        List<AuswSchemaInfos> GetBilanzSchemenFiltered(BilanzSchemenFilter filter);
+        AuswSchemaInfos GetBwaSchema(string bezeichnung);
+        BwaInfoParameter GetDefaultBwaParameter(AuswSchemaInfos schema);
 
         IKontenrahmen GetKontenrahmen();
         bool HasOPVerwaltung();
