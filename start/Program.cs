@@ -21,6 +21,8 @@ namespace Suite.Start
             new Verb("cpm", "<ActionName> Name=Value ... | parse-request <file> | parse-response <file>", "CPM sync jobs: runs a scheduler action, its command goes to the SDN stand-in", CpmVerb.Run),
             new Verb("export", "mandant=N von=dd.mm.yyyy bis=dd.mm.yyyy [all|firmendaten|kontenstamm|grusu|kostenstellenstamm|bwa|sdnTargetZBR|twinfieldMigration|forcedCompleteCopy ...] [key=value ...]", "accounting export tool: FinanzReport, ZBR or Twinfield files of a client", ExportVerb.Run),
             new Verb("bwa", "desktop configFile debugMode mandant kanzlei wjBeginn periode auswertungskreis", "accounting export tool: the BWAs of a client, one file per BWA and period", BwaVerb.Run),
+            new Verb("mr", "configure|preview|control [mandant=N kanzlei=false periode=N jahr=yyyy-mm-dd variante=... www=false file=...]", "visual reports: the monthly reporting's configurator and preview", a => ConfiguratorVerb.Run("mr", a) ?? 1),
+            new Verb("jap", "preview [mandant=N kanzlei=false jahr=yyyy-mm-dd file=...]", "visual reports: the annual-accounts presentation's preview", a => ConfiguratorVerb.Run("jap", a) ?? 1),
         };
 
         [STAThread]

@@ -7,6 +7,15 @@ using WeldeVia.Definitions;
 namespace Dorrinex.Configuration
 {
     /// <summary>
+    /// Werte der Konfiguration, die der Aufrufer beim Namen kennt.
+    /// </summary>
+    public enum KnownConfigElement
+    {
+        /// <summary>Der Ordner des Zusatzmoduls Mobile Reports (ohne Dorrinex).</summary>
+        AddonZadPlutMobileReports,
+    }
+
+    /// <summary>
     /// Die Ziele (Ordner) der Anwendung: ein Ziel steht in der Einstellung gleichen Namens, sonst in der
     /// Umgebungsvariablen gleichen Namens, sonst ist es der Datenordner der Bibliothek.
     /// </summary>
@@ -27,6 +36,15 @@ namespace Dorrinex.Configuration
                 ordner += Path.DirectorySeparatorChar;
             puffer.Clear();
             puffer.Append(ordner.Length > laenge ? ordner.Substring(0, laenge) : ordner);
+        }
+
+        /// <summary>
+        /// Der Wert: die Einstellung gleichen Namens, sonst der Programmordner.
+        /// </summary>
+        public static string GetConfigValue(KnownConfigElement element)
+        {
+            string wert = ConfigurationManager.AppSettings[element.ToString()];
+            return string.IsNullOrEmpty(wert) ? AppDomain.CurrentDomain.BaseDirectory : wert;
         }
     }
 }

@@ -290,7 +290,7 @@ namespace Business.Beratung.VisualReports.Configurator
         /// JsonConvert turns a null object into the literal "null". That case is mapped back to
         /// null, so callers only need to check for null.
         /// </summary>
-        public static string GetDataMonatsreportingJson(MRConfiguration mRConfiguration, List<KeyValuePair<string, string>> notSelectetedIds)
+        public static string GetDataMonatsreportingJson(MRConfiguration mRConfiguration, List<KeyValuePair<string, string>> notSelectetedIds = null)
         {
             string json_str = JsonConvert.SerializeObject(GetDataMonatsreporting(mRConfiguration, notSelectetedIds));
             if (!json_str.Equals("null"))
@@ -317,7 +317,7 @@ namespace Business.Beratung.VisualReports.Configurator
         /// Builds the data actually shown in the report. It returns null when no evaluation keeps
         /// at least one selected position.
         /// </summary>
-        public static DummyDataMonatsreporting GetDataMonatsreporting(MRConfiguration mRConfiguration, List<KeyValuePair<string, string>> notSelectetedIds)
+        public static DummyDataMonatsreporting GetDataMonatsreporting(MRConfiguration mRConfiguration, List<KeyValuePair<string, string>> notSelectetedIds = null)
         {
             DummyDataMonatsreporting mrData = new DummyDataMonatsreporting();
             // The XML round trip yields a separate MonatsReporting, so the position lists replaced

@@ -124,7 +124,7 @@ namespace Business.Beratung.VisualReports.Helper
         /// <param name="name"></param>
         /// <param name="sign"></param>
         /// <returns></returns>
-        public static string GetStringWithoutSign(string name, string sign)
+        public static string GetStringWithoutSign(this string name, string sign)
         {
             string nameOhneSign = "";
             if (name != null)
