@@ -252,12 +252,13 @@ namespace DevExpress.XtraTreeList
 			finally { _Showing = false; }
 		}
 
-		/// <summary>A click on a check box: the handlers may change other nodes first, then the node takes the new state.</summary>
+		/// <summary>A click on a check box: it focuses the node; the handlers may change other nodes first, then the node takes the new state.</summary>
 		void Tree_BeforeCheck(object sender, TreeViewCancelEventArgs e)
 		{
 			if (_Showing) return;
 			e.Cancel = true;
 			var node = (TreeListNode)e.Node.Tag;
+			FocusedNode = node;
 			var args = new CheckNodeEventArgs(node, node.Checked ? CheckState.Unchecked : CheckState.Checked);
 			BeforeCheckNode?.Invoke(this, args);
 			node.CheckState = args.State;

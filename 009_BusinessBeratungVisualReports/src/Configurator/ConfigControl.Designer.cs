@@ -455,6 +455,7 @@ namespace Business.Beratung.VisualReports.Configurator
             this.dropExportCSV.Description = "Einstellung exportieren";
             this.dropExportCSV.Id = 24;
             this.dropExportCSV.Name = "dropExportCSV";
+            this.dropExportCSV.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbExportCSV_ItemClick);
             // 
             // dropImportCSV
             // 
