@@ -82,6 +82,28 @@ namespace Tests
         }
 
         [Fact]
+        public void AvailableMonthsAndYearsOfAClient()
+        {
+            ModelTests.FreshData();
+
+            var kopf = new WeldeViaPreparation().GetWeldeViaAvailableReport(true, false, 10002, 2025);
+
+            Assert.Equal(new[] { 1, 2, 3 }, kopf.dicAvailableMonth.Select(m => m.Key));
+            Assert.Equal(new[] { 2026, 2025, 2024 }, kopf.dicAvailableYear.Select(j => j.Key));
+        }
+
+        [Fact]
+        public void DescriptionsCoverEveryReportSet()
+        {
+            var monatsreports = new WeldeViaPreparation().CreateReportsDescription();
+            var jahresabschluss = new WeldeViaAbschlussPraesentation().GetJapDescription();
+
+            Assert.Equal(new[] { "EUR_80_81", "EUR_Classic", "Bilanz_80_81", "Bilanz" }, monatsreports.Select(a => a.Art).Distinct());
+            Assert.Equal(72, monatsreports.Count);
+            Assert.Equal(new[] { "EUR", "EU", "PersGes", "KapGes", "KapCoRiLiG", "Bilanz" }, jahresabschluss.Select(a => a.Art).Distinct());
+        }
+
+        [Fact]
         public void ShortYearNoteTurnsTheProjectionOffAndIsNotShownAgain()
         {
             ModelTests.FreshData();

@@ -3312,7 +3312,7 @@ namespace Business.Beratung.VisualReports.Business
                 var fibuProject = project as IFibuProject;
 
                 // Walks the financial years from the highest index downward.
-                for (int i = fibuProject.AnzahlWJ - 1; i != 0; i--)
+                for (int i = fibuProject.AnzahlWJ - 1; i >= 0; i--)
                 {
                     IWirtschaftsjahr wjInfo = fibuProject.GetWJAt(i);
 
