@@ -17,6 +17,7 @@ namespace Suite.Start
         private static readonly List<Verb> Verbs = new List<Verb>
         {
             new Verb("clients", "[ActivePortal|UserHasAccessTo|None ...] [type=Desktop]", "client selection: the clients that pass the filters", ClientsVerb.Run),
+            new Verb("elster", "list|certs|add|delete|status|apply|update|activate|cancel|sync|diva [key=value ...]", "ELSTER authorisations (007): the business jobs against the ERiC stand-in", ElsterVerb.Run),
         };
 
         [STAThread]

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml.Linq;
 using Dorrinex.ModelSystem.Contracts.Elster;
 using Dorrinex.ModelSystem.Contracts.Elster.Datenabholung19;
-using Common.Business.Global.Elster.ElsterVdb.Common.Business.Global.Elster.ElsterVdb;
 using WeldeVia.Definitions;
 using VdbEnums = Dorrinex.ModelSystem.Contracts.Elster;
 

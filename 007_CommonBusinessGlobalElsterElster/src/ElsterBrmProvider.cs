@@ -101,6 +101,16 @@ namespace Common.Business.Global.Elster.ElsterVdb
                 IntPtr.Zero, _ => { });
         }
 
+        public bool StorniereRecht(IEnumerable<IVollmacht> rechte, IList<string> fehlerList, CertInfo certInfo)
+        {
+            _thd.Verfahren = "ElsterBRM";
+            _thd.Datenart = "SpezRechtStorno";
+            _thd.DatenartVersion = _thd.Datenart + "_4";
+            // A revoked record moves to Storniert.
+            return VollmachtBearbeiten(rechte, recht => new VollmachtDatensatzStorno(recht).XmlAsString, fehlerList,
+                certInfo, IntPtr.Zero, recht => UpdateStatus(recht, AntragsStatus.Storniert));
+        }
+
         /// <summary>
         /// Two round trips: a request lists the IDs of ready assessments, then a retrieval fetches
         /// them and decrypts their attachments. The tuple is (success, assessments); the list is
@@ -349,12 +359,12 @@ namespace Common.Business.Global.Elster.ElsterVdb
 
         /// <summary>
         /// Sends the receipt confirmation for fetched assessments; returns true without contacting
-        /// the server when none is marked Erledigt.
+        /// the server when none is marked OK.
         /// </summary>
         internal bool SetDivaEmpfangsbestaetigung(CertInfo certInfo, IList<string> fehlerList,
             IList<DivaBescheid> bescheide)
         {
-            if (!bescheide.Any(b => b.ReturnCode == DivaBescheidReturnCode.Erledigt))
+            if (!bescheide.Any(b => b.ReturnCode == DivaBescheidReturnCode.OK))
             {
                 return true;
             }

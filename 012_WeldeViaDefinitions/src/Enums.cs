@@ -41,15 +41,6 @@ namespace WeldeVia.Definitions.Enums
     }
 
     /// <summary>
-    /// Einsatzbereiche eines Zertifikats; kombinierbar.
-    /// </summary>
-    [Flags]
-    public enum CertScope
-    {
-        Elster = 1,
-    }
-
-    /// <summary>
     /// Speichermedium eines Zertifikats. <see cref="CertInfo.IsValid"/> lässt die Werte von Softcert bis Smartcard zu.
     /// </summary>
     public enum CertInfoDeviceType
@@ -116,5 +107,62 @@ namespace WeldeVia.Definitions.Enums
         keins,
         aktiv,
         inaktiv,
+    }
+
+    /// <summary>
+    /// Art eines Mandanten. Die Teile nennen dieselbe Art unterschiedlich: Namen derselben Bedeutung haben
+    /// denselben Wert.
+    /// </summary>
+    public enum MandantenType
+    {
+        Kanzlei,
+        NatuerlichePerson,
+        Steuerpflichtiger = NatuerlichePerson,
+        Natürliche_Person = NatuerlichePerson,
+        NichtNatuerlichePerson,
+        Unternehmen = NichtNatuerlichePerson,
+        Nicht_Natürliche_Person = NichtNatuerlichePerson,
+        JuristischePerson = NichtNatuerlichePerson,
+        ZmE = NichtNatuerlichePerson,
+        NatPersonMitArZ,
+        Gesellschafter_Natürliche_Person = NatPersonMitArZ,
+        Gemeinschaft,
+        InterneGruppe,
+    }
+
+    /// <summary>
+    /// Kontakt eines Mandanten (<see cref="IMandantenDaten.GetKontaktInterface"/>); Namen derselben Bedeutung
+    /// haben denselben Wert.
+    /// </summary>
+    public enum KontaktType
+    {
+        Steuerpflichtiger,
+        Person = Steuerpflichtiger,
+        StammdatenPerson = Steuerpflichtiger,
+        Ehegatte,
+        StammdatenEhepartner = Ehegatte,
+        Unternehmen,
+        Firma = Unternehmen,
+        StammdatenUnternehmen = Unternehmen,
+        KanzleiStammdatenUnternehmen = Unternehmen,
+    }
+
+    /// <summary>
+    /// Rechtsform eines Mandanten.
+    /// </summary>
+    public enum Rechtsform
+    {
+        Unbekannt,
+        EU,
+        Einzelunternehmen,
+        FreiberuflicheTätigkeit,
+        FreiberuflicheTätigkeitIPG,
+        Vermietung,
+        Gelegenheitsveranlagung,
+        Land_Forstwirte,
+        Land_ForstWirtschaftGesellschaft,
+        Land_ForstwirtBrutto,
+        GmbH,
+        KG,
     }
 }

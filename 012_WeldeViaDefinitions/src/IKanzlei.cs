@@ -8,5 +8,7 @@ namespace WeldeVia.Definitions
     public interface IKanzlei : IDisposable
     {
         string KanzleiName { get; }
+
+        Adresse GetAdresse();
     }
 }

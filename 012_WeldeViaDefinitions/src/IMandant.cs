@@ -11,6 +11,14 @@ namespace WeldeVia.Definitions
     {
         uint MandantNr { get; }
 
+        /// <summary>Eindeutige Id des Mandantensatzes (Mandanten und Kanzlei-Mandanten zusammen).</summary>
+        int MandantId { get; }
+
+        bool IsKanzlei();
+
+        /// <summary>Die Stammdaten des Mandanten (zum Stichtag).</summary>
+        IMandantenDaten GetMandantenInterface(DateTime? stichtag = null);
+
         string GetKurzbezeichnung();
 
         /// <summary>

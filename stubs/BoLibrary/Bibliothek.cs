@@ -86,6 +86,16 @@ namespace Suite.Stubs.BoLibrary
         {
             return Bestand.FindeMandant(mandantNr, isKanzlei);
         }
+
+        public IGlobalDataFactory GetGlobalDataFactory()
+        {
+            return new GlobalDataFactory(Bestand);
+        }
+
+        public ISystemMessages GetSystemMessages()
+        {
+            return SystemMessages.Instance;
+        }
     }
 
     /// <summary>

@@ -32,6 +32,15 @@ namespace Suite.Stubs.BoLibrary
 
         public List<Mandant> Mandanten { get; set; } = new List<Mandant>();
 
+        /// <summary>Die ELSTER-Vollmachten der Mandanten.</summary>
+        public List<Vollmacht> Vollmachten { get; set; } = new List<Vollmacht>();
+
+        /// <summary>Die Zertifikatsaufträge, aus denen die Zertifikate (CertInfo) gelesen werden.</summary>
+        public List<Zertifikatsauftrag> Zertifikatsauftraege { get; set; } = new List<Zertifikatsauftrag>();
+
+        /// <summary>Die per DIVA abgeholten Bescheide, beim Mandanten abgelegt.</summary>
+        public List<AbgelegterBescheid> DivaBescheide { get; set; } = new List<AbgelegterBescheid>();
+
         [JsonExtensionData]
         public IDictionary<string, JToken> Weitere { get; set; } = new Dictionary<string, JToken>();
 

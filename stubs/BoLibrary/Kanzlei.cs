@@ -12,6 +12,13 @@ namespace Suite.Stubs.BoLibrary
 
         public string KanzleiName { get; set; }
 
+        public Adresse Adresse { get; set; }
+
+        public Adresse GetAdresse()
+        {
+            return Adresse;
+        }
+
         [JsonExtensionData]
         public IDictionary<string, JToken> Weitere { get; set; } = new Dictionary<string, JToken>();
 

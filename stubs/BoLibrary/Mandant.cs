@@ -22,6 +22,20 @@ namespace Suite.Stubs.BoLibrary
 
         public MandantenPortalStatus PortalStatus { get; set; }
 
+        public MandantenType MandantTyp { get; set; }
+
+        public Rechtsform Rechtsform { get; set; }
+
+        /// <summary>Der Steuerpflichtige, sein Ehegatte, das Unternehmen; fehlt, wo der Mandant keinen hat.</summary>
+        public Kontakt Person { get; set; }
+
+        public Kontakt Ehegatte { get; set; }
+
+        public Kontakt Firma { get; set; }
+
+        /// <summary>Finanzämter und Steuernummern des Mandanten.</summary>
+        public List<SteuernummerFinanzamt> Steuernummern { get; set; } = new List<SteuernummerFinanzamt>();
+
         /// <summary>Benutzer mit Zugriff auf den Mandanten; ohne Liste haben alle Benutzer Zugriff.</summary>
         public List<string> Zugriff { get; set; }
 
@@ -33,6 +47,18 @@ namespace Suite.Stubs.BoLibrary
 
         [JsonExtensionData]
         public IDictionary<string, JToken> Weitere { get; set; } = new Dictionary<string, JToken>();
+
+        public int MandantId => IsKanzlei ? -(int)MandantNr : (int)MandantNr;
+
+        bool IMandant.IsKanzlei()
+        {
+            return IsKanzlei;
+        }
+
+        public IMandantenDaten GetMandantenInterface(DateTime? stichtag = null)
+        {
+            return new MandantenDaten(this);
+        }
 
         public string GetKurzbezeichnung()
         {

@@ -1,5 +1,5 @@
 // Stand-in for the ELSTER servers behind ERiC (BRM / Vollmachtsdatenbank and the DIVA data retrieval).
-// It keeps its state in ElsterServer.xml in the data folder (SUITE_DATA), seeded from the file of the same
+// It keeps its state in ElsterServer.xml in the data folder (ResourceConnection.DataFolder), seeded from the file of the same
 // name beside this one: the certificates it knows, every authorisation applied for with its status,
 // VollmachtID and Freischaltcode (the letter the client would get), the assessments placed for
 // retrieval and the receipts sent for them.
@@ -35,8 +35,7 @@ namespace Dorrinex.Business.Global.EricMtApiWrapper
         };
 
         /// <summary>The state file.</summary>
-        public static string Datei => Path.Combine(Environment.GetEnvironmentVariable("SUITE_DATA")
-            ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"), "ElsterServer.xml");
+        public static string Datei => Path.Combine(WeldeVia.Definitions.ResourceConnection.DataFolder, "ElsterServer.xml");
 
         public static XDocument Lade()
         {
@@ -159,7 +158,7 @@ namespace Dorrinex.Business.Global.EricMtApiWrapper
                     return new XElement(nutzdaten.Name, nutzdaten.Attribute("version"), new XElement(ns + "VollmachtID", (string)vollmacht.Attribute("id")));
 
                 case "VMoVMVFreischaltung":
-                    vollmacht = FindeVollmacht(vollmachten, (string)antrag?.Element(ns + "VollmachtID"), "VMoVMVStB", out fehler);
+                    vollmacht = FindeVollmacht(vollmachten, (string)antrag?.Element(ns + "VollmachtID"), null, out fehler);
                     if (fehler == null && (string)vollmacht.Attribute("status") != "VollmachtID_beantragt")
                         fehler = "Die Vollmacht " + (string)vollmacht.Attribute("id") + " wartet nicht auf die Freischaltung.";
                     else if (fehler == null && (string)vollmacht.Attribute("code") != ((string)antrag.Element(ns + "Vollmachtcode") ?? "").ToUpperInvariant())
