@@ -143,7 +143,7 @@ namespace Tests
         {
             var provider = Provider();
             var wagner = Add(provider, 10002);
-            wagner.Ausschluss = "Umsatzsteuer,Lohnsteuer";
+            wagner.Ausschluss = "Umsatzsteuer,Erbschafts-Schenkungssteuer";
             wagner.DivaTeilnahme = true;
             wagner.EntgegennahmeSteuerbescheide = true;
             wagner.GueltigVon = new DateTime(2024, 1, 1);
@@ -155,7 +155,7 @@ namespace Tests
             var server = Server("VM0000000001");
             var antrag = server.Element("Antrag").Element(ns + "VMoVMVStBAnlage");
             Assert.Equal("Bäckerei Wagner GmbH", antrag.Element(ns + "Vollmachtgeber").Element(ns + "NichtNatuerlichePerson").Value);
-            Assert.Equal(new[] { "Umsatzsteuer", "Lohnsteuer" }, antrag.Descendants(ns + "SteuerartOderVerfahren").Select(e => e.Value));
+            Assert.Equal(new[] { "Umsatzsteuer", "Erbschafts-Schenkungssteuer" }, antrag.Descendants(ns + "SteuerartOderVerfahren").Select(e => e.Value));
             Assert.Equal("Ja", antrag.Element(ns + "Bekanntgabevollmacht").Element(ns + "EntgegennahmeSteuerbescheide").Value);
             Assert.Null(antrag.Element(ns + "Bekanntgabevollmacht").Element(ns + "EntgegennahmeMahnungen"));
             Assert.Equal("2024", antrag.Descendants(ns + "AbVZ").Single().Value);

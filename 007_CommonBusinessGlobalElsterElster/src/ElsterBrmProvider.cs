@@ -465,7 +465,7 @@ namespace Common.Business.Global.Elster.ElsterVdb
                 // THDaten, XML im Arbeitspuffer
 
 
-                error = eric.CreateTH(xmlAsString, _thd.Verfahren, _thd.Datenart, _thd.Vorgang, _thd.Testmerker,
+                error = eric.CreateTH(xmlAsString, _thd.Verfahren, _thd.Datenart, _thd.Vorgang, GetTestkenner(_thd.Datenart),
                     _thd.HerstellerId, _thd.DatenLieferant, _thd.VersionClient, _thd.PublicKey, out var arbeitspuffer);
                 if (error != eric_fehlercode.ERIC_OK)
                 {

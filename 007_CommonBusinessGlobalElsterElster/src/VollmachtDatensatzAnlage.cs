@@ -146,7 +146,7 @@ namespace Common.Business.Global.Elster.ElsterVdb
             var idx = 0;
             foreach (var value in arr)
             {
-                if (Enum.TryParse<Enum_VMoVMVStBAnlage_Ausschluss_SteuerartenUndVerfahren_SteuerartOderVerfahren_SType>(value, out var v))
+                if (Enum.TryParse<Enum_VMoVMVStBAnlage_Ausschluss_SteuerartenUndVerfahren_SteuerartOderVerfahren_SType>(value.Replace("-", "_"), out var v))
                 {
                     retVal[idx++] =
                     new SteuerartenUndVerfahren_m2069678751_CType
