@@ -59,14 +59,14 @@ namespace Tests
 
             var neu = provider.AddNewRechte(new[] { 10001, 10002 }.Select(nr => new PersonDataViewModel(nr, "", "", null, 0, false)), Rechte(provider), false);
             Assert.Equal(new[] { "98765432106", null }, neu.Select(r => r.SteuerId));
-            Assert.Equal("Dr. Hoffmann", neu[0].Name);
+            Assert.Equal("Hoffmann", neu[0].Name);
             Assert.Equal(new[] { (int)MandantenType.NatuerlichePerson, (int)MandantenType.NichtNatuerlichePerson }, neu.Select(r => (int)r.MandantenType));
             Assert.Equal("Bäckerei Wagner GmbH", neu[1].Firmenname);
             foreach (var recht in neu)
                 Assert.Equal(0, provider.SaveRecht(recht));
 
             var wagner = Rechte(provider, "10002").Single();
-            Assert.Equal("214/0815/4711", provider.GetSteuernummerFinanzamtListe(wagner).Single().Steuernummer);
+            Assert.Equal("5214/0815/4711", provider.GetSteuernummerFinanzamtListe(wagner).Single().Steuernummer);
             wagner.Status = AntragsStatus.Gesperrt;
             provider.SaveRecht(wagner);
             Assert.Equal(AntragsStatus.Gesperrt, Rechte(provider, "10002").Single().Status);
@@ -119,7 +119,7 @@ namespace Tests
             var antrag = Server("VM0000000001").Element("Antrag").Element(ns + "AbrufvollmachtAnlage");
             var person = antrag.Element(ns + "Vollmachtgeber").Element(ns + "NatuerlichePerson");
             Assert.Equal(new[] { "12345678903", "12.04.1971", "Hoffmann", "Peter" }, person.Elements().Select(e => e.Value));
-            Assert.Equal("5215051234567", antrag.Element(ns + "Steuernummern").Element(ns + "BekannteSteuernummer").Value);
+            Assert.Equal("5217051234567", antrag.Element(ns + "Steuernummern").Element(ns + "BekannteSteuernummer").Value);
 
             XNamespace liste = "http://finkonsens.de/elster/elstervollmachtdb/vmergebnislistevnsicht/v10";
             var vollmacht = XDocument.Parse(provider.ElsterBrmProvider.GetVMErgebnisListeVNSicht(Cert(provider), fehler)).Descendants(liste + "Vollmacht").Single();
@@ -127,7 +127,7 @@ namespace Tests
             Assert.Equal("12345678903", vollmacht.Element(liste + "Identifikationsnummer").Value);
             Assert.Equal("VollmachtID_beantragt", vollmacht.Element(liste + "Status").Value);
             Assert.Equal(DateTime.Today.ToString("dd.MM.yyyy"), vollmacht.Element(liste + "Anlagedatum").Value);
-            Assert.Equal("215/5123/4567", provider.ElsterBrmProvider.MakeBescheidStNr(vollmacht.Element(liste + "Steuernummer").Value));
+            Assert.Equal("217/5123/4567", provider.ElsterBrmProvider.MakeBescheidStNr(vollmacht.Element(liste + "Steuernummer").Value));
 
             peter.AntragsId = "VM0000000001";
             Assert.True(provider.ElsterBrmProvider.AbrufvollmachtUpdate(new[] { peter }, fehler, Cert(provider)));
@@ -194,7 +194,7 @@ namespace Tests
             Assert.Empty(fehler);
             Assert.Equal(new[] { "100001", "100002" }, bescheide.Select(b => b.IdAbholung));
             Assert.All(bescheide, b => Assert.Equal(DivaBescheidReturnCode.OK, b.ReturnCode));
-            Assert.Equal("215/5123/4567", bescheide[0].MetaInformationen["bescheidsteuernummer"]);
+            Assert.Equal("217/5123/4567", bescheide[0].MetaInformationen["bescheidsteuernummer"]);
             Assert.StartsWith("%PDF-1.4\n% Einkommensteuerbescheid 2024 Schulz", Encoding.ASCII.GetString(bescheide[1].Anhaenge.Single().Dateiinhalt));
             Assert.Equal("Bescheid", bescheide[1].Anhaenge.Single().MetaInformationen["Art"]);
             var abgelegt = BoLibraryExecutor.PerformFunc(library => ((Bibliothek)library).Bestand.DivaBescheide.Select(b => b.MandantNr).ToList());

@@ -7,6 +7,14 @@ namespace WeldeVia.Definitions.Enums
     /// </summary>
     public enum AdressTyp
     {
+        Privat,
+        PrivatAdresse = Privat,
+        Geschaeftlich,
+        Geschaeftsadresse = Geschaeftlich,
+        DienstlichePrivat,
+        Nebenadresse,
+        Zustelladresse,
+        Sonstiges,
     }
 
     /// <summary>
@@ -110,59 +118,183 @@ namespace WeldeVia.Definitions.Enums
     }
 
     /// <summary>
+    /// Art einer Kommunikationsverbindung.
+    /// </summary>
+    public enum KommunikationsTyp
+    {
+        Telefon,
+        Fax,
+        Mobiltelefon,
+        DirektTelefon,
+        Email,
+        Webseite,
+        Homepage = Webseite,
+    }
+
+    public enum Geschlecht
+    {
+        Maennlich,
+        Weiblich,
+    }
+
+    /// <summary>
+    /// Steuerart einer Steuernummer.
+    /// </summary>
+    public enum Steuerart
+    {
+        Undefiniert,
+        EStNrSteuerpfl,
+        GewSt,
+    }
+
+    /// <summary>
     /// Art eines Mandanten. Die Teile nennen dieselbe Art unterschiedlich: Namen derselben Bedeutung haben
-    /// denselben Wert.
+    /// denselben Wert (Unternehmen und JuristischePerson, wie die ELSTER-Vollmachten sie nennen).
     /// </summary>
     public enum MandantenType
     {
-        Kanzlei,
         NatuerlichePerson,
         Steuerpflichtiger = NatuerlichePerson,
         Natürliche_Person = NatuerlichePerson,
-        NichtNatuerlichePerson,
-        Unternehmen = NichtNatuerlichePerson,
-        Nicht_Natürliche_Person = NichtNatuerlichePerson,
-        JuristischePerson = NichtNatuerlichePerson,
-        ZmE = NichtNatuerlichePerson,
-        NatPersonMitArZ,
-        Gesellschafter_Natürliche_Person = NatPersonMitArZ,
+        JuristischePerson,
+        Unternehmen = JuristischePerson,
+        NichtNatuerlichePerson = JuristischePerson,
+        Nicht_Natürliche_Person = JuristischePerson,
+        ZmE = JuristischePerson,
         Gemeinschaft,
         InterneGruppe,
+        Kanzlei,
+        NatPersonMitArZ,
+        Gesellschafter_Natürliche_Person = NatPersonMitArZ,
     }
 
     /// <summary>
-    /// Kontakt eines Mandanten (<see cref="IMandantenDaten.GetKontaktInterface"/>); Namen derselben Bedeutung
-    /// haben denselben Wert.
+    /// Welche Kontaktdaten eines Mandanten <see cref="IMandantenDaten.GetKontaktInterface(KontaktType)"/> liefert.
     /// </summary>
     public enum KontaktType
     {
-        Steuerpflichtiger,
-        Person = Steuerpflichtiger,
-        StammdatenPerson = Steuerpflichtiger,
-        Ehegatte,
-        StammdatenEhepartner = Ehegatte,
-        Unternehmen,
-        Firma = Unternehmen,
-        StammdatenUnternehmen = Unternehmen,
-        KanzleiStammdatenUnternehmen = Unternehmen,
+        StammdatenPerson,
+        Steuerpflichtiger = StammdatenPerson,
+        StammdatenUnternehmen,
+        Unternehmen = StammdatenUnternehmen,
+        StammdatenEhepartner,
+        Ehegatte = StammdatenEhepartner,
+        KanzleiStammdatenUnternehmen,
+    }
+
+    public enum KontaktInterfaceOptions
+    {
+        /// <summary>Auch einen Ehepartner, der als eigener Kontakt geführt wird.</summary>
+        EhepartnerIndirect = 1,
     }
 
     /// <summary>
-    /// Rechtsform eines Mandanten.
+    /// Was beim Laden eines Mandanten gebraucht wird.
     /// </summary>
+    public enum MandantLoadContext
+    {
+        ErsteSeite,
+    }
+
+    public enum JahresabschlussTyp
+    {
+        Unbestimmt,
+        Handelsrecht,
+        Steuerrecht,
+        Einnahmenueberschussrechnung,
+    }
+
+    /// <summary>
+    /// Zeitraum einer Frist für CPM.
+    /// </summary>
+    public enum CpmPeriode
+    {
+        Unbestimmt,
+        Monat,
+        Quartal,
+        Jahr,
+    }
+
+    /// <summary>
+    /// Hilfeseiten, die CPM anzeigt.
+    /// </summary>
+    public enum CpmHelpUrlTypes
+    {
+        ReadOnlyRoles,
+        ReadOnlyTeam,
+    }
+
     public enum Rechtsform
     {
         Unbekannt,
-        EU,
-        Einzelunternehmen,
-        FreiberuflicheTätigkeit,
+        EinzelunternehmenNatPerson,
+        Einzelunternehmen = EinzelunternehmenNatPerson,
+        EU = EinzelunternehmenNatPerson,
+        GbR,
+        OHG,
+        PartG,
+        KG,
+        GmbH,
+        AG,
+        GmbHAndCoKG,
+        AndereHandelsgesellschaft,
+        EK,
+        AndereHandelsgesellschaftKGaA,
+        EinzelgewerbePerson,
+        UG,
+        AndereKollGesellschaft,
+        GmbHAndCoOHG,
+        UGAndCoAG,
+        LLP,
+        LLC,
+        Organschaftsfall,
+        PPP,
+        Kleinunternehmer,
+        Unternehmensteil,
+        UnternehmensteilOstZone,
+        FreieBerufe,
+        FreiberuflicheTätigkeit = FreieBerufe,
+        SteuerpflBerliner,
+        SteuerpflBerlinerOZ,
+        LWUmsatzsteuersatz,
+        LWUmsatzsteuersatzOstZone,
+        OeffentlicheHand,
+        Stiftung,
+        GmbHSteuerpflchtigen,
+        PrivatAnlage,
+        Bruchtteilsgemeinschaft,
+        Versicherungsvertreterverbund,
+        Organkreis,
+        Genossenschaft,
+        EingetragenerVerein,
+        KGaA,
+        SE,
+        Limited,
+        Koerperschaft,
+        AnstaltOeffentlichenRechts,
+        Erbengemeinschaft,
+        Wohnungseigentuemergemeinschaft,
+        Sonstige,
         FreiberuflicheTätigkeitIPG,
         Vermietung,
         Gelegenheitsveranlagung,
         Land_Forstwirte,
         Land_ForstWirtschaftGesellschaft,
         Land_ForstwirtBrutto,
-        GmbH,
-        KG,
+    }
+}
+
+namespace WeldeVia.Definitions
+{
+    /// <summary>
+    /// Welches Produkt die Bibliothek bedient.
+    /// </summary>
+    public enum Implementierung
+    {
+        Dorrinex,
+        DorrinexAcom,
+        UnternehmenOnline,
+        Connect,
+        RSTemotion,
     }
 }

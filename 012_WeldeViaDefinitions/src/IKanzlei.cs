@@ -9,6 +9,15 @@ namespace WeldeVia.Definitions
     {
         string KanzleiName { get; }
 
-        Adresse GetAdresse();
+        uint KanzleiId { get; }
+
+        /// <summary>Nummer der Kanzlei; ihr Kanzlei-Mandant hat dieselbe Nummer.</summary>
+        uint Nr { get; }
+
+        /// <summary>Der Standort, an dem gearbeitet wird (0: Hauptstandort).</summary>
+        int AktuelleStandortNummer { get; }
+
+        /// <summary>Adresse des Standorts, null wenn es ihn nicht gibt.</summary>
+        Adresse GetAdresse(int standortNummer = 0);
     }
 }

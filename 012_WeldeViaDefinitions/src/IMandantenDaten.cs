@@ -5,69 +5,64 @@ using WeldeVia.Definitions.Enums;
 namespace WeldeVia.Definitions
 {
     /// <summary>
-    /// Die Stammdaten eines Mandanten.
+    /// Die Stammdaten eines Mandanten: Art, Mandat, Steuer- und Bankdaten, Kontakte, Zuständigkeiten und die Jahre
+    /// für CPM.
     /// </summary>
     public interface IMandantenDaten
     {
         MandantenType MandantTyp { get; }
+
+        DateTime? MandatBeginn { get; }
+
+        DateTime? MandatEnde { get; }
+
+        DateTime? Gruendungsdatum { get; }
+
+        string Profession { get; }
+
+        string UmsatzsteuerIdentnummer { get; }
+
+        string GlaeubigerId { get; }
+
         Rechtsform Rechtsform { get; }
 
-        /// <summary>Finanzämter und Steuernummern des Mandanten; eine Kopie, Änderungen bleiben beim Aufrufer.</summary>
+        string RechtsformBezeichnung { get; }
+
         List<SteuernummerFinanzamt> SteuernummerFinanzamtListe { get; }
 
-        /// <summary>Der Kontakt der Art, null wenn der Mandant keinen hat.</summary>
+        List<Bankverbindung> Bankverbindungen { get; }
+
+        List<Zustaendigkeit> Zustaendigkeiten { get; }
+
+        /// <summary>
+        /// Die Kontaktdaten der Art, null wenn der Mandant keine hat.
+        /// </summary>
         IKontakt GetKontaktInterface(KontaktType kontaktType);
+
+        IKontakt GetKontaktInterface(KontaktType kontaktType, KontaktInterfaceOptions options);
+
+        void GetBranche(out string brancheId, out string brancheText);
+
+        List<IKind> GetKinder();
+
+        /// <summary>
+        /// Die Wirtschaftsjahre, die im Jahr <paramref name="jahr"/> oder später enden.
+        /// </summary>
+        List<ICpmFiscalYear> CpmFiscalYearsFromYear(int jahr);
+
+        /// <summary>
+        /// Die Kalenderjahre ab dem Jahr <paramref name="jahr"/>.
+        /// </summary>
+        List<IKalenderjahr> KalenderjahreAbJahr(int jahr);
     }
 
     /// <summary>
-    /// Ein Kontakt eines Mandanten: eine Person oder eine Firma.
+    /// Ein Mitarbeiter ist für den Mandanten in einem Fachbereich zuständig.
     /// </summary>
-    public interface IKontakt : IDisposable
+    public class Zustaendigkeit
     {
-        bool IsPerson { get; }
-        bool IsFirma { get; }
-        IPersonDaten PersonDaten { get; }
-        IFirmenDaten FirmenDaten { get; }
+        public Guid GuidMitarbeiter { get; set; }
 
-        /// <summary>Eigene Finanzämter und Steuernummern des Kontakts, null ohne.</summary>
-        List<SteuernummerFinanzamt> SteuernummerFinanzamtListe { get; }
-    }
-
-    public interface IPersonDaten : IDisposable
-    {
-        string Name { get; }
-        string Vorname { get; }
-        string Titel { get; }
-        string SteuerIdentnummer { get; }
-        DateTime? Geburtstag { get; }
-    }
-
-    public interface IFirmenDaten : IDisposable
-    {
-        string Bezeichnung { get; }
-    }
-
-    /// <summary>
-    /// Bibliotheksweite Daten: Vollmachten, Zertifikate, DIVA-Bescheide.
-    /// </summary>
-    public interface IGlobalDataFactory
-    {
-        IVollmachtContainer GetRechtContainer();
-
-        /// <summary>Die Zertifikate aus den Zertifikatsaufträgen, deren Merkmale die Parameter erfüllen.</summary>
-        IEnumerable<CertInfo> GetCertInfos(Dictionary<string, string> parameter);
-
-        IDivaHandler GetDivaHandler();
-    }
-
-    /// <summary>
-    /// Meldungen der Bibliothek an den Benutzer.
-    /// </summary>
-    public interface ISystemMessages
-    {
-        void AddLine(string line);
-
-        /// <summary>Die gesammelten Meldungen; danach ist die Liste leer.</summary>
-        IList<string> GetMessageList();
+        public Guid GuidFachbereich { get; set; }
     }
 }

@@ -126,17 +126,6 @@ namespace WeldeVia.Definitions
     }
 
     /// <summary>
-    /// Finanzamt und Steuernummer (im Format des Landes) eines Mandanten oder Kontakts.
-    /// </summary>
-    public class SteuernummerFinanzamt
-    {
-        public string Steuerart { get; set; }
-        public int FinanzamtsNr { get; set; }
-        public string FinanzamtsName { get; set; }
-        public string Steuernummer { get; set; }
-    }
-
-    /// <summary>
     /// Ein Mandant, für den Vollmachten angelegt werden; ohne Steuer-ID werden alle Personen des Mandanten genommen.
     /// </summary>
     public class PersonDataViewModel

@@ -86,7 +86,7 @@ namespace Suite.Stubs.BoLibrary
             try
             {
                 var mandant = bestand.FindeMandant(MandantNr, IsKanzlei);
-                var result = new List<SteuernummerFinanzamt>(mandant?.Steuernummern ?? new List<SteuernummerFinanzamt>());
+                var result = new List<SteuernummerFinanzamt>(mandant?.SteuernummerFinanzamtListe ?? new List<SteuernummerFinanzamt>());
                 if (mandant?.Ehegatte?.SteuernummerFinanzamtListe != null && SteuerId != null && SteuerId == mandant.Ehegatte.SteuerId)
                     result.AddRange(mandant.Ehegatte.SteuernummerFinanzamtListe);
                 return result;
@@ -158,35 +158,12 @@ namespace Suite.Stubs.BoLibrary
         public string Id { get; set; }
         public Dictionary<string, string> Merkmale { get; set; } = new Dictionary<string, string>();
         public Dictionary<string, string> Daten { get; set; } = new Dictionary<string, string>();
-    }
-
-    /// <summary>An assessment fetched by DIVA, filed with its client.</summary>
-    public class AbgelegterBescheid
-    {
-        public uint MandantNr { get; set; }
-        public bool IsKanzlei { get; set; }
-        public DivaBescheid Bescheid { get; set; }
-    }
-
-    public class GlobalDataFactory : IGlobalDataFactory
-    {
-        private readonly Datenbestand _bestand;
-
-        public GlobalDataFactory(Datenbestand bestand)
-        {
-            _bestand = bestand;
-        }
-
-        public IVollmachtContainer GetRechtContainer()
-        {
-            return new VollmachtContainer(_bestand);
-        }
 
         /// <summary>Reads each matching order through <see cref="CertInfo.Initialize"/>, as the library does.</summary>
-        public IEnumerable<CertInfo> GetCertInfos(Dictionary<string, string> parameter)
+        internal static IEnumerable<CertInfo> CertInfos(List<Zertifikatsauftrag> auftraege, Dictionary<string, string> parameter)
         {
             string wert;
-            return _bestand.Zertifikatsauftraege
+            return auftraege
                 .Where(z => parameter.All(p => z.Merkmale.TryGetValue(p.Key, out wert) && wert == p.Value))
                 .Select(z =>
                 {
@@ -196,11 +173,14 @@ namespace Suite.Stubs.BoLibrary
                     return certInfo;
                 }).ToList();
         }
+    }
 
-        public IDivaHandler GetDivaHandler()
-        {
-            return new DivaHandler(_bestand);
-        }
+    /// <summary>An assessment fetched by DIVA, filed with its client.</summary>
+    public class AbgelegterBescheid
+    {
+        public uint MandantNr { get; set; }
+        public bool IsKanzlei { get; set; }
+        public DivaBescheid Bescheid { get; set; }
     }
 
     /// <summary>
@@ -229,7 +209,7 @@ namespace Suite.Stubs.BoLibrary
                     continue;
                 }
                 if (!_bestand.DivaBescheide.Any(b => b.Bescheid.IdAbholung == bescheid.IdAbholung))
-                    _bestand.DivaBescheide.Add(new AbgelegterBescheid { MandantNr = mandant.MandantNr, IsKanzlei = mandant.IsKanzlei, Bescheid = bescheid });
+                    _bestand.DivaBescheide.Add(new AbgelegterBescheid { MandantNr = mandant.MandantNr, IsKanzlei = mandant.IstKanzlei, Bescheid = bescheid });
                 bescheid.ReturnCode = DivaBescheidReturnCode.OK;
             }
             _bestand.Speichern();
@@ -237,8 +217,8 @@ namespace Suite.Stubs.BoLibrary
 
         private static bool HatSteuernummer(Mandant mandant, string steuernummer)
         {
-            return steuernummer != null && new[] { mandant.Steuernummern, mandant.Person?.SteuernummerFinanzamtListe, mandant.Ehegatte?.SteuernummerFinanzamtListe }
-                .Any(liste => liste != null && liste.Any(s => s.Steuernummer == steuernummer));
+            return steuernummer != null && new[] { mandant.SteuernummerFinanzamtListe, mandant.Person?.SteuernummerFinanzamtListe, mandant.Ehegatte?.SteuernummerFinanzamtListe }
+                .Any(liste => liste != null && liste.Any(s => s.Steuernummer?.Trim() == steuernummer));
         }
 
         public void Dispose()
