@@ -84,6 +84,8 @@ namespace Tests
             {
                 var bestand = ((Bibliothek)library).Bestand;
                 bestand.FindeMandant(10001, false).Ehegatte.Geburtstag = null;
+                bestand.FindeMandant(10003, false).Person.SteuerId = null;
+                bestand.FindeMandant(10004, false).SteuernummerFinanzamtListe.Clear();
                 bestand.Speichern();
             });
             var provider = new RechteDataProvider();
