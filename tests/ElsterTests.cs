@@ -124,7 +124,18 @@ namespace Tests
             Assert.Equal("5217051234567", antrag.Element(ns + "Steuernummern").Element(ns + "BekannteSteuernummer").Value);
 
             XNamespace liste = "http://finkonsens.de/elster/elstervollmachtdb/vmergebnislistevnsicht/v10";
-            var vollmacht = XDocument.Parse(provider.ElsterBrmProvider.GetVMErgebnisListeVNSicht(Cert(provider), fehler)).Descendants(liste + "Vollmacht").Single();
+            Common.Business.Global.Elster.ElsterVdb.Properties.Settings.Default.Testkenner = true;
+            XDocument antwort;
+            try
+            {
+                antwort = XDocument.Parse(provider.ElsterBrmProvider.GetVMErgebnisListeVNSicht(Cert(provider), fehler));
+            }
+            finally
+            {
+                Common.Business.Global.Elster.ElsterVdb.Properties.Settings.Default.Testkenner = false;
+            }
+            Assert.Equal("370000001", antwort.Descendants(XName.Get("Testmerker", "http://www.elster.de/elsterxml/schema/v11")).Single().Value);
+            var vollmacht = antwort.Descendants(liste + "Vollmacht").Single();
             Assert.Equal("VM0000000001", vollmacht.Element(liste + "VollmachtID").Value);
             Assert.Equal("12345678903", vollmacht.Element(liste + "Identifikationsnummer").Value);
             Assert.Equal("VollmachtID_beantragt", vollmacht.Element(liste + "Status").Value);
