@@ -89,6 +89,7 @@ namespace Tests
                 bestand.Speichern();
             });
             var provider = new RechteDataProvider();
+            provider.GetSystemMessages();
 
             var neu = provider.AddNewRechte(new[] { 10001, 10003, 10004 }.Select(nr => new PersonDataViewModel(nr, "", "", null, 0, false)), Rechte(provider), false);
 
