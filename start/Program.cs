@@ -17,6 +17,7 @@ namespace Suite.Start
         private static readonly List<Verb> Verbs = new List<Verb>
         {
             new Verb("clients", "[ActivePortal|UserHasAccessTo|None ...] [type=Desktop]", "client selection: the clients that pass the filters", ClientsVerb.Run),
+            new Verb("elster", "list|certs|add|delete|status|apply|update|activate|cancel|sync|diva [key=value ...]", "ELSTER authorisations (007): the business jobs against the ERiC stand-in", ElsterVerb.Run),
             new Verb("upload", "<file> <client number> <domain object> <import service> <format>", "export tool: uploads a file to the client's domain on the SDN portal (stand-in)", UploadVerb.Run),
             new Verb("cpm", "<ActionName> Name=Value ... | parse-request <file> | parse-response <file>", "CPM sync jobs: runs a scheduler action, its command goes to the SDN stand-in", CpmVerb.Run),
             new Verb("export", "mandant=N von=dd.mm.yyyy bis=dd.mm.yyyy [all|firmendaten|kontenstamm|grusu|kostenstellenstamm|bwa|sdnTargetZBR|twinfieldMigration|forcedCompleteCopy ...] [key=value ...]", "accounting export tool: FinanzReport, ZBR or Twinfield files of a client", ExportVerb.Run),

@@ -69,6 +69,9 @@ namespace WeldeVia.Definitions
 
         IGlobalDataFactory GetGlobalDataFactory();
 
+        /// <summary>Meldungen der Bibliothek an den Benutzer.</summary>
+        ISystemMessages GetSystemMessages();
+
         List<CPMBusinessUnit> GetCPMBusinessUnits();
 
         List<CPMBusinessUnitGroup> GetCPMBusinessUnitGroups();

@@ -26,6 +26,11 @@ namespace WeldeVia.Definitions
     {
         public Steuerart Steuerart { get; set; }
 
+        /// <summary>Vierstellige Nummer des Finanzamts.</summary>
+        public int FinanzamtsNr { get; set; }
+
+        public string FinanzamtsName { get; set; }
+
         public string Steuernummer { get; set; }
     }
 }
