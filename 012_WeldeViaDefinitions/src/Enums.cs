@@ -49,15 +49,6 @@ namespace WeldeVia.Definitions.Enums
     }
 
     /// <summary>
-    /// Einsatzbereiche eines Zertifikats; kombinierbar.
-    /// </summary>
-    [Flags]
-    public enum CertScope
-    {
-        Elster = 1,
-    }
-
-    /// <summary>
     /// Speichermedium eines Zertifikats. <see cref="CertInfo.IsValid"/> lässt die Werte von Softcert bis Smartcard zu.
     /// </summary>
     public enum CertInfoDeviceType
@@ -157,16 +148,24 @@ namespace WeldeVia.Definitions.Enums
     }
 
     /// <summary>
-    /// Art eines Mandanten. Unternehmen und JuristischePerson sind dieselbe Art.
+    /// Art eines Mandanten. Die Teile nennen dieselbe Art unterschiedlich: Namen derselben Bedeutung haben
+    /// denselben Wert (Unternehmen und JuristischePerson, wie die ELSTER-Vollmachten sie nennen).
     /// </summary>
     public enum MandantenType
     {
         NatuerlichePerson,
+        Steuerpflichtiger = NatuerlichePerson,
+        Natürliche_Person = NatuerlichePerson,
         JuristischePerson,
         Unternehmen = JuristischePerson,
+        NichtNatuerlichePerson = JuristischePerson,
+        Nicht_Natürliche_Person = JuristischePerson,
+        ZmE = JuristischePerson,
         Gemeinschaft,
         InterneGruppe,
         Kanzlei,
+        NatPersonMitArZ,
+        Gesellschafter_Natürliche_Person = NatPersonMitArZ,
     }
 
     /// <summary>
@@ -175,9 +174,12 @@ namespace WeldeVia.Definitions.Enums
     public enum KontaktType
     {
         StammdatenPerson,
+        Steuerpflichtiger = StammdatenPerson,
         StammdatenUnternehmen,
+        Unternehmen = StammdatenUnternehmen,
         Firma = StammdatenUnternehmen,
         StammdatenEhepartner,
+        Ehegatte = StammdatenEhepartner,
         KanzleiStammdatenUnternehmen,
     }
 
@@ -227,6 +229,8 @@ namespace WeldeVia.Definitions.Enums
     {
         Unbekannt,
         EinzelunternehmenNatPerson,
+        Einzelunternehmen = EinzelunternehmenNatPerson,
+        EU = EinzelunternehmenNatPerson,
         GbR,
         OHG,
         PartG,
@@ -250,6 +254,7 @@ namespace WeldeVia.Definitions.Enums
         Unternehmensteil,
         UnternehmensteilOstZone,
         FreieBerufe,
+        FreiberuflicheTätigkeit = FreieBerufe,
         SteuerpflBerliner,
         SteuerpflBerlinerOZ,
         LWUmsatzsteuersatz,
@@ -271,9 +276,14 @@ namespace WeldeVia.Definitions.Enums
         Erbengemeinschaft,
         Wohnungseigentuemergemeinschaft,
         Sonstige,
+        FreiberuflicheTätigkeitIPG,
+        Vermietung,
+        Gelegenheitsveranlagung,
+        Land_Forstwirte,
+        Land_ForstWirtschaftGesellschaft,
+        Land_ForstwirtBrutto,
         // Die Rechtsformen, nach denen die Visual Reports (009) den Gesellschaftstyp wählen.
         Kanton = 100,
-        Einzelunternehmen,
         Kommanditgesellschaft,
         GesellschaftBuergerlichenRechts,
         Partnerschaftsgesellschaft,

@@ -51,10 +51,20 @@ namespace Suite.Stubs.BoLibrary
         /// <summary>Personendaten; ein Unternehmen (mit Bezeichnung, ohne Anrede und Vorname) hat keine.</summary>
         [JsonIgnore]
         public PersonDaten PersonDaten => Bezeichnung == null && (Anrede != null || Vorname != null)
-            ? new PersonDaten { Anrede = Anrede, Geburtstag = Geburtstag, Vorname = Vorname, Name = Name, Titel = Titel, Beruf = Beruf }
+            ? new PersonDaten { Anrede = Anrede, Geburtstag = Geburtstag, Vorname = Vorname, Name = Name, Titel = Titel, Beruf = Beruf, SteuerIdentnummer = SteuerId ?? "" }
             : null;
 
-        FirmenDaten IKontakt.FirmenDaten => Bezeichnung == null ? null : new FirmenDaten { Bezeichnung = Bezeichnung };
+        /// <summary>Steuer-Identifikationsnummer einer Person.</summary>
+        public string SteuerId { get; set; }
+
+        [JsonIgnore]
+        public bool IsPerson => PersonDaten != null;
+
+        [JsonIgnore]
+        public bool IsFirma => Bezeichnung != null;
+
+        [JsonIgnore]
+        public FirmenDaten FirmenDaten => IsFirma ? new FirmenDaten { Bezeichnung = Bezeichnung } : null;
 
         public void Dispose()
         {
