@@ -36,7 +36,7 @@ namespace Common.App.Kanzlei.CPMWizardServiceAgreements
 
         private void GetExistingFrames()
         {
-            using (var boLib = new BoLibraryConnection())
+            using (var boLib = new BoLibraryConnectionHelper())
             {
                 var boMandant = boLib.BoLibrary.GetMandant((uint)this._mandantNr);
 
@@ -190,7 +190,7 @@ namespace Common.App.Kanzlei.CPMWizardServiceAgreements
             return FrameQuartalExists(idBasisvorgang, quartal, jahr);
         }
 
-        internal bool FristHandelsbilanzAllowed(Common.Business.Global.CPM2.Messages.Frame wirtschaftsjahr)
+        internal bool FristHandelsbilanzAllowed(Common.Business.Global.CPM2.Messages.Wirtschaftsjahr wirtschaftsjahr)
         {
             if (wirtschaftsjahr == null) return false;
 
@@ -198,7 +198,7 @@ namespace Common.App.Kanzlei.CPMWizardServiceAgreements
             var existingWj = this._wirtschaftsjahre.FirstOrDefault(wj => wj.GUID == wirtschaftsjahr.GUID);
             if (existingWj == null)
             {
-                existingWj = this._wirtschaftsjahre.FirstOrDefault(wj => wj.Beginn == wirtschaftsjahr.Beginn && wj.Ende == wirtschaftsjahr.Ende);
+                existingWj = this._wirtschaftsjahre.FirstOrDefault(wj => wj.Beginn == wirtschaftsjahr.Start && wj.Ende == wirtschaftsjahr.End);
             }
             if (existingWj == null) return false;
 

@@ -1,6 +1,5 @@
 using Dorrinex.Business.Global.PortalApi;
 using Dorrinex.Business.Global.PortalApi.Model;
-using Dorrinex.Business.Global.PortalApi.Responses;
 using Dorrinex.Business.Global.PortalApiHelper;
 using IdentityModel.Client;
 using Newtonsoft.Json;

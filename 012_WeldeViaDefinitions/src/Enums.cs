@@ -200,6 +200,8 @@ namespace WeldeVia.Definitions.Enums
         Handelsrecht,
         Steuerrecht,
         Einnahmenueberschussrechnung,
+        Bilanzmäßig,
+        BWA,
     }
 
     /// <summary>

@@ -54,6 +54,12 @@ namespace WeldeVia.Definitions
         /// Die Kalenderjahre ab dem Jahr <paramref name="jahr"/>.
         /// </summary>
         List<IKalenderjahr> KalenderjahreAbJahr(int jahr);
+
+        /// <summary>Alle Kalenderjahre des Mandanten.</summary>
+        List<IKalenderjahr> Kalenderjahre { get; }
+
+        /// <summary>Alle Wirtschaftsjahre des Mandanten.</summary>
+        List<ICpmFiscalYear> CpmFiscalYears { get; }
     }
 
     /// <summary>

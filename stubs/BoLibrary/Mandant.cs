@@ -164,6 +164,10 @@ namespace Suite.Stubs.BoLibrary
             return Kalenderjahre.Where(k => k.Beginn.Year >= jahr).Cast<IKalenderjahr>().ToList();
         }
 
+        List<IKalenderjahr> IMandantenDaten.Kalenderjahre => Kalenderjahre.Cast<IKalenderjahr>().ToList();
+
+        List<ICpmFiscalYear> IMandantenDaten.CpmFiscalYears => Wirtschaftsjahre.Cast<ICpmFiscalYear>().ToList();
+
         public MandantenPortalStatus GetPortalStatus()
         {
             return PortalStatus;

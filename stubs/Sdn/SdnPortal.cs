@@ -1,7 +1,8 @@
 // Stand-in for the SDN portal (the suite's online portal, HTTP). A loopback HTTP server that answers the calls the
 // code makes: token (OAuth password grant), session, organisations (practice, client, root), navigation ("projekte"),
 // multipart file upload into an organisation's domain and import service, and multipart messages for a receiving
-// domain (the framework's scheduler actions), keeping what was uploaded in a store folder.
+// domain (the framework's scheduler actions), keeping what was uploaded in a store folder; and the CPM API of
+// service agreements (SdnCpmApi.cs).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -75,7 +76,7 @@ namespace Suite.Stubs.Sdn
     /// opens sessions for valid tokens and serves its organisations to open sessions. Plain HTTP/1.1, one request per
     /// connection (a POST without a body and without Content-Length is accepted, as the code sends one).
     /// </summary>
-    public sealed class SdnPortal : IDisposable
+    public sealed partial class SdnPortal : IDisposable
     {
         /// <summary>The projects that every client organisation offers: business domain, domain object, name.</summary>
         public static readonly string[][] ClientProjects =
@@ -217,6 +218,8 @@ namespace Suite.Stubs.Sdn
             string token = request.BearerToken;
             if (route.Equals("DirectoryService/CreateSession", StringComparison.OrdinalIgnoreCase))
                 return CreateSession(token, out body);
+            if (route.StartsWith(CpmApiPfad, StringComparison.OrdinalIgnoreCase))
+                return CpmApi(request, token, route.Substring(CpmApiPfad.Length), out body);
 
             string session;
             if (!_sessions.TryGetValue(request.Get("sid") ?? "", out session) || session != token)
@@ -274,6 +277,8 @@ namespace Suite.Stubs.Sdn
                     MessageId = request.Get("messageId"), ClientNo = uint.Parse(request.Get("clientNo") ?? "0"),
                     Description = request.Get("description"), FileName = name, Path = path, Size = size, Time = DateTime.Now,
                 }) };
+                if (request.Get("command") == "CreateServiceAgreementFromTemplateCommand")
+                    ServicevereinbarungAnlegen(Messages.Last().Path);
                 return 200;
             }
             return Error(404, "not found", out body);
