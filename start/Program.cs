@@ -18,6 +18,7 @@ namespace Suite.Start
         {
             new Verb("clients", "[ActivePortal|UserHasAccessTo|None ...] [type=Desktop]", "client selection: the clients that pass the filters", ClientsVerb.Run),
             new Verb("upload", "<file> <client number> <domain object> <import service> <format>", "export tool: uploads a file to the client's domain on the SDN portal (stand-in)", UploadVerb.Run),
+            new Verb("wizard", "<client number> [batch] [interactive] [mandant=dd.MM.yyyy] [kanzlei=dd.MM.yyyy] [tags=k:v,...]", "service-agreement wizard: creates the client's service agreement from a template of the SDN portal (stand-in)", WizardVerb.Run),
         };
 
         [STAThread]
