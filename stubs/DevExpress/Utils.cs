@@ -1,5 +1,5 @@
 // Stand-in for DevExpress (DevExpress.Utils, DevExpress.Data): the shared helper types the parts use,
-// written plainly on System.Drawing / WinForms. Not the maker's library.
+// written plainly on System.Drawing / WinForms from the callers; not DevExpress code.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -82,7 +82,6 @@ namespace DevExpress.Utils.Behaviors
 	public class BehaviorManager : Component, ISupportInitialize
 	{
 		readonly Dictionary<Control, Behavior[]> _Behaviors = new Dictionary<Control, Behavior[]>();
-		public BehaviorManager() { }
 		public BehaviorManager(IContainer container) { container?.Add(this); }
 		public void SetBehaviors(Control control, Behavior[] behaviors) { _Behaviors[control] = behaviors; }
 		public void BeginInit() { }
@@ -94,19 +93,13 @@ namespace DevExpress.Utils.DragDrop
 {
 	public class DragDropEvents : Component
 	{
-		public DragDropEvents() { }
 		public DragDropEvents(IContainer container) { container?.Add(this); }
 	}
 
+	/// <summary>Drag and drop of a control's items; nothing handles the drag events, so it is kept, not acted on.</summary>
 	public class DragDropBehavior : Behaviors.Behavior
 	{
-		public Type SourceType { get; private set; }
-		public DragDropEvents Events { get; private set; }
-
-		public static DragDropBehavior Create(Type sourceType, bool previewVisible, bool insertIndicatorVisible, bool allowDrop, bool allowDrag, DragDropEvents events)
-		{
-			return new DragDropBehavior { SourceType = sourceType, Events = events };
-		}
+		public static DragDropBehavior Create(Type sourceType, bool previewVisible, bool insertIndicatorVisible, bool allowDrop, bool allowDrag, DragDropEvents events) => new DragDropBehavior();
 	}
 }
 
@@ -115,12 +108,7 @@ namespace DevExpress.Data
 	public enum ColumnSortOrder { None, Ascending, Descending }
 
 	public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
-	public class SelectionChangedEventArgs : EventArgs
-	{
-		public SelectionChangedEventArgs(CollectionChangeAction action, int controllerRow) { Action = action; ControllerRow = controllerRow; }
-		public CollectionChangeAction Action { get; }
-		public int ControllerRow { get; }
-	}
+	public class SelectionChangedEventArgs : EventArgs { }
 }
 
 namespace DevExpress.Data.Mask

@@ -1,6 +1,6 @@
 // Stand-in for DevExpress (DevExpress.XtraBars): a bar manager that shows its bars as WinForms tool strips
 // (the main menu as a menu strip) in the dock controls of its form, with sub-items as drop-downs, and raises
-// ItemClick when an item is clicked. Not the maker's library.
+// ItemClick when an item is clicked. Written from the callers; not DevExpress code.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -13,13 +13,13 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars.Docking2010.Views
 {
-	public enum DockingViewStyle { Default, Classic, Light }
+	public enum DockingViewStyle { Default, Light }
 }
 
 namespace DevExpress.XtraBars
 {
-	public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
-	public enum BarCanDockStyle { All, Bottom }
+	public enum BarDockStyle { None, Top, Bottom }
+	public enum BarCanDockStyle { Bottom }
 	public enum BarItemVisibility { Always, Never }
 	public enum BarItemPaintStyle { Standard, Caption, CaptionGlyph }
 	public enum BarLinkUserDefines { None, PaintStyle, Width }
@@ -38,11 +38,10 @@ namespace DevExpress.XtraBars
 		public BarItem Item { get; }
 	}
 
+	/// <summary>The item's glyph; the bars here show captions only.</summary>
 	public class BarItemImageOptions
 	{
-		internal event EventHandler Changed;
-		int _ImageIndex = -1;
-		public int ImageIndex { get => _ImageIndex; set { _ImageIndex = value; Changed?.Invoke(this, EventArgs.Empty); } }
+		public int ImageIndex { get; set; } = -1;
 		public DefaultBoolean AllowStubGlyph { get; set; }
 		public Size DisabledSvgImageSize { get; set; }
 	}
@@ -55,8 +54,6 @@ namespace DevExpress.XtraBars
 		BarItemVisibility _Visibility;
 		SuperToolTip _SuperTip;
 		protected readonly List<ToolStripItem> Views = new List<ToolStripItem>();
-
-		protected BarItem() { ImageOptions.Changed += (s, e) => UpdateViews(); }
 
 		public BarManager Manager { get; internal set; }
 		public string Name { get; set; }
@@ -106,7 +103,6 @@ namespace DevExpress.XtraBars
 			view.Enabled = Enabled;
 			view.Visible = Visibility != BarItemVisibility.Never;
 			view.ToolTipText = SuperTip?.ToString() ?? Description ?? "";
-			view.ImageIndex = view.Owner?.ImageList != null && ImageIndex < view.Owner.ImageList.Images.Count ? ImageIndex : -1;
 		}
 	}
 
@@ -115,8 +111,7 @@ namespace DevExpress.XtraBars
 	public class BarCheckItem : BarItem
 	{
 		bool _Checked;
-		public bool Checked { get => _Checked; set { if (_Checked == value) return; _Checked = value; UpdateViews(); CheckedChanged?.Invoke(this, new ItemClickEventArgs(this)); } }
-		public event ItemClickEventHandler CheckedChanged;
+		public bool Checked { get => _Checked; set { _Checked = value; UpdateViews(); } }
 		protected override void OnClick() => Checked = !Checked;
 
 		protected override void UpdateView(ToolStripItem view)
@@ -180,7 +175,7 @@ namespace DevExpress.XtraBars
 			if (Edit is RepositoryItemComboBox combo)
 			{
 				var box = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = width };
-				box.DropDown += (s, e) => { box.Items.Clear(); box.Items.AddRange(combo.Items.ToArray()); box.SelectedItem = EditValue; };
+				box.DropDown += (s, e) => UpdateView(box);
 				box.SelectedIndexChanged += (s, e) => { if (!_Showing && box.SelectedIndex >= 0) EditValue = box.SelectedItem; };
 				view = box;
 			}
@@ -218,6 +213,8 @@ namespace DevExpress.XtraBars
 			{
 				if (view is ToolStripComboBox box)
 				{
+					box.Items.Clear();
+					box.Items.AddRange(((RepositoryItemComboBox)Edit).Items.ToArray());
 					if (EditValue != null && !box.Items.Contains(EditValue)) box.Items.Add(EditValue);
 					box.SelectedItem = EditValue;
 				}
@@ -277,7 +274,6 @@ namespace DevExpress.XtraBars
 	public class BarAndDockingController : Component, ISupportInitialize
 	{
 		public class DockingProperties { public Docking2010.Views.DockingViewStyle ViewStyle { get; set; } }
-		public BarAndDockingController() { }
 		public BarAndDockingController(IContainer container) { container?.Add(this); }
 		public DockingProperties PropertiesDocking { get; } = new DockingProperties();
 		public void BeginInit() { }
@@ -290,7 +286,6 @@ namespace DevExpress.XtraBars
 		public class BarCollection : List<Bar> { }
 		public class BarItemCollection : List<BarItem> { }
 
-		public BarManager() { }
 		public BarManager(IContainer container) { container?.Add(this); }
 
 		public bool AllowCustomization { get; set; }
@@ -319,7 +314,6 @@ namespace DevExpress.XtraBars
 				strip.GripStyle = ToolStripGripStyle.Hidden;
 				strip.Text = bar.Text;
 				strip.Visible = bar.Visible;
-				strip.ImageList = Images as ImageList;
 				foreach (LinkPersistInfo link in bar.LinksPersistInfo)
 				{
 					if (link.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());

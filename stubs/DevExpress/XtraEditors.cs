@@ -1,6 +1,6 @@
 // Stand-in for DevExpress (DevExpress.XtraEditors and its Controls, Mask and Repository namespaces): the editors
 // the parts use, each a plain WinForms control (or a WinForms control inside one) that edits its value and raises
-// the events the code listens to. Not the maker's library.
+// the events the code listens to. Written from the callers; not DevExpress code.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -16,11 +16,11 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors.Controls
 {
-	public enum ButtonPredefines { Glyph, Combo, Ellipsis, Down, Up, Close, OK, Delete, Search, Clear }
-	public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-	public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-	public enum ShowDropDown { SingleClick, DoubleClick, Never }
-	public enum CameraMenuItemVisibility { Auto, Always, Never }
+	public enum ButtonPredefines { Glyph, Combo }
+	public enum TextEditStyles { Standard, DisableTextEditor }
+	public enum BorderStyles { Default, NoBorder }
+	public enum ShowDropDown { SingleClick, Never }
+	public enum CameraMenuItemVisibility { Auto }
 
 	public class EditorButton
 	{
@@ -33,7 +33,6 @@ namespace DevExpress.XtraEditors.Controls
 
 	public class RadioGroupItem
 	{
-		public RadioGroupItem() { }
 		public RadioGroupItem(object value, string description) { Value = value; Description = description; }
 		public object Value { get; set; }
 		public string Description { get; set; }
@@ -53,16 +52,12 @@ namespace DevExpress.XtraEditors.Controls
 
 	public class RadioGroupItemCollection : OwnedList<RadioGroupItem> { }
 
-	public class ComboBoxItemCollection : OwnedList<object>
-	{
-		public void AddRange(object[] items) => base.AddRange(items);
-	}
+	public class ComboBoxItemCollection : OwnedList<object> { }
 
 	public class CheckedListBoxItem
 	{
 		CheckState _CheckState;
 		internal event EventHandler CheckStateChanged;
-		public CheckedListBoxItem() { }
 		public CheckedListBoxItem(object value, string description) { Value = value; Description = description; }
 		public object Value { get; set; }
 		public string Description { get; set; }
@@ -93,7 +88,7 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Mask
 {
-	public enum MaskType { None, Simple, RegEx, Numeric, DateTime }
+	public enum MaskType { None, Simple, RegEx, Numeric }
 
 	public class MaskProperties
 	{
@@ -113,7 +108,6 @@ namespace DevExpress.XtraEditors.Repository
 		public event EventHandler PropertiesChanged;
 		public string Name { get; set; }
 		public bool AutoHeight { get; set; } = true;
-		public bool ReadOnly { get; set; }
 		public object Tag { get; set; }
 		public BorderStyles BorderStyle { get; set; }
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -204,8 +198,8 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.XtraEditors
 {
-	public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
-	public enum SplitPanelVisibility { Both, Panel1, Panel2 }
+	public enum LabelAutoSizeMode { Default, None }
+	public enum SplitPanelVisibility { Both, Panel2 }
 
 	public class FormIconOptions
 	{
@@ -254,7 +248,6 @@ namespace DevExpress.XtraEditors
 
 		protected override void OnLayout(LayoutEventArgs e)
 		{
-			ApplyAppearance();
 			if (Appearance.Options.UseTextOptions && Appearance.TextOptions.HAlignment == HorzAlignment.Center) TextAlign = ContentAlignment.MiddleCenter;
 			base.OnLayout(e);
 		}
@@ -303,18 +296,17 @@ namespace DevExpress.XtraEditors
 		protected virtual void ShowValue() { }
 		protected virtual void OnPropertiesChanged() { }
 
-		protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); Inner.Enabled = Enabled; }
 		protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Inner.Focus(); }
 	}
 
 	public class TextEdit : BaseEdit
 	{
-		bool _Showing;
+		protected bool Showing;
 		public TextEdit() : this(new RepositoryItemTextEdit()) { }
 		protected TextEdit(RepositoryItemTextEdit properties) : this(properties, new TextBox()) { }
 		protected TextEdit(RepositoryItemTextEdit properties, Control inner) : base(properties, inner)
 		{
-			Inner.TextChanged += (s, e) => { if (!_Showing) TextFromUser(Inner.Text); };
+			Inner.TextChanged += (s, e) => { if (!Showing) TextFromUser(Inner.Text); };
 			Inner.KeyPress += (s, e) => { if (!Properties.AcceptsChar(e.KeyChar)) e.Handled = true; };
 		}
 
@@ -333,9 +325,10 @@ namespace DevExpress.XtraEditors
 
 		protected override void ShowValue()
 		{
-			_Showing = true;
+			bool showing = Showing;
+			Showing = true;
 			try { Inner.Text = FormatValue(EditValue); }
-			finally { _Showing = false; }
+			finally { Showing = showing; }
 			base.OnTextChanged(EventArgs.Empty);
 		}
 
@@ -351,6 +344,7 @@ namespace DevExpress.XtraEditors
 		{
 			Controls.Add(_DropButton);
 			_DropButton.Click += (s, e) => ShowPopup();
+			Inner.Validated += (s, e) => ShowValue();
 		}
 
 		public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)PropertiesCore;
@@ -363,9 +357,10 @@ namespace DevExpress.XtraEditors
 			set => EditValue = value;
 		}
 
+		/// <summary>A date typed in becomes the value; an empty text clears it unless AllowNullInput is False.</summary>
 		protected override void TextFromUser(string text)
 		{
-			if (string.IsNullOrWhiteSpace(text)) SetEditValueFromUser(null);
+			if (string.IsNullOrWhiteSpace(text)) { if (Properties.AllowNullInput != DefaultBoolean.False) SetEditValueFromUser(null); }
 			else if (DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out DateTime d)) SetEditValueFromUser(d);
 		}
 
@@ -375,7 +370,7 @@ namespace DevExpress.XtraEditors
 			return string.IsNullOrEmpty(Properties.DisplayFormat.FormatString) ? d.ToShortDateString() : d.ToString(Properties.DisplayFormat.FormatString, CultureInfo.CurrentCulture);
 		}
 
-		public void ShowPopup()
+		void ShowPopup()
 		{
 			var args = new CancelEventArgs();
 			QueryPopUp?.Invoke(this, args);
@@ -430,9 +425,16 @@ namespace DevExpress.XtraEditors
 			get => base.EditValue;
 			set
 			{
-				base.EditValue = value;
-				int index = value == null ? -1 : Properties.Items.IndexOf(value);
-				if (index != Combo.SelectedIndex) Combo.SelectedIndex = index;
+				int index = value == null ? -1 : Properties.Items.IndexOf(value), before = Combo.SelectedIndex;
+				_Filling = Showing = true;
+				try
+				{
+					base.EditValue = value;
+					Combo.SelectedIndex = index;
+					if (index < 0) ShowValue();
+				}
+				finally { _Filling = Showing = false; }
+				if (index != before) SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
 			}
 		}
 
@@ -448,17 +450,17 @@ namespace DevExpress.XtraEditors
 		{
 			Combo.DropDownStyle = Properties.TextEditStyle == TextEditStyles.DisableTextEditor ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
 			Combo.MaxDropDownItems = Math.Max(1, Properties.DropDownRows);
-			_Filling = true;
+			_Filling = Showing = true;
 			try
 			{
 				Combo.BeginUpdate();
 				Combo.Items.Clear();
 				Combo.Items.AddRange(Properties.Items.ToArray());
 				Combo.EndUpdate();
-				int index = EditValue == null ? -1 : Properties.Items.IndexOf(EditValue);
-				Combo.SelectedIndex = index;
+				Combo.SelectedIndex = EditValue == null ? -1 : Properties.Items.IndexOf(EditValue);
 			}
-			finally { _Filling = false; }
+			finally { _Filling = Showing = false; }
+			if (Combo.SelectedIndex < 0) ShowValue();
 		}
 	}
 
@@ -466,14 +468,12 @@ namespace DevExpress.XtraEditors
 	{
 		public CheckEdit() : base(new RepositoryItemCheckEdit(), new CheckBox())
 		{
-			Box.CheckedChanged += (s, e) => { SetEditValueFromUser(Box.Checked); CheckedChanged?.Invoke(this, EventArgs.Empty); };
+			Box.CheckedChanged += (s, e) => SetEditValueFromUser(Box.Checked);
 		}
 
 		CheckBox Box => (CheckBox)Inner;
 		public RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)PropertiesCore;
-		public event EventHandler CheckedChanged;
 		public bool Checked { get => Box.Checked; set => Box.Checked = value; }
-		public CheckState CheckState { get => Box.CheckState; set => Box.CheckState = value; }
 
 		public override object EditValue { get => Box.Checked; set => Box.Checked = value is bool b && b; }
 		protected override void OnPropertiesChanged() => Box.Text = Properties.Caption;
@@ -483,7 +483,17 @@ namespace DevExpress.XtraEditors
 	{
 		int _SelectedIndex = -1;
 
-		public RadioGroup() : base(new RepositoryItemRadioGroup(), new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true }) { }
+		public RadioGroup() : base(new RepositoryItemRadioGroup(), new Panel())
+		{
+			Inner.Layout += (s, e) => ArrangeItems();
+		}
+
+		/// <summary>The items share the height evenly, one under the other.</summary>
+		void ArrangeItems()
+		{
+			int count = Inner.Controls.Count, height = count == 0 ? 0 : Inner.ClientSize.Height / count;
+			for (int i = 0; i < count; i++) Inner.Controls[i].SetBounds(0, i * height, Inner.ClientSize.Width, height);
+		}
 
 		public RepositoryItemRadioGroup Properties => (RepositoryItemRadioGroup)PropertiesCore;
 		public event EventHandler SelectedIndexChanged;
@@ -519,7 +529,7 @@ namespace DevExpress.XtraEditors
 			for (int i = 0; i < Properties.Items.Count; i++)
 			{
 				int index = i;
-				var button = new RadioButton { Text = Properties.Items[i].Description, AutoSize = true, Checked = i == _SelectedIndex };
+				var button = new RadioButton { Text = Properties.Items[i].Description, Checked = i == _SelectedIndex };
 				button.CheckedChanged += (s, e) => { if (button.Checked) SelectedIndex = index; };
 				Inner.Controls.Add(button);
 			}
@@ -533,7 +543,6 @@ namespace DevExpress.XtraEditors
 		public PictureEdit() : base(new RepositoryItemPictureEdit(), new PictureBox { SizeMode = PictureBoxSizeMode.Zoom }) { }
 
 		public RepositoryItemPictureEdit Properties => (RepositoryItemPictureEdit)PropertiesCore;
-		public Image Image => ((PictureBox)Inner).Image;
 
 		protected override void ShowValue()
 		{
@@ -599,6 +608,7 @@ namespace DevExpress.XtraEditors
 	public class SplitContainerControl : SplitContainer, ISupportInitialize
 	{
 		int _SplitterPosition = -1;
+		bool _Applying;
 
 		public SplitContainerControl()
 		{
@@ -607,6 +617,7 @@ namespace DevExpress.XtraEditors
 			base.Panel1.Controls.Add(Panel1);
 			base.Panel2.Controls.Add(Panel2);
 			Orientation = Orientation.Vertical;
+			SplitterMoved += (s, e) => { if (!_Applying) _SplitterPosition = SplitterDistance; };
 		}
 
 		public new SplitGroupPanel Panel1 { get; }
@@ -627,12 +638,8 @@ namespace DevExpress.XtraEditors
 
 		public SplitPanelVisibility PanelVisibility
 		{
-			get => Panel1Collapsed ? SplitPanelVisibility.Panel2 : Panel2Collapsed ? SplitPanelVisibility.Panel1 : SplitPanelVisibility.Both;
-			set
-			{
-				Panel1Collapsed = value == SplitPanelVisibility.Panel2;
-				Panel2Collapsed = value == SplitPanelVisibility.Panel1;
-			}
+			get => Panel1Collapsed ? SplitPanelVisibility.Panel2 : SplitPanelVisibility.Both;
+			set => Panel1Collapsed = value == SplitPanelVisibility.Panel2;
 		}
 
 		void ApplySplitterPosition()
@@ -640,7 +647,10 @@ namespace DevExpress.XtraEditors
 			int length = Orientation == Orientation.Vertical ? Width : Height;
 			if (_SplitterPosition < 0 || length <= SplitterWidth) return;
 			int position = Math.Max(Panel1MinSize, Math.Min(_SplitterPosition, length - SplitterWidth - Panel2MinSize));
-			if (position >= 0 && position != SplitterDistance) SplitterDistance = position;
+			if (position < 0 || position == SplitterDistance) return;
+			_Applying = true;
+			try { SplitterDistance = position; }
+			finally { _Applying = false; }
 		}
 
 		protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); ApplySplitterPosition(); }

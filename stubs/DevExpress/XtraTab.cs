@@ -1,5 +1,5 @@
 // Stand-in for DevExpress (DevExpress.XtraTab, DevExpress.XtraTabbedMdi): a tab control on the WinForms TabControl
-// whose pages can be hidden, and an MDI tab manager component. Not the maker's library.
+// whose pages can be hidden, and an MDI tab manager component. Written from the callers; not DevExpress code.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -23,7 +23,6 @@ namespace DevExpress.XtraTab
 	{
 		readonly XtraTabControl _Owner;
 		internal XtraTabPageCollection(XtraTabControl owner) { _Owner = owner; }
-		public new void Add(XtraTabPage page) => AddRange(new[] { page });
 		public new void AddRange(IEnumerable<XtraTabPage> pages)
 		{
 			foreach (XtraTabPage page in pages) { page.Owner = _Owner; base.Add(page); }
@@ -36,12 +35,25 @@ namespace DevExpress.XtraTab
 	{
 		DefaultBoolean _ShowTabHeader;
 		Size _HeaderSize;
+		XtraTabPage _SelectedPage;
+		bool _Showing;
 
 		public XtraTabControl() { TabPages = new XtraTabPageCollection(this); }
 
 		public new XtraTabPageCollection TabPages { get; }
 
-		public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
+		/// <summary>The page to show; one that is not (yet) among the visible pages is shown once it is.</summary>
+		public XtraTabPage SelectedTabPage
+		{
+			get => SelectedTab as XtraTabPage ?? _SelectedPage;
+			set { _SelectedPage = value; if (value != null && base.TabPages.Contains(value)) SelectedTab = value; }
+		}
+
+		protected override void OnSelectedIndexChanged(EventArgs e)
+		{
+			if (!_Showing && SelectedTab is XtraTabPage page) _SelectedPage = page;
+			base.OnSelectedIndexChanged(e);
+		}
 
 		public DefaultBoolean ShowTabHeader
 		{
@@ -59,10 +71,14 @@ namespace DevExpress.XtraTab
 
 		internal void ShowPages()
 		{
-			TabPage selected = SelectedTab;
-			base.TabPages.Clear();
-			foreach (XtraTabPage page in TabPages.Where(p => p.PageVisible)) base.TabPages.Add(page);
-			if (selected != null && base.TabPages.Contains(selected)) SelectedTab = selected;
+			_Showing = true;
+			try
+			{
+				base.TabPages.Clear();
+				foreach (XtraTabPage page in TabPages.Where(p => p.PageVisible)) base.TabPages.Add(page);
+				if (_SelectedPage != null && base.TabPages.Contains(_SelectedPage)) SelectedTab = _SelectedPage;
+			}
+			finally { _Showing = false; }
 		}
 
 		public void BeginInit() { }
@@ -73,10 +89,11 @@ namespace DevExpress.XtraTab
 namespace DevExpress.XtraTabbedMdi
 {
 	/// <summary>Shows the MDI children of MdiParent; the children stay plain MDI windows here.</summary>
-	public class XtraTabbedMdiManager : Component
+	public class XtraTabbedMdiManager : Component, ISupportInitialize
 	{
-		public XtraTabbedMdiManager() { }
 		public XtraTabbedMdiManager(IContainer container) { container?.Add(this); }
 		public Form MdiParent { get; set; }
+		public void BeginInit() { }
+		public void EndInit() { }
 	}
 }
