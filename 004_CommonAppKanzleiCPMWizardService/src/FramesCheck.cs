@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WeldeVia.Definitions;
+using Enums = WeldeVia.Definitions.Enums;
 
 namespace Common.App.Kanzlei.CPMWizardServiceAgreements
 {
