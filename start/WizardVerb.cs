@@ -15,7 +15,7 @@ namespace Suite.Start
     /// tenant through the framework's <see cref="SDNConnect"/>), shows <see cref="ServiceAgreementWizard.ShowWizard"/>
     /// for the client and, with <c>batch</c>, sends through <see cref="ServiceAgreementWizard.SendServiceAgreementFromBatch"/>.
     /// Without <c>interactive</c> the start walks through the wizard itself, pressing each window's default button
-    /// (first template, all processes, the offered start periods).
+    /// (first template, all processes, the offered start periods) and stops at the first message box.
     /// </summary>
     internal static class WizardVerb
     {
@@ -55,8 +55,17 @@ namespace Suite.Start
                 timer.Tick += (s, e) =>
                 {
                     var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
-                    if (form?.AcceptButton != null)
+                    if (form is WizardForm || form is FormStartperiode)
                         form.BeginInvoke((Action)form.AcceptButton.PerformClick);
+                    else if (form != null)
+                    {
+                        // A message box ends the walk: it is closed and the wizard cancelled.
+                        timer.Stop();
+                        Console.WriteLine("Meldung: {0}", form.Text);
+                        form.Close();
+                        foreach (var wizardForm in Application.OpenForms.OfType<WizardForm>().ToList())
+                            wizardForm.BeginInvoke((Action)wizardForm.Close);
+                    }
                 };
 
                 string name, id, serviceAgreementId, beschreibung, sachgebiet, fehlermeldung;

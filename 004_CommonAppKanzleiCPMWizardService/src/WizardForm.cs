@@ -277,7 +277,7 @@ namespace Common.App.Kanzlei.CPMWizardServiceAgreements
                 lvPruefung.Items.Add(item);
             }
             lblPruefung.Text = alle ? "Für alle Vorgänge gibt es den Rahmen der Startperiode."
-                : "Für rot markierte Vorgänge fehlt der Rahmen der Startperiode; CPM startet sie erst, wenn das Jahr beim Mandanten angelegt ist.";
+                : "Für rot markierte Vorgänge fehlt beim Mandanten das Jahr der Startperiode.";
         }
 
         /// <summary>
