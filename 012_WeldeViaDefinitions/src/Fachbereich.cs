@@ -27,5 +27,14 @@ namespace WeldeVia.Definitions
         List<Fachbereich> GetFachbereiche();
 
         Dictionary<CpmHelpUrlTypes, string> GetCpmHelpUrls();
+
+        /// <summary>Die ELSTER-Vollmachten.</summary>
+        IVollmachtContainer GetRechtContainer();
+
+        /// <summary>Die Zertifikate aus den Zertifikatsaufträgen, deren Merkmale die Parameter erfüllen.</summary>
+        IEnumerable<CertInfo> GetCertInfos(Dictionary<string, string> parameter);
+
+        /// <summary>Legt per DIVA abgeholte Bescheide beim Mandanten ab.</summary>
+        IDivaHandler GetDivaHandler();
     }
 }

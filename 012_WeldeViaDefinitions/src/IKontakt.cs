@@ -18,8 +18,15 @@ namespace WeldeVia.Definitions
 
         string Name4 { get; }
 
+        bool IsPerson { get; }
+
+        bool IsFirma { get; }
+
         /// <summary>Personendaten, null bei Unternehmen.</summary>
         PersonDaten PersonDaten { get; }
+
+        /// <summary>Unternehmensdaten, null bei Personen.</summary>
+        FirmenDaten FirmenDaten { get; }
 
         List<Kommunikation> Kommunikation { get; }
 
@@ -52,6 +59,21 @@ namespace WeldeVia.Definitions
         public string Titel { get; set; }
 
         public string Beruf { get; set; }
+
+        /// <summary>Steuer-Identifikationsnummer; leer, wenn die Person keine hat.</summary>
+        public string SteuerIdentnummer { get; set; }
+
+        public void Dispose()
+        {
+        }
+    }
+
+    /// <summary>
+    /// Daten eines Unternehmens-Kontakts.
+    /// </summary>
+    public class FirmenDaten : IDisposable
+    {
+        public string Bezeichnung { get; set; }
 
         public void Dispose()
         {

@@ -91,6 +91,8 @@ namespace Suite.Stubs.BoLibrary
         [JsonExtensionData]
         public IDictionary<string, JToken> Weitere { get; set; } = new Dictionary<string, JToken>();
 
+        public int MandantId => IstKanzlei ? -(int)MandantNr : (int)MandantNr;
+
         public string GetKurzbezeichnung()
         {
             return Kurzbezeichnung;
