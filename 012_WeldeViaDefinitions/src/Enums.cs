@@ -202,6 +202,8 @@ namespace WeldeVia.Definitions.Enums
         Handelsrecht,
         Steuerrecht,
         Einnahmenueberschussrechnung,
+        Bilanzmäßig,
+        BWA,
     }
 
     /// <summary>
