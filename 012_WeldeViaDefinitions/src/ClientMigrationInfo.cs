@@ -189,6 +189,11 @@ namespace WeldeVia.Definitions
             InProcess = 1,
             [Description("Erledigt")]
             Done = 2,
+            [Description("REB auf SMC migriert")]
+            REB_auf_SMC_migriert = 3,
+            // The migration dashboard's names for the same states
+            open = Open,
+            Netzwerk_verbunden = InProcess,
         };
 
         public struct DocCounts
