@@ -189,7 +189,7 @@ namespace Common.App.Global.Online.MigrationDashboard.Helpers
             // If the token store object is not found or has another type, no caller is created and
             // no error is thrown. The sync step is then silently skipped.
             var tokenStore = ApplicationFactory.Application.GetNamedObject(tokenStoreGuid)
-                as WoltersKluwer.OneClick.Connector.Services.ITokenStore;
+                as Dorrinex.OneClick.Connector.Services.ITokenStore;
             if (tokenStore != null)
             {
                 _sdnApiCaller = SDNApiBo.AuthorizeByNetworkMemberId(portalGuid, kanzleiGuid, networkMemberGuid, tokenStore);
