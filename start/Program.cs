@@ -18,6 +18,7 @@ namespace Suite.Start
         {
             new Verb("clients", "[ActivePortal|UserHasAccessTo|None ...] [type=Desktop]", "client selection: the clients that pass the filters", ClientsVerb.Run),
             new Verb("upload", "<file> <client number> <domain object> <import service> <format>", "export tool: uploads a file to the client's domain on the SDN portal (stand-in)", UploadVerb.Run),
+            new Verb("migration", "run|dry-run|status|delete [clients=10001,10002] [jobs=SyncRebToSmc,...] [mode=sequential|async|parallel] [connect=local|tokenstore]", "migration dashboard: runs the clients' migration jobs against the SDN portal (stand-in), keeps their status", MigrationVerb.Run),
         };
 
         [STAThread]

@@ -43,5 +43,10 @@ namespace WeldeVia.Definitions
         /// Mandant mit der Nummer, null wenn es ihn nicht gibt.
         /// </summary>
         IMandant GetMandant(uint mandantNr, bool isKanzlei = false);
+
+        /// <summary>
+        /// Mandant mit der Organisations-ID im Portal, null wenn es ihn nicht gibt.
+        /// </summary>
+        IMandant GetMandant(Guid portalOrganizationId);
     }
 }

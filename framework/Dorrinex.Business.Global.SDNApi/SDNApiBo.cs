@@ -70,6 +70,9 @@ namespace Dorrinex.Business.Global.SDNApi
             _accessToken = accessToken;
         }
 
+        /// <summary>The access token the caller sends.</summary>
+        public string AccessToken => _accessToken;
+
         /// <summary>
         /// A new client on the SDN's address with the bearer token set; the caller disposes it.
         /// </summary>

@@ -14,6 +14,9 @@ namespace Dorrinex.Framework.Base
 
         /// <summary>Meldet den Fortschritt einer Arbeit an den Host; MaxCount = 0 beendet die Anzeige.</summary>
         void OnRaiseProgress(object sender, ProgressEventArgs e);
+
+        /// <summary>Ein Objekt, das der Host unter der ID bereithält (z. B. den Token-Speicher), sonst null.</summary>
+        object GetNamedObject(Guid id);
     }
 
     /// <summary>

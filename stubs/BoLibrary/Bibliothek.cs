@@ -86,6 +86,11 @@ namespace Suite.Stubs.BoLibrary
         {
             return Bestand.FindeMandant(mandantNr, isKanzlei);
         }
+
+        public IMandant GetMandant(Guid portalOrganizationId)
+        {
+            return Bestand.Mandanten.FirstOrDefault(m => m.PortalOrganizationId == portalOrganizationId);
+        }
     }
 
     /// <summary>

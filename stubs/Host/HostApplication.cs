@@ -1,6 +1,7 @@
 // Stand-in for the desktop shell's application object (Dorrinex.Framework.Base.ApplicationFactory.Application):
-// the signed-in user comes from a setting, progress goes to the trace.
+// the signed-in user comes from a setting, progress goes to the trace, named objects (the token store) are what the start hands in.
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Diagnostics;
 using Dorrinex.Framework.Base;
@@ -27,6 +28,15 @@ namespace Suite.Stubs.Host
         public bool IsUserAdmin { get; set; }
 
         public event EventHandler<ProgressEventArgs> Progress;
+
+        /// <summary>Die Objekte, die der Host unter ihrer ID bereithält.</summary>
+        public Dictionary<Guid, object> NamedObjects { get; } = new Dictionary<Guid, object>();
+
+        public object GetNamedObject(Guid id)
+        {
+            object named;
+            return NamedObjects.TryGetValue(id, out named) ? named : null;
+        }
 
         public void OnRaiseProgress(object sender, ProgressEventArgs e)
         {

@@ -1,7 +1,8 @@
 // Stand-in for the SDN portal (the suite's online portal, HTTP). A loopback HTTP server that answers the calls the
 // code makes: token (OAuth password grant), session, organisations (practice, client, root), navigation ("projekte"),
 // multipart file upload into an organisation's domain and import service, and multipart messages for a receiving
-// domain (the framework's scheduler actions), keeping what was uploaded in a store folder.
+// domain (the framework's scheduler actions), keeping what was uploaded in a store folder; and, with the bearer
+// token, the SDN message bus (/sdn/message) and the Portal API's apps of a client organisation, both kept there too.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -69,6 +70,19 @@ namespace Suite.Stubs.Sdn
         public DateTime Time { get; set; }
     }
 
+    /// <summary>One message posted to the SDN message bus, as listed in <c>sdn-messages.json</c> of the store folder.</summary>
+    public sealed class SdnBusMessage
+    {
+        public string Target { get; set; }
+        public string Type { get; set; }
+        public string Version { get; set; }
+        public string TraceId { get; set; }
+        public string Tenant { get; set; }
+        public string Organisation { get; set; }
+        public string Nummer { get; set; }
+        public string Body { get; set; }
+        public DateTime Time { get; set; }
+    }
 
     /// <summary>
     /// The portal: listens on the loopback ports of the OAuth and REST base addresses, issues tokens for its one user,
@@ -112,6 +126,20 @@ namespace Suite.Stubs.Sdn
 
         /// <summary>The messages kept in the store folder, oldest first.</summary>
         public List<SdnMessage> Messages => Index<SdnMessage>("messages.json");
+
+        /// <summary>The messages posted to the message bus, oldest first.</summary>
+        public List<SdnBusMessage> BusMessages => Index<SdnBusMessage>("sdn-messages.json");
+
+        /// <summary>The apps switched on per client organisation id, kept in <c>apps.json</c> of the store folder.</summary>
+        public Dictionary<string, List<string>> Apps
+        {
+            get
+            {
+                string file = Path.Combine(StoreFolder, "apps.json");
+                lock (_lock)
+                    return File.Exists(file) ? JsonConvert.DeserializeObject<Dictionary<string, List<string>>>(File.ReadAllText(file)) : new Dictionary<string, List<string>>();
+            }
+        }
 
         private List<T> Index<T>(string name)
         {
@@ -217,6 +245,8 @@ namespace Suite.Stubs.Sdn
             string token = request.BearerToken;
             if (route.Equals("DirectoryService/CreateSession", StringComparison.OrdinalIgnoreCase))
                 return CreateSession(token, out body);
+            if (route.StartsWith("/sdn/", StringComparison.OrdinalIgnoreCase) || route.StartsWith("/portal/", StringComparison.OrdinalIgnoreCase))
+                return token != null && _tokens.ContainsKey(token) ? PortalApi(request, route, out body) : Error(401, "invalid token", out body);
 
             string session;
             if (!_sessions.TryGetValue(request.Get("sid") ?? "", out session) || session != token)
@@ -274,6 +304,55 @@ namespace Suite.Stubs.Sdn
                     MessageId = request.Get("messageId"), ClientNo = uint.Parse(request.Get("clientNo") ?? "0"),
                     Description = request.Get("description"), FileName = name, Path = path, Size = size, Time = DateTime.Now,
                 }) };
+                return 200;
+            }
+            return Error(404, "not found", out body);
+        }
+
+        /// <summary>
+        /// POST /sdn/message?target&amp;type&amp;version&amp;traceId&amp;tenantId&amp;organizationId: keeps the message for the firm's
+        /// client organisation. PUT /portal/organizations/{id}/apps {"activate":[..],"deactivate":[..]}: switches the
+        /// client organisation's apps and answers with the apps on.
+        /// </summary>
+        private int PortalApi(SdnRequest request, string route, out object body)
+        {
+            var parts = route.Split('/');
+            string id = route.Equals("/sdn/message", StringComparison.OrdinalIgnoreCase) ? request.Get("organizationId") : parts.Length == 5 ? parts[3] : null;
+            var organisation = Organisations.FirstOrDefault(o => o.Id == id && o.Selection == "client");
+            if (route.Equals("/sdn/message", StringComparison.OrdinalIgnoreCase) && request.Method == "POST")
+            {
+                if (string.IsNullOrEmpty(request.Get("target")) || string.IsNullOrEmpty(request.Get("type")))
+                    return Error(400, "no target or type", out body);
+                if (!Organisations.Any(o => o.Id == request.Get("tenantId") && o.Selection != "client"))
+                    return Error(403, "unknown tenant", out body);
+                if (organisation == null)
+                    return Error(404, "unknown organisation", out body);
+                var messages = BusMessages;
+                messages.Add(new SdnBusMessage
+                {
+                    Target = request.Get("target"), Type = request.Get("type"), Version = request.Get("version"), TraceId = request.Get("traceId"),
+                    Tenant = request.Get("tenantId"), Organisation = organisation.Id, Nummer = organisation.Nummer,
+                    Body = Encoding.UTF8.GetString(request.Body), Time = DateTime.Now,
+                });
+                Directory.CreateDirectory(StoreFolder);
+                File.WriteAllText(Path.Combine(StoreFolder, "sdn-messages.json"), JsonConvert.SerializeObject(messages, Formatting.Indented));
+                body = new { traceId = request.Get("traceId") };
+                return 202;
+            }
+            if (parts.Length == 5 && parts[1] == "portal" && parts[2] == "organizations" && parts[4] == "apps" && request.Method == "PUT")
+            {
+                if (organisation == null)
+                    return Error(404, "unknown organisation", out body);
+                var change = JObject.Parse(Encoding.UTF8.GetString(request.Body));
+                var apps = Apps;
+                List<string> on;
+                if (!apps.TryGetValue(organisation.Id, out on))
+                    apps[organisation.Id] = on = new List<string>();
+                on.AddRange(change["activate"].Values<string>().Where(app => !on.Contains(app)));
+                on.RemoveAll(app => change["deactivate"].Values<string>().Contains(app));
+                Directory.CreateDirectory(StoreFolder);
+                File.WriteAllText(Path.Combine(StoreFolder, "apps.json"), JsonConvert.SerializeObject(apps, Formatting.Indented));
+                body = on;
                 return 200;
             }
             return Error(404, "not found", out body);

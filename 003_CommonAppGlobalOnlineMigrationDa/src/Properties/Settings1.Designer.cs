@@ -13,75 +13,57 @@ namespace Common.App.Global.Online.MigrationDashboard.Properties {
             }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool EnableLocalSDN {
             get {
                 return ((bool)(this["EnableLocalSDN"]));
             }
-            set {
-                this["EnableLocalSDN"] = value;
-            }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string LocalSDNURL {
             get {
                 return ((string)(this["LocalSDNURL"]));
             }
-            set {
-                this["LocalSDNURL"] = value;
-            }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string LocalSDNTenant {
             get {
                 return ((string)(this["LocalSDNTenant"]));
             }
-            set {
-                this["LocalSDNTenant"] = value;
-            }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string LocalSDNUser {
             get {
                 return ((string)(this["LocalSDNUser"]));
             }
-            set {
-                this["LocalSDNUser"] = value;
-            }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string LocalSDNPW {
             get {
                 return ((string)(this["LocalSDNPW"]));
             }
-            set {
-                this["LocalSDNPW"] = value;
-            }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("00000000-0000-0000-0000-000000000000")]
         public global::System.Guid LocalSDNOrgID {
             get {
                 return ((global::System.Guid)(this["LocalSDNOrgID"]));
-            }
-            set {
-                this["LocalSDNOrgID"] = value;
             }
         }
     }
