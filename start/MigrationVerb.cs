@@ -98,7 +98,15 @@ namespace Suite.Start
                 }
 
                 var jobHelper = new JobExecutionHelper(new MigrationHelper(portalApi, stbOrganizationId), statusHelper);
-                jobHelper.InitSdnApiCaller(portalId, stbOrganizationId ?? Guid.Empty, networkMemberId, tokenStoreId);
+                try
+                {
+                    jobHelper.InitSdnApiCaller(portalId, stbOrganizationId ?? Guid.Empty, networkMemberId, tokenStoreId);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                    return 1;
+                }
                 foreach (var client in clients)
                 {
                     // The dashboard shows a client with a portal organisation as connected to the network.
