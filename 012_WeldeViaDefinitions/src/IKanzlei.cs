@@ -18,6 +18,6 @@ namespace WeldeVia.Definitions
         int AktuelleStandortNummer { get; }
 
         /// <summary>Adresse des Standorts, null wenn es ihn nicht gibt.</summary>
-        Adresse GetAdresse(int standortNummer);
+        Adresse GetAdresse(int standortNummer = 0);
     }
 }

@@ -25,7 +25,7 @@ namespace Suite.Stubs.BoLibrary
         [JsonExtensionData]
         public IDictionary<string, JToken> Weitere { get; set; } = new Dictionary<string, JToken>();
 
-        public Adresse GetAdresse(int standortNummer)
+        public Adresse GetAdresse(int standortNummer = 0)
         {
             if (standortNummer == 0)
                 return Adresse;
