@@ -47,6 +47,11 @@ namespace WeldeVia.Definitions
         IMandant GetMandant(uint mandantNr, bool isKanzlei = false);
 
         /// <summary>
+        /// Mandant mit der Organisations-ID im Portal, null wenn es ihn nicht gibt.
+        /// </summary>
+        IMandant GetMandant(Guid portalOrganizationId);
+
+        /// <summary>
         /// Mandant oder Kanzlei-Mandant mit der Nummer, geladen für den Zweck; null wenn es ihn nicht gibt.
         /// </summary>
         IMandant GetMandant(uint mandantNr, MandantLoadContext loadContext);

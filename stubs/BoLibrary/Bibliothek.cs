@@ -89,6 +89,11 @@ namespace Suite.Stubs.BoLibrary
             return Bestand.FindeMandant(mandantNr, isKanzlei);
         }
 
+        public IMandant GetMandant(Guid portalOrganizationId)
+        {
+            return Bestand.Mandanten.FirstOrDefault(m => m.PortalOrganizationId == portalOrganizationId);
+        }
+
         public IMandant GetMandant(uint mandantNr, MandantLoadContext loadContext)
         {
             return Bestand.Mandanten.FirstOrDefault(m => m.MandantNr == mandantNr);
