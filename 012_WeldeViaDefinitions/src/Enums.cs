@@ -203,6 +203,8 @@ namespace WeldeVia.Definitions.Enums
         Handelsrecht,
         Steuerrecht,
         Einnahmenueberschussrechnung,
+        Bilanzmäßig,
+        BWA,
     }
 
     /// <summary>

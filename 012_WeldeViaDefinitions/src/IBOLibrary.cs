@@ -47,6 +47,11 @@ namespace WeldeVia.Definitions
         IMandant GetMandant(uint mandantNr, bool isKanzlei = false);
 
         /// <summary>
+        /// Mandant mit der Organisations-ID im Portal, null wenn es ihn nicht gibt.
+        /// </summary>
+        IMandant GetMandant(Guid portalOrganizationId);
+
+        /// <summary>
         /// Die Kanzleistempel der Kanzlei.
         /// </summary>
         IKanzleistempelContainer KanzleistempelContainer { get; }
