@@ -49,6 +49,15 @@ namespace Suite.Stubs.BoLibrary
 
         public List<CPMBusinessUnitGroup> Organisationsgruppen { get; set; } = new List<CPMBusinessUnitGroup>();
 
+        /// <summary>Die ELSTER-Vollmachten der Mandanten.</summary>
+        public List<Vollmacht> Vollmachten { get; set; } = new List<Vollmacht>();
+
+        /// <summary>Die Zertifikatsaufträge, aus denen die Zertifikate (CertInfo) gelesen werden.</summary>
+        public List<Zertifikatsauftrag> Zertifikatsauftraege { get; set; } = new List<Zertifikatsauftrag>();
+
+        /// <summary>Die per DIVA abgeholten Bescheide, beim Mandanten abgelegt.</summary>
+        public List<AbgelegterBescheid> DivaBescheide { get; set; } = new List<AbgelegterBescheid>();
+
         [JsonExtensionData]
         public IDictionary<string, JToken> Weitere { get; set; } = new Dictionary<string, JToken>();
 
@@ -122,6 +131,21 @@ namespace Suite.Stubs.BoLibrary
         public Dictionary<CpmHelpUrlTypes, string> GetCpmHelpUrls()
         {
             return CpmHilfeseiten;
+        }
+
+        public IVollmachtContainer GetRechtContainer()
+        {
+            return new VollmachtContainer(this);
+        }
+
+        public IEnumerable<CertInfo> GetCertInfos(Dictionary<string, string> parameter)
+        {
+            return Zertifikatsauftrag.CertInfos(Zertifikatsauftraege, parameter);
+        }
+
+        public IDivaHandler GetDivaHandler()
+        {
+            return new DivaHandler(this);
         }
     }
 }
