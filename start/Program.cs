@@ -22,6 +22,7 @@ namespace Suite.Start
             new Verb("cpm", "<ActionName> Name=Value ... | parse-request <file> | parse-response <file>", "CPM sync jobs: runs a scheduler action, its command goes to the SDN stand-in", CpmVerb.Run),
             new Verb("export", "mandant=N von=dd.mm.yyyy bis=dd.mm.yyyy [all|firmendaten|kontenstamm|grusu|kostenstellenstamm|bwa|sdnTargetZBR|twinfieldMigration|forcedCompleteCopy ...] [key=value ...]", "accounting export tool: FinanzReport, ZBR or Twinfield files of a client", ExportVerb.Run),
             new Verb("bwa", "desktop configFile debugMode mandant kanzlei wjBeginn periode auswertungskreis", "accounting export tool: the BWAs of a client, one file per BWA and period", BwaVerb.Run),
+            new Verb("vdb", "[modus jahr mandantNr aktenType readOnly adminMode]", "ELSTER authorisations screen (002 BrmControl) in a window", VdbVerb.Run),
         };
 
         [STAThread]

@@ -14,20 +14,18 @@ using Dorrinex.ModelSystem.Runtime.Core;
 using Dorrinex.Windows.DX;
 using Common.Business.Global.Elster.Common;
 using Common.Business.Global.Elster.ElsterVdb;
-using Common.UI.Global.Elster;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.ViewInfo;
 
 using WeldeVia.Definitions;
+using Enums = WeldeVia.Definitions.Enums;
 using Common.App.Global.Elster.ElsterVdb.Properties;
 
 namespace Common.App.Global.Elster.ElsterVdb

@@ -9,16 +9,12 @@ using System.Xml.Serialization;
 using Dorrinex.Configuration;
 using Dorrinex.Diagnostics;
 using Dorrinex.Framework.Base;
-using Common.App.Global.Elster.Common;
 using Common.Business.Global.Elster.ElsterVdb;
 using Common.Business.Global.Elster.ElsterVdb.Contracts;
 using Common.Business.Global.Elster.ElsterVdb.Mock;
-using Common.UI.Global.Elster;
 using ElsterXml.Brm;
-using ElsterXml.Common.Proxy;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.XtraSplashScreen;
 using WeldeVia.Definitions;
 

@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace Common.App.Global.Elster.ElsterVdb
+{
+    /// <summary>
+    /// Zeigt eine Liste von Meldungen (Fehler einer ELSTER-Aktion, Systemmeldungen) unter einem Titel.
+    /// </summary>
+    public class FehlerDialog : XtraForm
+    {
+        public FehlerDialog(string titel, IList<string> meldungen)
+        {
+            Text = titel;
+            Width = 640;
+            Height = 360;
+            StartPosition = FormStartPosition.CenterParent;
+            var liste = new ListBox { Dock = DockStyle.Fill, HorizontalScrollbar = true, IntegralHeight = false };
+            foreach (var meldung in meldungen)
+                liste.Items.Add(meldung);
+            var ok = new SimpleButton { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Right, Width = 100 };
+            var unten = new Panel { Dock = DockStyle.Bottom, Height = 30 };
+            unten.Controls.Add(ok);
+            Controls.Add(liste);
+            Controls.Add(unten);
+            AcceptButton = ok;
+            CancelButton = ok;
+        }
+    }
+}
