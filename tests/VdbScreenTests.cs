@@ -152,6 +152,11 @@ namespace Tests
             Assert.True(Feld<BarItem>("barButtonItemStorno").Enabled);
             Assert.False(Feld<BarItem>("barButtonItemAnlageAbrufVollmacht").Enabled);
 
+            // In the cell: Offen stamps the application date.
+            var zeile = Feld<DevExpress.XtraGrid.GridControl>("gridControl1").Rows[_View.FocusedRowHandle];
+            zeile.Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.HeaderText == "Status").Value = AntragsStatus.Offen;
+            Assert.NotNull(Gespeichert().Single(r => r.MandantNr == 10002 && r.Status == AntragsStatus.Offen).Antragsdatum);
+
             _Antwort = f => f.DialogResult = DialogResult.Yes;
             Klicke("barButtonItemDelete");
             Assert.Equal(new uint[] { 10001, 10001 }, Gespeichert().Select(r => r.MandantNr));
@@ -186,8 +191,19 @@ namespace Tests
             Assert.Equal((string)antrag.Attribute("id"), Gespeichert().Single().AntragsId);
             Waehle(10001);
 
+            // The retrieval authority's change goes through, a notification-authority change of it is refused and listed;
+            // the list of the authorisation database confirms the activation.
             _Dialoge.Clear();
             _Antwort = MitPin;
+            Klicke("barButtonItemAbrufVollmachtUpdate");
+            Klicke("barButtonItemUpdateVollmachtStB");
+            Klicke("barButtonItemAbrufRechteListe");
+            Assert.Equal(new[] { "XtraForm:Zertifikat auswählen", "MessageBoxForm:", "VdbAnzeigeBerechtigungDialog:", "XtraForm:Zertifikat auswählen", "FehlerDialog:",
+                "XtraForm:Zertifikat auswählen", "MessageBoxForm:" }, _Dialoge.Select(d => d.Substring(0, d.IndexOf(':') + 1) + (d.Contains("Zertifikat") ? "Zertifikat auswählen" : "")));
+            Assert.Equal(AntragsStatus.Aktiv, Gespeichert().Single().Status);
+
+            _Dialoge.Clear();
+            Waehle(10001);
             Klicke("barButtonItemStorno");
             Assert.Equal(new[] { "MessageBoxForm:Stornieren bestätigen", "XtraForm:Zertifikat auswählen", "MessageBoxForm:" }, _Dialoge);
             Assert.Equal("widerrufen", (string)ElsterServer.Lade().Root.Element("Vollmachten").Element("Vollmacht").Attribute("status"));
