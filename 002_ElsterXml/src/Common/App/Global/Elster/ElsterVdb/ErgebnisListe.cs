@@ -17,7 +17,7 @@ namespace Common.App.Global.Elster.ElsterVdb
             Text = "DIVA-Belegabruf: " + bescheide.Count + " Bescheid(e)";
             Width = 760;
             Height = 360;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             var liste = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true };
             foreach (var spalte in new[] { "Steuerart", "Steuernummer", "Abhol-Id", "Bereitstellungsticket", "Ergebnis", "Anhänge" })
                 liste.Columns.Add(spalte, 120);

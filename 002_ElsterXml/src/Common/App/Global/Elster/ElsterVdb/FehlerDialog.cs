@@ -14,10 +14,10 @@ namespace Common.App.Global.Elster.ElsterVdb
             Text = titel;
             Width = 640;
             Height = 360;
-            StartPosition = FormStartPosition.CenterParent;
-            var liste = new ListBox { Dock = DockStyle.Fill, HorizontalScrollbar = true, IntegralHeight = false };
-            foreach (var meldung in meldungen)
-                liste.Items.Add(meldung);
+            StartPosition = FormStartPosition.CenterScreen;
+            // Eine Meldung kann mehrzeilig sein (Ordnungsbegriff, Fehlertext, XML): Leerzeile zwischen den Meldungen.
+            var liste = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false,
+                Text = string.Join("\r\n\r\n", meldungen).Replace("\r\n", "\n").Replace("\n", "\r\n") };
             var ok = new SimpleButton { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Right, Width = 100 };
             var unten = new Panel { Dock = DockStyle.Bottom, Height = 30 };
             unten.Controls.Add(ok);

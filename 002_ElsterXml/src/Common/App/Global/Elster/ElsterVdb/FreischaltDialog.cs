@@ -23,7 +23,7 @@ namespace Common.App.Global.Elster.ElsterVdb
             Text = "Recht freischalten";
             Width = 620;
             Height = 260;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
 
             gridFreischaltung = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
             gridFreischaltung.Columns.Add("Mandant", "Mandant");

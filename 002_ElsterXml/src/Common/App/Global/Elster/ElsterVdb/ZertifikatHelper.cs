@@ -23,7 +23,7 @@ namespace Common.App.Global.Elster.ElsterVdb
                 MessageBox.Show("Es ist kein Zertifikat für Elster eingerichtet.", "Zertifikat", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return null;
             }
-            using (var form = new XtraForm { Text = "Zertifikat auswählen", Width = 520, Height = 300, StartPosition = FormStartPosition.CenterParent })
+            using (var form = new XtraForm { Text = "Zertifikat auswählen", Width = 520, Height = 300, StartPosition = FormStartPosition.CenterScreen })
             {
                 var liste = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, MultiSelect = false, HideSelection = false };
                 liste.Columns.Add("Inhaber", 120);
@@ -51,6 +51,7 @@ namespace Common.App.Global.Elster.ElsterVdb
                 form.Controls.Add(unten);
                 form.AcceptButton = ok;
                 form.CancelButton = abbruch;
+                form.Shown += (s, e) => pin.Focus();
 
                 if (form.ShowDialog() != DialogResult.OK || liste.SelectedItems.Count == 0)
                     return null;
