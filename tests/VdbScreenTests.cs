@@ -21,7 +21,6 @@ namespace Tests
     /// The ELSTER authorisations screen (002) as the shell creates it, on the sample data against the ERiC stand-in;
     /// the dialogs it opens are answered by the test.
     /// </summary>
-    [Collection("Fenster")]
     public class VdbScreenTests : IDisposable
     {
         private readonly Form _Form = new Form { Width = 1100, Height = 600 };
