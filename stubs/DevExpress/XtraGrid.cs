@@ -68,6 +68,13 @@ namespace DevExpress.XtraGrid
 			}
 		}
 
+		/// <summary>As on the grid's first load: the view reports its focused row once the control is created.</summary>
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			(_MainView as GridView)?.ReportFocusedRow();
+		}
+
 		void DataSource_ListChanged(object sender, ListChangedEventArgs e)
 		{
 			if (e.ListChangedType != ListChangedType.ItemChanged) _MainView?.RefreshData();
@@ -248,6 +255,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 		}
 
 		public int FocusedRowHandle { get => _FocusedHandle; set => SetFocus(value, false); }
+
+		internal void ReportFocusedRow()
+		{
+			if (_FocusedHandle >= 0) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(int.MinValue, _FocusedHandle));
+		}
 
 		public override void BeginInit() => _UpdateLock++;
 
