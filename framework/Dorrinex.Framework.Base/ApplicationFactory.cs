@@ -17,6 +17,18 @@ namespace Dorrinex.Framework.Base
 
         /// <summary>Ein Objekt, das der Host unter der ID bereithält (z. B. den Token-Speicher), sonst null.</summary>
         object GetNamedObject(Guid id);
+
+        /// <summary>Meldet dem Host einen geänderten Text eines Moduls, etwa den Titel (<c>name://Dorrinex.Framework.Base/controltitle</c>).</summary>
+        void OnRaiseTextChanged(object sender, ChangeEventArgs<string> e);
+
+        /// <summary>Schließt die Ansicht, die der Host unter dieser Adresse geöffnet hat.</summary>
+        void CloseLink(string uri);
+
+        /// <summary>Daten zu einem Thema wurden außerhalb der Ansicht geändert (Wert "All": alles neu laden).</summary>
+        event EventHandler<ChangeEventArgs<string>> ExternalDataChanged;
+
+        /// <summary>Eine Nummer wurde gewechselt, etwa der aktive Mandant (<c>name://Dorrinex.Framework.Base/client</c>).</summary>
+        event EventHandler<ChangeEventArgs<int>> NumberChanged;
     }
 
     /// <summary>
