@@ -20,6 +20,7 @@ namespace Suite.Start
             new Verb("upload", "<file> <client number> <domain object> <import service> <format>", "export tool: uploads a file to the client's domain on the SDN portal (stand-in)", UploadVerb.Run),
             new Verb("export", "mandant=N von=dd.mm.yyyy bis=dd.mm.yyyy [all|firmendaten|kontenstamm|grusu|kostenstellenstamm|bwa|sdnTargetZBR|twinfieldMigration|forcedCompleteCopy ...] [key=value ...]", "accounting export tool: FinanzReport, ZBR or Twinfield files of a client", ExportVerb.Run),
             new Verb("bwa", "desktop configFile debugMode mandant kanzlei wjBeginn periode auswertungskreis", "accounting export tool: the BWAs of a client, one file per BWA and period", BwaVerb.Run),
+            new Verb("accounting-sync", "mandant=N [Onboarding=SmartConnect?dd.mm.yyyy|SmartBox?dd.mm.yyyy] [sdnTargetZBR|sdnTargetSmartBox|FullSyncBuchung|firmendaten ...] [key=value ...]", "accounting sync: SmartConnect/SmartBox content files of a client, then the new sync states", AccountingSyncVerb.Run),
         };
 
         [STAThread]

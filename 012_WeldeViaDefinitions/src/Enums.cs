@@ -7,6 +7,8 @@ namespace WeldeVia.Definitions.Enums
     /// </summary>
     public enum AdressTyp
     {
+        Haupt,
+        Unbekannt,
     }
 
     /// <summary>
@@ -115,6 +117,8 @@ namespace WeldeVia.Definitions.Enums
     {
         Telefon,
         Email,
+        Fax,
+        WWW,
     }
 
     public enum MandantenPortalStatus

@@ -43,5 +43,9 @@ namespace WeldeVia.Definitions
         /// Mandant mit der Nummer, null wenn es ihn nicht gibt.
         /// </summary>
         IMandant GetMandant(uint mandantNr, bool isKanzlei = false);
+
+        IPortalInformation GetPortalInformation();
+
+        IPortalSettingsManager GetPortalSettingsManager();
     }
 }

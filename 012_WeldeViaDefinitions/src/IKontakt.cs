@@ -23,6 +23,11 @@ namespace WeldeVia.Definitions
 
         /// <summary>Die erste Adresse ist die Hauptadresse.</summary>
         List<Adresse> Adresse { get; }
+
+        Guid GUID { get; }
+
+        /// <summary>Unternehmensdaten, null bei Personen.</summary>
+        FirmenDaten FirmenDaten { get; }
     }
 
     public interface IKontaktPerson : IDisposable
@@ -36,6 +41,22 @@ namespace WeldeVia.Definitions
     public class PersonDaten : IKontaktPerson
     {
         public string Anrede { get; set; }
+
+        public string Vorname { get; set; }
+
+        public string Name { get; set; }
+
+        public void Dispose()
+        {
+        }
+    }
+
+    /// <summary>
+    /// Daten eines Unternehmens.
+    /// </summary>
+    public class FirmenDaten : IDisposable
+    {
+        public string Bezeichnung { get; set; }
 
         public void Dispose()
         {

@@ -51,5 +51,10 @@ namespace WeldeVia.Definitions
         Auswertungskreis GetAuswertungskreisHandelsbilanz(DateTime stichtag);
 
         Auswertungskreis GetAuswertungskreisSteuerbilanz(DateTime stichtag);
+
+        /// <summary>
+        /// Die Stammdaten des Mandanten (Kontakt, Steuernummern, Banken) am Stichtag, ohne Stichtag die aktuellen.
+        /// </summary>
+        IMandantenDaten GetMandantenInterface(DateTime? stichtag = null);
     }
 }

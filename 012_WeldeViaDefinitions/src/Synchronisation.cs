@@ -10,7 +10,14 @@ namespace WeldeVia.Definitions
     /// </summary>
     public enum SynchronizationPartner
     {
-        FRDWin
+        FRDWin,
+        SmartConnect,
+        SmartBox,
+        // The accounting sync reads and writes each partner's states under several names.
+        DatevSmartConnect = SmartConnect,
+        DatevSmartBox = SmartBox,
+        CRM = SmartConnect,
+        FIBU = SmartBox
     }
 
     /// <summary>
@@ -20,7 +27,8 @@ namespace WeldeVia.Definitions
     {
         None,
         Complete,
-        Partial
+        Partial,
+        Normal
     }
 
     /// <summary>
@@ -45,7 +53,11 @@ namespace WeldeVia.Definitions
     public enum ActionJournalEntryDataFieldType
     {
         Time1,
-        Time2
+        Time2,
+        /// <summary>Origin of a posting; 10 is a SmartConnect posting.</summary>
+        BuchungsHerkunftSachkonto,
+        BuchungsdatumSachkonto = Time1,
+        BuchungsDatum = Time2
     }
 
     /// <summary>
@@ -74,7 +86,12 @@ namespace WeldeVia.Definitions
             SachKonto = Account,
             DebitorKonto = DebitorAccount,
             KreditorKonto = CreditorAccount,
-            FibuBuchung = AccountingRecord
+            FibuBuchung = AccountingRecord,
+            FibuKonto = SachKonto,
+            FIBUKO = SachKonto,
+            FibuExtPosition = FibuBuchung,
+            FIBUKSATZ = FibuBuchung,
+            SmartBoxBusinessTransaction = FibuBuchung
         }
 
         public enum ActionType
@@ -104,5 +121,16 @@ namespace WeldeVia.Definitions
 
         public DateTime FilterPeriod1From { get; set; }
         public DateTime FilterPeriod1To { get; set; }
+
+        /// <summary>Only entries of this action; null for all.</summary>
+        public ActionType? ActionTypeCriteria { get; set; }
+
+        /// <summary>A second period; unset (MinValue) it takes no entry.</summary>
+        public DateTime FilterPeriod2From { get; set; }
+        public DateTime FilterPeriod2To { get; set; }
+
+        /// <summary>The period takes only SmartConnect postings (the reader checks the origin).</summary>
+        public bool FilterPeriod1OnlySmartConnectBuchungen { get; set; }
+        public bool FilterPeriod2OnlySmartConnectBuchungen { get; set; }
     }
 }

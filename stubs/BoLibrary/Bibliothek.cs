@@ -86,6 +86,16 @@ namespace Suite.Stubs.BoLibrary
         {
             return Bestand.FindeMandant(mandantNr, isKanzlei);
         }
+
+        public IPortalInformation GetPortalInformation()
+        {
+            return new PortalEinstellungen(Bestand);
+        }
+
+        public IPortalSettingsManager GetPortalSettingsManager()
+        {
+            return new PortalEinstellungen(Bestand);
+        }
     }
 
     /// <summary>

@@ -58,6 +58,9 @@ namespace Suite.Stubs.BoLibrary
         public AbcAnalyseEinstellung AbcAnalyse { get; set; } = new AbcAnalyseEinstellung();
         public List<KontoDaten> Konten { get; set; } = new List<KontoDaten>();
         public List<BuchungDaten> Buchungen { get; set; } = new List<BuchungDaten>();
+
+        /// <summary>Ein Platzhalter-Wirtschaftsjahr ohne Buchhaltung.</summary>
+        public bool Dummy { get; set; }
     }
 
     public class KontenrahmenDaten : IKontenrahmen
@@ -90,6 +93,11 @@ namespace Suite.Stubs.BoLibrary
 
         /// <summary>Kontakt eines Debitors oder Kreditors.</summary>
         public Kontakt Kontakt { get; set; }
+
+        public string UStId { get; set; }
+        public string TaxonomieId { get; set; }
+        public string Steuernummer { get; set; }
+        public List<Bankverbindung> Bankverbindungen { get; set; } = new List<Bankverbindung>();
     }
 
     public class BuchungDaten
@@ -114,6 +122,8 @@ namespace Suite.Stubs.BoLibrary
         public string FreiesFeldKategorie { get; set; }
         public List<string> Beleglinks { get; set; } = new List<string>();
         public Guid ReceiptId { get; set; }
+        public int Buchungsphase { get; set; }
+        public bool Festgeschrieben { get; set; }
         public List<BuchungsZeileDaten> Zeilen { get; set; } = new List<BuchungsZeileDaten>();
     }
 
@@ -247,6 +257,7 @@ namespace Suite.Stubs.BoLibrary
         public DateTime Ende => Daten.Ende;
         public WirtschaftsjahrTyp Typ => Daten.Typ;
         public int AktuellePeriode => Daten.AktuellePeriode;
+        public bool DummyWj => Daten.Dummy;
 
         public IKontenrahmen GetKontenrahmen()
         {
@@ -321,6 +332,10 @@ namespace Suite.Stubs.BoLibrary
         public string Kurzbezeichnung => Daten.Kurzbezeichnung;
         public string Langbezeichnung => Daten.Langbezeichnung;
         public KontoArt KontoArt => Daten.Art;
+        public string UStId => Daten.UStId;
+        public string KtoTaxonomyID => Daten.TaxonomieId ?? string.Empty;
+        public string Steuernummer => Daten.Steuernummer;
+        public List<Bankverbindung> Bankverbindungen => Daten.Bankverbindungen;
 
         public Guid GetCreateKontoGuid(bool create)
         {
@@ -396,6 +411,8 @@ namespace Suite.Stubs.BoLibrary
         public string LetzteAenderungBenutzer => Daten.AenderungBenutzer;
         public DateTime? LetzteAenderungDatum => Daten.AenderungDatum;
         public IEnumerable<string> Beleglinks => Daten.Beleglinks;
+        public int Buchungsphase => Daten.Buchungsphase;
+        public bool IsFestgeschrieben => Daten.Festgeschrieben;
 
         public Guid GetCreateBuchungsGuid(bool create)
         {

@@ -22,6 +22,9 @@ namespace Suite.Stubs.BoLibrary
         public Guid Guid { get; set; }
         public string Time1 { get; set; }
         public string Time2 { get; set; }
+
+        /// <summary>Herkunft einer Buchung; 10 ist eine SmartConnect-Buchung.</summary>
+        public string Herkunft { get; set; }
     }
 
     /// <summary>
@@ -117,18 +120,18 @@ namespace Suite.Stubs.BoLibrary
         {
             if (eintrag.Objekt != criteria.ObjektTypeCriteria)
                 return false;
+            if (criteria.ActionTypeCriteria != null && eintrag.Aktion != criteria.ActionTypeCriteria)
+                return false;
             switch (criteria.TimeStampFilterModeCriteria)
             {
                 case ActionJournalCriteria.TimeStampFilterMode.After:
                     if (eintrag.Zeit <= criteria.TimeStamp)
                         return false;
                     break;
-                case ActionJournalCriteria.TimeStampFilterMode.Equal:
-                    if (eintrag.Zeit != criteria.TimeStamp)
-                        return false;
-                    break;
                 default:
-                    if (eintrag.Zeit > criteria.TimeStamp)
+                    // Equal and LessThanOrEqual (the accounting sync): the entries from the time stamp on,
+                    // i.e. the criteria's time stamp is less than or equal to the entry's.
+                    if (eintrag.Zeit < criteria.TimeStamp)
                         return false;
                     break;
             }
@@ -136,7 +139,8 @@ namespace Suite.Stubs.BoLibrary
             if (string.IsNullOrEmpty(periode))
                 return criteria.FilterOnEntryWithoutPeriod;
             var datum = DateTime.Parse(periode, Deutsch);
-            return criteria.FilterPeriod1From <= datum && datum <= criteria.FilterPeriod1To;
+            return criteria.FilterPeriod1From <= datum && datum <= criteria.FilterPeriod1To
+                || criteria.FilterPeriod2From <= datum && datum <= criteria.FilterPeriod2To;
         }
 
         public void Dispose()
@@ -161,6 +165,8 @@ namespace Suite.Stubs.BoLibrary
 
         public string GetDataField(ActionJournalEntryDataFieldType fieldType)
         {
+            if (fieldType == ActionJournalEntryDataFieldType.BuchungsHerkunftSachkonto)
+                return _eintrag.Herkunft;
             return fieldType == ActionJournalEntryDataFieldType.Time1 ? _eintrag.Time1 : _eintrag.Time2;
         }
 

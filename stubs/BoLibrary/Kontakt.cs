@@ -24,6 +24,11 @@ namespace Suite.Stubs.BoLibrary
 
         public List<Adresse> Adresse { get; set; } = new List<Adresse>();
 
+        public Guid GUID { get; set; }
+
+        [JsonIgnore]
+        public FirmenDaten FirmenDaten => Anrede == null ? new FirmenDaten { Bezeichnung = Name } : null;
+
         [JsonIgnore]
         public PersonDaten PersonDaten => Anrede == null ? null : new PersonDaten { Anrede = Anrede };
 

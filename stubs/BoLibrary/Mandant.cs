@@ -104,6 +104,11 @@ namespace Suite.Stubs.BoLibrary
             return LoadAuswertungskreise()?.FirstOrDefault(a => a.Buchungskreise.Any(b => b.BilanzierungsArtFibu == BuchKreisBilanzierungsArt.Steuerlich));
         }
 
+        public IMandantenDaten GetMandantenInterface(DateTime? stichtag = null)
+        {
+            return new MandantenDaten(this);
+        }
+
         public void Dispose()
         {
         }

@@ -43,6 +43,12 @@ namespace WeldeVia.Definitions.Fibu
         DateTime? LetzteAenderungDatum { get; }
         IEnumerable<string> Beleglinks { get; }
 
+        /// <summary>Phase of the posting in the booking workflow.</summary>
+        int Buchungsphase { get; }
+
+        /// <summary>Written down for good (festgeschrieben); it can no longer be changed.</summary>
+        bool IsFestgeschrieben { get; }
+
         Guid GetCreateBuchungsGuid(bool create);
         Guid GetReceiptId();
 

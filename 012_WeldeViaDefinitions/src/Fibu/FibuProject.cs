@@ -6,12 +6,15 @@ namespace WeldeVia.Definitions.Fibu
     public enum WirtschaftsjahrTyp
     {
         BilanzWj,
-        Planung
+        Planung,
+        /// <summary>Holds accounts only (no postings); the exports skip it.</summary>
+        KontoDummyWirtschaftsjahr
     }
 
     public enum TargetTopic
     {
-        Undefined
+        Undefined,
+        ForAccounting
     }
 
     /// <summary>
@@ -45,6 +48,9 @@ namespace WeldeVia.Definitions.Fibu
         DateTime Ende { get; }
         WirtschaftsjahrTyp Typ { get; }
         int AktuellePeriode { get; }
+
+        /// <summary>A placeholder year (e.g. 01.01.2009-01.01.2009) without real accounting.</summary>
+        bool DummyWj { get; }
 
         IKontenrahmen GetKontenrahmen();
         bool HasOPVerwaltung();

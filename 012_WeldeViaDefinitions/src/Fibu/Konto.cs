@@ -23,7 +23,8 @@ namespace WeldeVia.Definitions.Fibu
         Aktiva = 1,
         Passiva = 2,
         Aufwand = 3,
-        Ertrag = 4
+        Ertrag = 4,
+        UnKnown = Ignore
     }
 
     /// <summary>
@@ -35,6 +36,7 @@ namespace WeldeVia.Definitions.Fibu
         string Kurzbezeichnung { get; }
         string Langbezeichnung { get; }
         KontoArt KontoArt { get; }
+        string UStId { get; }
 
         /// <summary>The account's id; with create set, one is made if it has none yet.</summary>
         Guid GetCreateKontoGuid(bool create);
@@ -53,12 +55,20 @@ namespace WeldeVia.Definitions.Fibu
         bool IsFinanzkonto();
         bool IsSteuerkonto();
         KontoBilanzBereichV2 GetBilanzBereichSimple();
+
+        /// <summary>Position of the account in the e-balance taxonomy; empty without one.</summary>
+        string KtoTaxonomyID { get; }
     }
 
     public interface IPersKonto : IDisposable
     {
         /// <summary>The debtor's or creditor's contact, or null.</summary>
         IKontakt GetKontakt();
+
+        string Steuernummer { get; }
+
+        /// <summary>The debtor's or creditor's bank accounts, the main one first.</summary>
+        List<Bankverbindung> Bankverbindungen { get; }
     }
 
     /// <summary>
