@@ -8,6 +8,8 @@ namespace WeldeVia.Definitions
     /// </summary>
     public interface IKontakt : IDisposable
     {
+        Guid? GUID { get; }
+
         string Name { get; }
 
         string Name2 { get; }
@@ -24,7 +26,9 @@ namespace WeldeVia.Definitions
         /// <summary>Die erste Adresse ist die Hauptadresse.</summary>
         List<Adresse> Adresse { get; }
 
-        Guid GUID { get; }
+        List<SteuernummerFinanzamt> SteuernummerFinanzamtListe { get; }
+
+        List<Bankverbindung> Bankverbindungen { get; }
 
         /// <summary>Unternehmensdaten, null bei Personen.</summary>
         FirmenDaten FirmenDaten { get; }
@@ -42,9 +46,15 @@ namespace WeldeVia.Definitions
     {
         public string Anrede { get; set; }
 
+        public DateTime? Geburtstag { get; set; }
+
         public string Vorname { get; set; }
 
         public string Name { get; set; }
+
+        public string Titel { get; set; }
+
+        public string Beruf { get; set; }
 
         public void Dispose()
         {
@@ -61,5 +71,13 @@ namespace WeldeVia.Definitions
         public void Dispose()
         {
         }
+    }
+
+    /// <summary>
+    /// Ein Kind eines Mandanten.
+    /// </summary>
+    public interface IKind
+    {
+        IKontakt Kontakt { get; }
     }
 }

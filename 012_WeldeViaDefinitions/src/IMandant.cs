@@ -19,6 +19,29 @@ namespace WeldeVia.Definitions
         /// </summary>
         Guid? GetPortalOrganizationId();
 
+        /// <summary>
+        /// Organisations-ID des Mandanten im Portal; mit <paramref name="auchInaktive"/> auch bei inaktivem Portal.
+        /// </summary>
+        Guid? GetPortalOrganizationId(bool auchInaktive);
+
+        /// <summary>
+        /// Legt die SDN-ID des Mandanten an (für Mandanten ohne Portal), wenn er noch keine hat.
+        /// </summary>
+        void GenerateSDNMandantId();
+
+        Guid? GetSDNMandantId();
+
+        bool IsKanzlei();
+
+        Guid? CpmBusinessUnitId { get; }
+
+        Guid? CpmBusinessUnitGroupId { get; }
+
+        /// <summary>
+        /// Die Stammdaten des Mandanten (zum Stichtag, ohne Stichtag die aktuellen).
+        /// </summary>
+        IMandantenDaten GetMandantenInterface(DateTime? stichtag = null);
+
         MandantenPortalStatus GetPortalStatus();
 
         /// <summary>
@@ -30,8 +53,6 @@ namespace WeldeVia.Definitions
         /// Der Datencontainer der Art; Änderungen an seinen Datensätzen bleiben beim Mandanten gespeichert.
         /// </summary>
         IDbDataContainer GetDataContainer(EnumDbDataType dataType);
-
-        bool IsKanzlei();
 
         /// <summary>
         /// Das Projekt des Sachgebiets, null wenn der Mandant keines hat.
@@ -51,10 +72,5 @@ namespace WeldeVia.Definitions
         Auswertungskreis GetAuswertungskreisHandelsbilanz(DateTime stichtag);
 
         Auswertungskreis GetAuswertungskreisSteuerbilanz(DateTime stichtag);
-
-        /// <summary>
-        /// Die Stammdaten des Mandanten (Kontakt, Steuernummern, Banken) am Stichtag, ohne Stichtag die aktuellen.
-        /// </summary>
-        IMandantenDaten GetMandantenInterface(DateTime? stichtag = null);
     }
 }

@@ -5,52 +5,64 @@ using WeldeVia.Definitions.Enums;
 namespace WeldeVia.Definitions
 {
     /// <summary>
-    /// Die Stammdaten eines Mandanten: Art, Kontakt, Steuernummern und Bankverbindungen.
+    /// Die Stammdaten eines Mandanten: Art, Mandat, Steuer- und Bankdaten, Kontakte, Zuständigkeiten und die Jahre
+    /// für CPM.
     /// </summary>
     public interface IMandantenDaten : IDisposable
     {
         MandantenType MandantTyp { get; }
 
-        /// <summary>Der Kontakt der Art (Person oder Firma), null wenn der Mandant keinen solchen hat.</summary>
-        IKontakt GetKontaktInterface(KontaktType kontaktType);
+        DateTime? MandatBeginn { get; }
+
+        DateTime? MandatEnde { get; }
+
+        DateTime? Gruendungsdatum { get; }
+
+        string Profession { get; }
 
         string UmsatzsteuerIdentnummer { get; }
+
+        string GlaeubigerId { get; }
+
+        Rechtsform Rechtsform { get; }
+
+        string RechtsformBezeichnung { get; }
 
         List<SteuernummerFinanzamt> SteuernummerFinanzamtListe { get; }
 
         List<Bankverbindung> Bankverbindungen { get; }
+
+        List<Zustaendigkeit> Zustaendigkeiten { get; }
+
+        /// <summary>
+        /// Die Kontaktdaten der Art, null wenn der Mandant keine hat.
+        /// </summary>
+        IKontakt GetKontaktInterface(KontaktType kontaktType);
+
+        IKontakt GetKontaktInterface(KontaktType kontaktType, KontaktInterfaceOptions options);
+
+        void GetBranche(out string brancheId, out string brancheText);
+
+        List<IKind> GetKinder();
+
+        /// <summary>
+        /// Die Wirtschaftsjahre, die im Jahr <paramref name="jahr"/> oder später enden.
+        /// </summary>
+        List<ICpmFiscalYear> CpmFiscalYearsFromYear(int jahr);
+
+        /// <summary>
+        /// Die Kalenderjahre ab dem Jahr <paramref name="jahr"/>.
+        /// </summary>
+        List<IKalenderjahr> KalenderjahreAbJahr(int jahr);
     }
 
     /// <summary>
-    /// Eine Steuernummer des Mandanten beim Finanzamt für eine Steuerart.
+    /// Ein Mitarbeiter ist für den Mandanten in einem Fachbereich zuständig.
     /// </summary>
-    public class SteuernummerFinanzamt
+    public class Zustaendigkeit
     {
-        public Steuerart Steuerart { get; set; }
+        public Guid GuidMitarbeiter { get; set; }
 
-        [Obsolete("SteuernummerFinanzamt.Steuernummer -> SteuernummerFinanzamt.Form3_10")]
-        public string Steuernummer { get; set; }
-    }
-}
-
-namespace WeldeVia.Definitions.Enums
-{
-    public enum KontaktType
-    {
-        Firma,
-        Person,
-    }
-
-    public enum MandantenType
-    {
-        Kanzlei,
-        Natürliche_Person,
-        Nicht_Natürliche_Person,
-    }
-
-    public enum Steuerart
-    {
-        UmsatzsteuerAllgemein,
-        KommanditgesellschaftAufAktien,
+        public Guid GuidFachbereich { get; set; }
     }
 }

@@ -17,7 +17,7 @@ namespace Suite.Stubs.BoLibrary
 
         public Guid GetPortalOrganizationId()
         {
-            return _bestand.Mandanten.FirstOrDefault(m => m.IsKanzlei)?.PortalOrganizationId ?? Guid.Empty;
+            return _bestand.Mandanten.FirstOrDefault(m => m.IsKanzlei())?.PortalOrganizationId ?? Guid.Empty;
         }
 
         public string GetPortalIdDbProperty()
