@@ -96,6 +96,7 @@ namespace Suite.Start
                 Console.WriteLine("Hinweis: {0}", hint);
             foreach (string file in files)
                 Console.WriteLine("Datei: {0}", file);
+            Console.WriteLine("Inhalt ab: {0:d}", builder.GetMessageContentPeriodFrom());
             if (!builder.WasContentCreatedSuccessfully())
                 return 1;
 
