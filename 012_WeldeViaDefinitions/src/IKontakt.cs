@@ -18,8 +18,15 @@ namespace WeldeVia.Definitions
 
         string Name4 { get; }
 
+        bool IsPerson { get; }
+
+        bool IsFirma { get; }
+
         /// <summary>Personendaten, null bei Unternehmen.</summary>
         PersonDaten PersonDaten { get; }
+
+        /// <summary>Unternehmensdaten, null bei Personen.</summary>
+        FirmenDaten FirmenDaten { get; }
 
         List<Kommunikation> Kommunikation { get; }
 
@@ -29,9 +36,6 @@ namespace WeldeVia.Definitions
         List<SteuernummerFinanzamt> SteuernummerFinanzamtListe { get; }
 
         List<Bankverbindung> Bankverbindungen { get; }
-
-        /// <summary>Unternehmensdaten, null bei Personen.</summary>
-        FirmenDaten FirmenDaten { get; }
     }
 
     public interface IKontaktPerson : IDisposable
@@ -56,13 +60,16 @@ namespace WeldeVia.Definitions
 
         public string Beruf { get; set; }
 
+        /// <summary>Steuer-Identifikationsnummer; leer, wenn die Person keine hat.</summary>
+        public string SteuerIdentnummer { get; set; }
+
         public void Dispose()
         {
         }
     }
 
     /// <summary>
-    /// Daten eines Unternehmens.
+    /// Daten eines Unternehmens-Kontakts.
     /// </summary>
     public class FirmenDaten : IDisposable
     {

@@ -12,6 +12,9 @@ namespace WeldeVia.Definitions
     {
         uint MandantNr { get; }
 
+        /// <summary>Eindeutige Id des Mandantensatzes (Mandanten und Kanzlei-Mandanten zusammen).</summary>
+        int MandantId { get; }
+
         string GetKurzbezeichnung();
 
         /// <summary>

@@ -123,6 +123,11 @@ namespace Suite.Stubs.BoLibrary
             return Bestand;
         }
 
+        public ISystemMessages GetSystemMessages()
+        {
+            return SystemMessages.Instance;
+        }
+
         public List<CPMBusinessUnit> GetCPMBusinessUnits()
         {
             return Bestand.Organisationseinheiten;
