@@ -96,13 +96,13 @@ namespace Suite.Start
                 Console.WriteLine("Hinweis: {0}", hint);
             foreach (string file in files)
                 Console.WriteLine("Datei: {0}", file);
-            Console.WriteLine("Inhalt ab: {0:d}", builder.GetMessageContentPeriodFrom());
             if (!builder.WasContentCreatedSuccessfully())
                 return 1;
 
             // The upload itself is the host's; from here on the files count as uploaded.
             if (!setting.Firmendaten)
             {
+                Console.WriteLine("Inhalt ab: {0:d}", builder.GetMessageContentPeriodFrom());
                 foreach (var partner in new[] { SynchronizationPartner.SmartConnect, SynchronizationPartner.SmartBox })
                 {
                     bool smartConnect = partner == SynchronizationPartner.SmartConnect;
