@@ -209,6 +209,8 @@ namespace WeldeVia.Definitions.Enums
         Handelsrecht,
         Steuerrecht,
         Einnahmenueberschussrechnung,
+        Bilanzmäßig,
+        BWA,
     }
 
     /// <summary>
