@@ -85,5 +85,9 @@ namespace WeldeVia.Definitions
         CPMBusinessUnit GetCPMBusinessUnit(Guid guid);
 
         CPMBusinessUnitGroup GetCPMBusinessUnitGroup(Guid guid);
+
+        IPortalInformation GetPortalInformation();
+
+        IPortalSettingsManager GetPortalSettingsManager();
     }
 }
