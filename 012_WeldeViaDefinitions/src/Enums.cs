@@ -15,6 +15,8 @@ namespace WeldeVia.Definitions.Enums
         Nebenadresse,
         Zustelladresse,
         Sonstiges,
+        Haupt,
+        Unbekannt,
     }
 
     /// <summary>
@@ -129,6 +131,7 @@ namespace WeldeVia.Definitions.Enums
         Email,
         Webseite,
         Homepage = Webseite,
+        WWW = Webseite,
     }
 
     public enum Geschlecht
@@ -145,6 +148,8 @@ namespace WeldeVia.Definitions.Enums
         Undefiniert,
         EStNrSteuerpfl,
         GewSt,
+        KommanditgesellschaftAufAktien,
+        UmsatzsteuerAllgemein,
     }
 
     /// <summary>
@@ -177,10 +182,11 @@ namespace WeldeVia.Definitions.Enums
         Steuerpflichtiger = StammdatenPerson,
         StammdatenUnternehmen,
         Unternehmen = StammdatenUnternehmen,
-        Firma = StammdatenUnternehmen,
         StammdatenEhepartner,
         Ehegatte = StammdatenEhepartner,
         KanzleiStammdatenUnternehmen,
+        Person = StammdatenPerson,
+        Firma = StammdatenUnternehmen,
     }
 
     public enum KontaktInterfaceOptions

@@ -90,5 +90,9 @@ namespace WeldeVia.Definitions
         CPMBusinessUnit GetCPMBusinessUnit(Guid guid);
 
         CPMBusinessUnitGroup GetCPMBusinessUnitGroup(Guid guid);
+
+        IPortalInformation GetPortalInformation();
+
+        IPortalSettingsManager GetPortalSettingsManager();
     }
 }

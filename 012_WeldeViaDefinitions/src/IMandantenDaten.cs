@@ -8,7 +8,7 @@ namespace WeldeVia.Definitions
     /// Die Stammdaten eines Mandanten: Art, Mandat, Steuer- und Bankdaten, Kontakte, Zuständigkeiten und die Jahre
     /// für CPM.
     /// </summary>
-    public interface IMandantenDaten
+    public interface IMandantenDaten : IDisposable
     {
         MandantenType MandantTyp { get; }
 

@@ -154,6 +154,16 @@ namespace Suite.Stubs.BoLibrary
         {
             return Bestand.Organisationsgruppen.FirstOrDefault(g => g.GUID == guid);
         }
+
+        public IPortalInformation GetPortalInformation()
+        {
+            return new PortalEinstellungen(Bestand);
+        }
+
+        public IPortalSettingsManager GetPortalSettingsManager()
+        {
+            return new PortalEinstellungen(Bestand);
+        }
     }
 
     /// <summary>

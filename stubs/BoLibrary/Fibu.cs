@@ -64,6 +64,9 @@ namespace Suite.Stubs.BoLibrary
         public List<AuswSchemaInfos> Schemata { get; set; } = new List<AuswSchemaInfos>();
         /// <summary>Die Kennzahlen des Jahres (der Kennzahlenwürfel).</summary>
         public List<KennzahlDaten> Kennzahlen { get; set; } = new List<KennzahlDaten>();
+
+        /// <summary>Ein Platzhalter-Wirtschaftsjahr ohne Buchhaltung.</summary>
+        public bool Dummy { get; set; }
     }
 
     public class KontenrahmenDaten : IKontenrahmen
@@ -96,6 +99,11 @@ namespace Suite.Stubs.BoLibrary
 
         /// <summary>Kontakt eines Debitors oder Kreditors.</summary>
         public Kontakt Kontakt { get; set; }
+
+        public string UStId { get; set; }
+        public string TaxonomieId { get; set; }
+        public string Steuernummer { get; set; }
+        public List<Bankverbindung> Bankverbindungen { get; set; } = new List<Bankverbindung>();
     }
 
     public class BuchungDaten
@@ -120,6 +128,8 @@ namespace Suite.Stubs.BoLibrary
         public string FreiesFeldKategorie { get; set; }
         public List<string> Beleglinks { get; set; } = new List<string>();
         public Guid ReceiptId { get; set; }
+        public int Buchungsphase { get; set; }
+        public bool Festgeschrieben { get; set; }
         public List<BuchungsZeileDaten> Zeilen { get; set; } = new List<BuchungsZeileDaten>();
     }
 
@@ -284,6 +294,7 @@ namespace Suite.Stubs.BoLibrary
         {
             return new BwaInfoParameter { BwaRahmen = Projekt.Daten.Bwa?.Rahmen ?? 0, Periode = AktuellePeriode };
         }
+        public bool DummyWj => Daten.Dummy;
 
         public IKontenrahmen GetKontenrahmen()
         {
@@ -358,6 +369,10 @@ namespace Suite.Stubs.BoLibrary
         public string Kurzbezeichnung => Daten.Kurzbezeichnung;
         public string Langbezeichnung => Daten.Langbezeichnung;
         public KontoArt KontoArt => Daten.Art;
+        public string UStId => Daten.UStId;
+        public string KtoTaxonomyID => Daten.TaxonomieId ?? string.Empty;
+        public string Steuernummer => Daten.Steuernummer;
+        public List<Bankverbindung> Bankverbindungen => Daten.Bankverbindungen;
 
         public Guid GetCreateKontoGuid(bool create)
         {
@@ -433,6 +448,8 @@ namespace Suite.Stubs.BoLibrary
         public string LetzteAenderungBenutzer => Daten.AenderungBenutzer;
         public DateTime? LetzteAenderungDatum => Daten.AenderungDatum;
         public IEnumerable<string> Beleglinks => Daten.Beleglinks;
+        public int Buchungsphase => Daten.Buchungsphase;
+        public bool IsFestgeschrieben => Daten.Festgeschrieben;
 
         public Guid GetCreateBuchungsGuid(bool create)
         {
