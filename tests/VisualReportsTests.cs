@@ -1,12 +1,22 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Business.Beratung.VisualReports.Business;
+using Business.Beratung.VisualReports.Helper;
 using Business.Beratung.VisualReports.Model;
 using Business.Beratung.VisualReports.Popups;
+using Common.Business.ReWe.ExportTool;
+using Dorrinex.ModelSystem.Contracts.Core;
+using Dorrinex.ModelSystem.Runtime.Core;
+using Suite.Start;
+using Suite.Stubs.Host;
 using WeldeVia.Definitions.Fibu;
 using Xunit;
 
@@ -101,6 +111,31 @@ namespace Tests
             Assert.Equal(new[] { "EUR_80_81", "EUR_Classic", "Bilanz_80_81", "Bilanz" }, monatsreports.Select(a => a.Art).Distinct());
             Assert.Equal(72, monatsreports.Count);
             Assert.Equal(new[] { "EUR", "EU", "PersGes", "KapGes", "KapCoRiLiG", "Bilanz" }, jahresabschluss.Select(a => a.Art).Distinct());
+        }
+
+        [Fact]
+        public void PortalMessageTakesTheTileToAClientWithAPortal()
+        {
+            ModelTests.FreshData();
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            SDNHelper.Impl.SDNOAuth = $"http://localhost:{port}/sdn-local-debug/oauth";
+            SDNHelper.Impl.SDNServer = $"http://localhost:{port}/sdn-local-debug/rest";
+            ModelSystemServiceLocator.Instance.Register<IObjectSearchProvider>(new HostSearchProvider());
+            using (var portal = SdnStandIn.Start())
+            {
+                const string organisation = "3f2c1a9e-5b7d-4e61-9a0c-1d2e3f405101";
+
+                Assert.True(new PortalMGHelper().SendToPortal("{\"parts\":[]}", "10001", true, null, organisation, "aufeinenblick"));
+
+                var nachricht = Assert.Single(portal.Messages);
+                Assert.Equal(new[] { organisation, "tile", "aufeinenblick" }, new[] { nachricht.Receiver, nachricht.Application, nachricht.Command });
+                Assert.Equal("{\"parts\":[]}", Encoding.Unicode.GetString(File.ReadAllBytes(nachricht.Path)));
+                Assert.True(PortalMGHelper.GetPortalStatus(10001));
+                Assert.False(PortalMGHelper.GetPortalStatus(10003));
+            }
         }
 
         [Fact]

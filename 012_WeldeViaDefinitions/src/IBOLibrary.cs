@@ -94,5 +94,10 @@ namespace WeldeVia.Definitions
         IPortalInformation GetPortalInformation();
 
         IPortalSettingsManager GetPortalSettingsManager();
+
+        /// <summary>
+        /// Die Portalnachrichten: Dateien an die Organisationen im Portal.
+        /// </summary>
+        IPortalNachrichtenVerwaltung GetPortalNachrichtenVerwaltung();
     }
 }

@@ -9,6 +9,9 @@ namespace WeldeVia.Definitions
     {
         /// <summary>Organisations-ID der Kanzlei im Portal, Guid.Empty ohne Portal.</summary>
         Guid GetPortalOrganizationId();
+
+        /// <summary>Nimmt die Kanzlei am Portal teil?</summary>
+        bool IsPortalActivated();
     }
 
     /// <summary>

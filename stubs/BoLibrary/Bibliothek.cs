@@ -164,6 +164,11 @@ namespace Suite.Stubs.BoLibrary
         {
             return new PortalEinstellungen(Bestand);
         }
+
+        public IPortalNachrichtenVerwaltung GetPortalNachrichtenVerwaltung()
+        {
+            return new Portalnachrichten(Bestand);
+        }
     }
 
     /// <summary>

@@ -20,6 +20,11 @@ namespace Suite.Stubs.BoLibrary
             return _bestand.Mandanten.FirstOrDefault(m => m.IsKanzlei())?.PortalOrganizationId ?? Guid.Empty;
         }
 
+        public bool IsPortalActivated()
+        {
+            return GetPortalOrganizationId() != Guid.Empty;
+        }
+
         public string GetPortalIdDbProperty()
         {
             var portalId = _bestand.Kanzlei?.PortalId;

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
+using Dorrinex.Configuration;
 using Dorrinex.Framework.Base;
 using Dorrinex.ModelSystem.Common.Core;
 using Dorrinex.ModelSystem.Contracts.Core;
@@ -128,6 +129,7 @@ namespace Business.Beratung.VisualReports.Helper
                                     //Hier Fehlerausgabe mit Nachrichtentext und Fehlercode
                                     throw new ApplicationException($"Fehler beim Senden der Portalnachricht. Fehlercode {iErrorcode}.");
                                 }
+                                bSend = true;
                             }
                             else
                             {
