@@ -17,10 +17,15 @@ namespace Suite.Start
         private static readonly List<Verb> Verbs = new List<Verb>
         {
             new Verb("clients", "[ActivePortal|UserHasAccessTo|None ...] [type=Desktop]", "client selection: the clients that pass the filters", ClientsVerb.Run),
+            new Verb("elster", "list|certs|add|delete|status|apply|update|activate|cancel|sync|diva [key=value ...]", "ELSTER authorisations (007): the business jobs against the ERiC stand-in", ElsterVerb.Run),
             new Verb("upload", "<file> <client number> <domain object> <import service> <format>", "export tool: uploads a file to the client's domain on the SDN portal (stand-in)", UploadVerb.Run),
+            new Verb("wizard", "<client number> [batch] [interactive] [mandant=dd.MM.yyyy] [kanzlei=dd.MM.yyyy] [tags=k:v,...]", "service-agreement wizard: creates the client's service agreement from a template of the SDN portal (stand-in)", WizardVerb.Run),
+            new Verb("migration", "run|dry-run|status|delete [clients=10001,10002] [jobs=SyncRebToSmc,...] [mode=sequential|async|parallel] [connect=local|tokenstore]", "migration dashboard: runs the clients' migration jobs against the SDN portal (stand-in), keeps their status", MigrationVerb.Run),
             new Verb("cpm", "<ActionName> Name=Value ... | parse-request <file> | parse-response <file>", "CPM sync jobs: runs a scheduler action, its command goes to the SDN stand-in", CpmVerb.Run),
             new Verb("export", "mandant=N von=dd.mm.yyyy bis=dd.mm.yyyy [all|firmendaten|kontenstamm|grusu|kostenstellenstamm|bwa|sdnTargetZBR|twinfieldMigration|forcedCompleteCopy ...] [key=value ...]", "accounting export tool: FinanzReport, ZBR or Twinfield files of a client", ExportVerb.Run),
             new Verb("bwa", "desktop configFile debugMode mandant kanzlei wjBeginn periode auswertungskreis", "accounting export tool: the BWAs of a client, one file per BWA and period", BwaVerb.Run),
+            new Verb("vdb", "[modus jahr mandantNr aktenType readOnly adminMode]", "ELSTER authorisations screen (002 BrmControl) in a window", VdbVerb.Run),
+            new Verb("accounting-sync", "mandant=N [Onboarding=SmartConnect?dd.mm.yyyy|SmartBox?dd.mm.yyyy] [sdnTargetZBR|sdnTargetSmartBox|FullSyncBuchung|firmendaten ...] [key=value ...]", "accounting sync: SmartConnect/SmartBox content files of a client, then the new sync states", AccountingSyncVerb.Run),
             new Verb("mr", "configure|preview|control [mandant=N kanzlei=false periode=N jahr=yyyy-mm-dd variante=... www=false file=...]", "visual reports: the monthly reporting's configurator and preview", a => ConfiguratorVerb.Run("mr", a) ?? 1),
             new Verb("jap", "preview [mandant=N kanzlei=false jahr=yyyy-mm-dd file=...]", "visual reports: the annual-accounts presentation's preview", a => ConfiguratorVerb.Run("jap", a) ?? 1),
         };

@@ -21,6 +21,13 @@ namespace WeldeVia.Definitions
 
         public string IBAN { get; set; }
 
+        /// <summary>Kontonummer und Bankleitzahl (vor der IBAN), abweichender Kontoinhaber eines Personenkontos.</summary>
+        public string Konto { get; set; }
+
+        public ulong BLZ { get; set; }
+
+        public string AbwKontoinhaber { get; set; }
+
         /// <summary>
         /// Prüft die IBAN: Ländercode, Länge und Prüfziffer (Modulo 97); Leerzeichen zählen nicht.
         /// </summary>

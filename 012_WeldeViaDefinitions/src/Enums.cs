@@ -15,6 +15,8 @@ namespace WeldeVia.Definitions.Enums
         Nebenadresse,
         Zustelladresse,
         Sonstiges,
+        Haupt,
+        Unbekannt,
     }
 
     /// <summary>
@@ -46,15 +48,6 @@ namespace WeldeVia.Definitions.Enums
 
     public enum AuftragsZeitraum
     {
-    }
-
-    /// <summary>
-    /// Einsatzbereiche eines Zertifikats; kombinierbar.
-    /// </summary>
-    [Flags]
-    public enum CertScope
-    {
-        Elster = 1,
     }
 
     /// <summary>
@@ -138,6 +131,7 @@ namespace WeldeVia.Definitions.Enums
         Email,
         Webseite,
         Homepage = Webseite,
+        WWW = Webseite,
     }
 
     public enum Geschlecht
@@ -154,19 +148,29 @@ namespace WeldeVia.Definitions.Enums
         Undefiniert,
         EStNrSteuerpfl,
         GewSt,
+        KommanditgesellschaftAufAktien,
+        UmsatzsteuerAllgemein,
     }
 
     /// <summary>
-    /// Art eines Mandanten. Unternehmen und JuristischePerson sind dieselbe Art.
+    /// Art eines Mandanten. Die Teile nennen dieselbe Art unterschiedlich: Namen derselben Bedeutung haben
+    /// denselben Wert (Unternehmen und JuristischePerson, wie die ELSTER-Vollmachten sie nennen).
     /// </summary>
     public enum MandantenType
     {
         NatuerlichePerson,
+        Steuerpflichtiger = NatuerlichePerson,
+        Natürliche_Person = NatuerlichePerson,
         JuristischePerson,
         Unternehmen = JuristischePerson,
+        NichtNatuerlichePerson = JuristischePerson,
+        Nicht_Natürliche_Person = JuristischePerson,
+        ZmE = JuristischePerson,
         Gemeinschaft,
         InterneGruppe,
         Kanzlei,
+        NatPersonMitArZ,
+        Gesellschafter_Natürliche_Person = NatPersonMitArZ,
     }
 
     /// <summary>
@@ -175,10 +179,14 @@ namespace WeldeVia.Definitions.Enums
     public enum KontaktType
     {
         StammdatenPerson,
+        Steuerpflichtiger = StammdatenPerson,
         StammdatenUnternehmen,
-        Firma = StammdatenUnternehmen,
+        Unternehmen = StammdatenUnternehmen,
         StammdatenEhepartner,
+        Ehegatte = StammdatenEhepartner,
         KanzleiStammdatenUnternehmen,
+        Person = StammdatenPerson,
+        Firma = StammdatenUnternehmen,
     }
 
     public enum KontaktInterfaceOptions
@@ -201,6 +209,8 @@ namespace WeldeVia.Definitions.Enums
         Handelsrecht,
         Steuerrecht,
         Einnahmenueberschussrechnung,
+        Bilanzmäßig,
+        BWA,
     }
 
     /// <summary>
@@ -227,6 +237,8 @@ namespace WeldeVia.Definitions.Enums
     {
         Unbekannt,
         EinzelunternehmenNatPerson,
+        Einzelunternehmen = EinzelunternehmenNatPerson,
+        EU = EinzelunternehmenNatPerson,
         GbR,
         OHG,
         PartG,
@@ -250,6 +262,7 @@ namespace WeldeVia.Definitions.Enums
         Unternehmensteil,
         UnternehmensteilOstZone,
         FreieBerufe,
+        FreiberuflicheTätigkeit = FreieBerufe,
         SteuerpflBerliner,
         SteuerpflBerlinerOZ,
         LWUmsatzsteuersatz,
@@ -271,9 +284,14 @@ namespace WeldeVia.Definitions.Enums
         Erbengemeinschaft,
         Wohnungseigentuemergemeinschaft,
         Sonstige,
+        FreiberuflicheTätigkeitIPG,
+        Vermietung,
+        Gelegenheitsveranlagung,
+        Land_Forstwirte,
+        Land_ForstWirtschaftGesellschaft,
+        Land_ForstwirtBrutto,
         // Die Rechtsformen, nach denen die Visual Reports (009) den Gesellschaftstyp wählen.
         Kanton = 100,
-        Einzelunternehmen,
         Kommanditgesellschaft,
         GesellschaftBuergerlichenRechts,
         Partnerschaftsgesellschaft,

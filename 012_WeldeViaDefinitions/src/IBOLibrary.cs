@@ -47,6 +47,11 @@ namespace WeldeVia.Definitions
         IMandant GetMandant(uint mandantNr, bool isKanzlei = false);
 
         /// <summary>
+        /// Mandant mit der Organisations-ID im Portal, null wenn es ihn nicht gibt.
+        /// </summary>
+        IMandant GetMandant(Guid portalOrganizationId);
+
+        /// <summary>
         /// Die Kanzleistempel der Kanzlei.
         /// </summary>
         IKanzleistempelContainer KanzleistempelContainer { get; }
@@ -74,6 +79,9 @@ namespace WeldeVia.Definitions
 
         IGlobalDataFactory GetGlobalDataFactory();
 
+        /// <summary>Meldungen der Bibliothek an den Benutzer.</summary>
+        ISystemMessages GetSystemMessages();
+
         List<CPMBusinessUnit> GetCPMBusinessUnits();
 
         List<CPMBusinessUnitGroup> GetCPMBusinessUnitGroups();
@@ -82,5 +90,14 @@ namespace WeldeVia.Definitions
         CPMBusinessUnit GetCPMBusinessUnit(Guid guid);
 
         CPMBusinessUnitGroup GetCPMBusinessUnitGroup(Guid guid);
+
+        IPortalInformation GetPortalInformation();
+
+        IPortalSettingsManager GetPortalSettingsManager();
+
+        /// <summary>
+        /// Die Portalnachrichten: Dateien an die Organisationen im Portal.
+        /// </summary>
+        IPortalNachrichtenVerwaltung GetPortalNachrichtenVerwaltung();
     }
 }

@@ -18,10 +18,14 @@ namespace WeldeVia.Definitions
 
         string Name4 { get; }
 
+        bool IsPerson { get; }
+
+        bool IsFirma { get; }
+
         /// <summary>Personendaten, null bei Unternehmen.</summary>
         PersonDaten PersonDaten { get; }
 
-        /// <summary>Firmendaten, null bei Personen.</summary>
+        /// <summary>Unternehmensdaten, null bei Personen.</summary>
         FirmenDaten FirmenDaten { get; }
 
         List<Kommunikation> Kommunikation { get; }
@@ -56,17 +60,24 @@ namespace WeldeVia.Definitions
 
         public string Beruf { get; set; }
 
+        /// <summary>Steuer-Identifikationsnummer; leer, wenn die Person keine hat.</summary>
+        public string SteuerIdentnummer { get; set; }
+
         public void Dispose()
         {
         }
     }
 
     /// <summary>
-    /// Daten eines Unternehmens als Kontakt.
+    /// Daten eines Unternehmens-Kontakts.
     /// </summary>
-    public class FirmenDaten
+    public class FirmenDaten : IDisposable
     {
         public string Bezeichnung { get; set; }
+
+        public void Dispose()
+        {
+        }
     }
 
     /// <summary>

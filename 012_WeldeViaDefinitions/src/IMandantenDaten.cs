@@ -8,7 +8,7 @@ namespace WeldeVia.Definitions
     /// Die Stammdaten eines Mandanten: Art, Mandat, Steuer- und Bankdaten, Kontakte, Zuständigkeiten und die Jahre
     /// für CPM.
     /// </summary>
-    public interface IMandantenDaten
+    public interface IMandantenDaten : IDisposable
     {
         MandantenType MandantTyp { get; }
 
@@ -56,6 +56,12 @@ namespace WeldeVia.Definitions
         /// Die Kalenderjahre ab dem Jahr <paramref name="jahr"/>.
         /// </summary>
         List<IKalenderjahr> KalenderjahreAbJahr(int jahr);
+
+        /// <summary>Alle Kalenderjahre des Mandanten.</summary>
+        List<IKalenderjahr> Kalenderjahre { get; }
+
+        /// <summary>Alle Wirtschaftsjahre des Mandanten.</summary>
+        List<ICpmFiscalYear> CpmFiscalYears { get; }
     }
 
     /// <summary>

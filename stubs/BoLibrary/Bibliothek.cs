@@ -89,6 +89,11 @@ namespace Suite.Stubs.BoLibrary
             return Bestand.FindeMandant(mandantNr, isKanzlei);
         }
 
+        public IMandant GetMandant(Guid portalOrganizationId)
+        {
+            return Bestand.Mandanten.FirstOrDefault(m => m.PortalOrganizationId == portalOrganizationId);
+        }
+
         public IKanzleistempelContainer KanzleistempelContainer => new KanzleistempelContainer(Bestand);
 
         public IMandant GetMandant(uint mandantNr, MandantLoadContext loadContext)
@@ -125,6 +130,11 @@ namespace Suite.Stubs.BoLibrary
             return Bestand;
         }
 
+        public ISystemMessages GetSystemMessages()
+        {
+            return SystemMessages.Instance;
+        }
+
         public List<CPMBusinessUnit> GetCPMBusinessUnits()
         {
             return Bestand.Organisationseinheiten;
@@ -143,6 +153,21 @@ namespace Suite.Stubs.BoLibrary
         public CPMBusinessUnitGroup GetCPMBusinessUnitGroup(Guid guid)
         {
             return Bestand.Organisationsgruppen.FirstOrDefault(g => g.GUID == guid);
+        }
+
+        public IPortalInformation GetPortalInformation()
+        {
+            return new PortalEinstellungen(Bestand);
+        }
+
+        public IPortalSettingsManager GetPortalSettingsManager()
+        {
+            return new PortalEinstellungen(Bestand);
+        }
+
+        public IPortalNachrichtenVerwaltung GetPortalNachrichtenVerwaltung()
+        {
+            return new Portalnachrichten(Bestand);
         }
     }
 

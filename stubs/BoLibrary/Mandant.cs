@@ -93,6 +93,8 @@ namespace Suite.Stubs.BoLibrary
         [JsonExtensionData]
         public IDictionary<string, JToken> Weitere { get; set; } = new Dictionary<string, JToken>();
 
+        public int MandantId => IstKanzlei ? -(int)MandantNr : (int)MandantNr;
+
         public string GetKurzbezeichnung()
         {
             return Kurzbezeichnung;
@@ -171,6 +173,10 @@ namespace Suite.Stubs.BoLibrary
         {
             return Kalenderjahre.Where(k => k.Beginn.Year >= jahr).Cast<IKalenderjahr>().ToList();
         }
+
+        List<IKalenderjahr> IMandantenDaten.Kalenderjahre => Kalenderjahre.Cast<IKalenderjahr>().ToList();
+
+        List<ICpmFiscalYear> IMandantenDaten.CpmFiscalYears => Wirtschaftsjahre.Cast<ICpmFiscalYear>().ToList();
 
         public MandantenPortalStatus GetPortalStatus()
         {
