@@ -4,7 +4,8 @@ using WeldeVia.Definitions.Common;
 namespace Business.Beratung.VisualReports.Configurator
 {
     /// <summary>
-    /// Der Vorbehaltstext der Kanzlei, gespeichert bei der Kanzlei (ihrem Mandantensatz) unter "Vorbehaltstext".
+    /// Der Vorbehaltstext der Kanzlei, gespeichert bei der Kanzlei (im Datencontainer ihres Mandantensatzes neben den
+    /// Metadaten, nicht bei den Auswertungen) unter "Vorbehaltstext".
     /// </summary>
     public static class VorbehaltstextHelper
     {
@@ -42,7 +43,7 @@ namespace Business.Beratung.VisualReports.Configurator
         {
             foreach (var kanzlei in library.GetMandanten(true))
             {
-                return kanzlei.GetDataContainer(EnumDbDataType.ADDON_DATA);
+                return kanzlei.GetDataContainer(EnumDbDataType.EnumDbData);
             }
             return null;
         }
