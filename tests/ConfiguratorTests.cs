@@ -24,9 +24,12 @@ namespace Tests
         }
 
         /// <summary>
-        /// Opens the configurator, runs the steps once it is shown and closes it. The note is dismissed, a file dialog given
+        /// Opens the configurator, runs the steps once it is shown and closes it. The note is dismissed for good (counted in
+        /// <see cref="_hinweise"/>), a file dialog given
         /// <paramref name="datei"/>, each question answered with the next answer, the closing one too (until one closes it).
         /// </summary>
+        private static int _hinweise;
+
         private static void Im(MRConfiguration konfiguration, Action<ConfigControl> schritte, string datei = null, params DialogResult[] antworten)
         {
             Exception fehler = null;
@@ -46,13 +49,23 @@ namespace Tests
                             feld.Text = datei;
                             Alle(dialog).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
                         }
+                        else if (dialog is ConfiguratorNote)
+                        {
+                            _hinweise++;
+                            ((DevExpress.XtraEditors.CheckEdit)Alle(dialog).Single(c => c.Name == "cEShowNote")).Checked = true;
+                            dialog.DialogResult = DialogResult.OK;
+                        }
                         else
-                            dialog.DialogResult = dialog is ConfiguratorNote ? DialogResult.OK : (offen.Count > 0 ? offen.Dequeue() : DialogResult.No);
+                            dialog.DialogResult = offen.Count > 0 ? offen.Dequeue() : DialogResult.No;
                     }
                 };
                 form.Shown += (s, e) =>
                 {
-                    try { schritte(control); }
+                    try
+                    {
+                        control.Select();
+                        schritte(control);
+                    }
                     catch (Exception ex) { fehler = ex; }
                     do form.Close();
                     while (form.Visible && fehler == null);
@@ -103,6 +116,7 @@ namespace Tests
         public void CheckingAReportStoresItAtOnceAndTheNextOpenShowsIt()
         {
             ModelTests.FreshData();
+            _hinweise = 0;
             Im(Konfiguration(), control =>
             {
                 Assert.Equal("Auf einen Blick", Wurzeln(control)[0].GetValue("Auswertungen"));
@@ -120,6 +134,7 @@ namespace Tests
                 Assert.All(Wurzeln(control)[3].Nodes.Cast<TreeListNode>(), n => Assert.False(n.Checked));
                 Assert.True(Wurzeln(control)[4].Checked);
             });
+            Assert.Equal(1, _hinweise);
         }
 
         [Fact]
