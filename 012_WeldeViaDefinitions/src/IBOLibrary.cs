@@ -52,6 +52,11 @@ namespace WeldeVia.Definitions
         IMandant GetMandant(Guid portalOrganizationId);
 
         /// <summary>
+        /// Die Kanzleistempel der Kanzlei.
+        /// </summary>
+        IKanzleistempelContainer KanzleistempelContainer { get; }
+
+        /// <summary>
         /// Mandant oder Kanzlei-Mandant mit der Nummer, geladen für den Zweck; null wenn es ihn nicht gibt.
         /// </summary>
         IMandant GetMandant(uint mandantNr, MandantLoadContext loadContext);
@@ -89,5 +94,10 @@ namespace WeldeVia.Definitions
         IPortalInformation GetPortalInformation();
 
         IPortalSettingsManager GetPortalSettingsManager();
+
+        /// <summary>
+        /// Die Portalnachrichten: Dateien an die Organisationen im Portal.
+        /// </summary>
+        IPortalNachrichtenVerwaltung GetPortalNachrichtenVerwaltung();
     }
 }

@@ -94,6 +94,8 @@ namespace Suite.Stubs.BoLibrary
             return Bestand.Mandanten.FirstOrDefault(m => m.PortalOrganizationId == portalOrganizationId);
         }
 
+        public IKanzleistempelContainer KanzleistempelContainer => new KanzleistempelContainer(Bestand);
+
         public IMandant GetMandant(uint mandantNr, MandantLoadContext loadContext)
         {
             return Bestand.Mandanten.FirstOrDefault(m => m.MandantNr == mandantNr);
@@ -161,6 +163,11 @@ namespace Suite.Stubs.BoLibrary
         public IPortalSettingsManager GetPortalSettingsManager()
         {
             return new PortalEinstellungen(Bestand);
+        }
+
+        public IPortalNachrichtenVerwaltung GetPortalNachrichtenVerwaltung()
+        {
+            return new Portalnachrichten(Bestand);
         }
     }
 

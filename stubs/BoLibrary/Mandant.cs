@@ -53,6 +53,8 @@ namespace Suite.Stubs.BoLibrary
 
         public string RechtsformBezeichnung { get; set; }
 
+        public string UnternehmensArt { get; set; }
+
         public string BrancheId { get; set; }
 
         public string Branche { get; set; }
@@ -193,6 +195,11 @@ namespace Suite.Stubs.BoLibrary
             if (!Datencontainer.TryGetValue(dataType, out saetze))
                 Datencontainer[dataType] = saetze = new List<DbDatensatz>();
             return new DbDatenContainer(saetze, Bestand);
+        }
+
+        public IWuerfel GetWuerfel()
+        {
+            return Fibu == null ? null : new Wuerfel(this);
         }
 
         public IProject GetProject(ProjektSachgebiet sachgebiet, int version = 0)
