@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using Business.Beratung.VisualReports;
 using Business.Beratung.VisualReports.Business;
 using Business.Beratung.VisualReports.Helper;
 using Business.Beratung.VisualReports.Model;
@@ -54,6 +55,40 @@ namespace Tests
             var leistung = reporting.Auswertungen.SelectMany(a => a.Positionen).First(p => p.Schema == 40 && p.PositionNr == 29);
             Assert.Equal(new[] { monat, monatVorjahr, jahrKumuliert, vorjahrKumuliert },
                 new[] { leistung.Monat, leistung.MonatVorjahr, leistung.Geschaeftsjahr, leistung.GeschaeftsjahrVorjahr });
+        }
+
+        [Fact]
+        public void MonthlyReportingFromTheEntryClassTakesTheReportWithoutProjection()
+        {
+            ModelTests.FreshData();
+            var reporting = new DataMonatsreporting();
+
+            Assert.True(reporting.CreateMonatsreportingWww("True", "False", "10002", "3", "2025-03-01", "Bilanz mit Entnahmen", "", "False"));
+
+            Assert.False(reporting.Data.WithWwwBwa);
+            Assert.Equal(120700m, reporting.Data.Auswertungen.SelectMany(a => a.Positionen).First(p => p.PositionNr == 29).Geschaeftsjahr);
+        }
+
+        [Fact]
+        public void TilesGoToTheClientsPortalOrganisation()
+        {
+            ModelTests.FreshData();
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            SDNHelper.Impl.SDNOAuth = $"http://localhost:{port}/sdn-local-debug/oauth";
+            SDNHelper.Impl.SDNServer = $"http://localhost:{port}/sdn-local-debug/rest";
+            using (var portal = SdnStandIn.Start())
+            {
+                var reporting = new DataMonatsreporting();
+
+                Assert.True(reporting.CreateMonatsreportingWww("False", "False", "10002", "3", "2025-03-01", "Bilanz mit Entnahmen", "", "False", "", "True", "False"));
+
+                var kacheln = portal.Messages.Where(m => m.Receiver == "3f2c1a9e-5b7d-4e61-9a0c-1d2e3f405102" && m.Application == "tile").ToList();
+                Assert.Equal(new[] { "aufeinenblick", "chart-umsatz", "chart-entnahmen" }, kacheln.Select(m => m.Command));
+                Assert.Equal(reporting.Data.PortalTileJSON, File.ReadAllText(kacheln[0].Path));
+            }
         }
 
         [Fact]
