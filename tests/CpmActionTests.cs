@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using Common.Business.ReWe.ExportTool;
 using Common.Foundation.Global.ConnectSDN;
 using Common.SDMessage.CPM2.Messages;
@@ -30,13 +29,7 @@ namespace Tests
         public CpmActionTests()
         {
             _folder = ModelTests.FreshData();
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            SDNHelper.Impl.SDNOAuth = $"http://localhost:{port}/sdn-local-debug/oauth";
-            SDNHelper.Impl.SDNServer = $"http://localhost:{port}/sdn-local-debug/rest";
-            SDNHelper.Impl.SDNPasswort = "geheim";
+            ModelTests.SdnOnFreePort();
             _portal = SdnStandIn.Start();
         }
 

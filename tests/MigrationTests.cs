@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using Common.App.Global.Online.MigrationDashboard.Helpers;
@@ -33,14 +31,7 @@ namespace Tests
         public MigrationTests()
         {
             _folder = ModelTests.FreshData();
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            _url = $"http://localhost:{port}/sdn-local-debug";
-            SDNHelper.Impl.SDNOAuth = _url + "/oauth";
-            SDNHelper.Impl.SDNServer = _url + "/rest";
-            SDNHelper.Impl.SDNPasswort = "geheim";
+            _url = ModelTests.SdnOnFreePort();
             _portal = SdnStandIn.Start();
             Settings1.Default["EnableLocalSDN"] = true;
             Settings1.Default["LocalSDNURL"] = _url;

@@ -28,6 +28,20 @@ namespace Tests
             return folder;
         }
 
+        /// <summary>Points the SDN settings at a free loopback port (the stand-in's user and password); returns the base address.</summary>
+        internal static string SdnOnFreePort()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            string url = $"http://localhost:{port}/sdn-local-debug";
+            Common.Business.ReWe.ExportTool.SDNHelper.Impl.SDNOAuth = url + "/oauth";
+            Common.Business.ReWe.ExportTool.SDNHelper.Impl.SDNServer = url + "/rest";
+            Common.Business.ReWe.ExportTool.SDNHelper.Impl.SDNPasswort = "geheim";
+            return url;
+        }
+
         [Theory]
         [InlineData(ClientSelectionFilter.None, new uint[] { 10001, 10002, 10003, 10004 })]
         [InlineData(ClientSelectionFilter.ActivePortal, new uint[] { 10001, 10002, 10004 })]

@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using Common.Business.ReWe.ExportTool;
 using Suite.Start;
 using Suite.Stubs.Sdn;
@@ -21,13 +19,7 @@ namespace Tests
         public SdnUploadTests()
         {
             _folder = ModelTests.FreshData();
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            SDNHelper.Impl.SDNOAuth = $"http://localhost:{port}/sdn-local-debug/oauth";
-            SDNHelper.Impl.SDNServer = $"http://localhost:{port}/sdn-local-debug/rest";
-            SDNHelper.Impl.SDNPasswort = "geheim";
+            ModelTests.SdnOnFreePort();
             _portal = SdnStandIn.Start();
 
             Directory.CreateDirectory(_folder);

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -73,12 +71,7 @@ namespace Tests
         public void TilesGoToTheClientsPortalOrganisation()
         {
             ModelTests.FreshData();
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            SDNHelper.Impl.SDNOAuth = $"http://localhost:{port}/sdn-local-debug/oauth";
-            SDNHelper.Impl.SDNServer = $"http://localhost:{port}/sdn-local-debug/rest";
+            ModelTests.SdnOnFreePort();
             using (var portal = SdnStandIn.Start())
             {
                 var reporting = new DataMonatsreporting();
@@ -152,12 +145,7 @@ namespace Tests
         public void PortalMessageTakesTheTileToAClientWithAPortal()
         {
             ModelTests.FreshData();
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            SDNHelper.Impl.SDNOAuth = $"http://localhost:{port}/sdn-local-debug/oauth";
-            SDNHelper.Impl.SDNServer = $"http://localhost:{port}/sdn-local-debug/rest";
+            ModelTests.SdnOnFreePort();
             ModelSystemServiceLocator.Instance.Register<IObjectSearchProvider>(new HostSearchProvider());
             using (var portal = SdnStandIn.Start())
             {

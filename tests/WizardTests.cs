@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using Common.App.Kanzlei.CPMWizardServiceAgreements;
 using Common.Business.ReWe.ExportTool;
@@ -35,13 +34,7 @@ namespace Tests
         public WizardTests()
         {
             _folder = ModelTests.FreshData();
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            SDNHelper.Impl.SDNOAuth = $"http://localhost:{port}/sdn-local-debug/oauth";
-            SDNHelper.Impl.SDNServer = $"http://localhost:{port}/sdn-local-debug/rest";
-            SDNHelper.Impl.SDNPasswort = "geheim";
+            ModelTests.SdnOnFreePort();
         }
 
         public void Dispose()
