@@ -34,6 +34,9 @@ namespace Tests
         {
             Exception fehler = null;
             var offen = new Queue<DialogResult>(antworten);
+            bool fertig = false;
+            // Mono's file dialog opens in the last folder it used, else on the desktop; where neither exists it stops on an error box.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             var thread = new Thread(() =>
             {
                 var form = new ConfiguratorForm(konfiguration);
@@ -58,6 +61,17 @@ namespace Tests
                         else
                             dialog.DialogResult = offen.Count > 0 ? offen.Dequeue() : DialogResult.No;
                     }
+                    // Closing goes through the message loop, outside this tick, so that the closing question is answered
+                    // by a later tick; a question that keeps the window open is asked again.
+                    if (fertig && form.Visible && !Application.OpenForms.Cast<Form>().Any(f => f != form && f.Visible))
+                    {
+                        fertig = false;
+                        form.BeginInvoke(new Action(() =>
+                        {
+                            form.Close();
+                            fertig = form.Visible;
+                        }));
+                    }
                 };
                 form.Shown += (s, e) =>
                 {
@@ -67,8 +81,7 @@ namespace Tests
                         schritte(control);
                     }
                     catch (Exception ex) { fehler = ex; }
-                    do form.Close();
-                    while (form.Visible && fehler == null);
+                    fertig = true;
                 };
                 timer.Start();
                 Application.Run(form);
