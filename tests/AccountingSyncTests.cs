@@ -98,6 +98,18 @@ namespace Tests
         }
 
         [Fact]
+        public void UpdateOfAFibuWithoutPostingsWritesTheCompanyDataWithItsAccountRanges()
+        {
+            ModelTests.FreshData();
+            var output = Sync("mandant=10003", "sdnTargetZBR");
+
+            Assert.Empty(Saetze(output, "Accountingkontenstamm"));
+            Assert.Empty(Saetze(output, "Accountingbuchungen"));
+            Assert.Contains("type=Kontenbereich;bereich=kreditor;von=70000;bis=99999", Datei(output, "Accountingfirmendaten"));
+            Assert.Contains("SyncState SmartConnect FibuBuchung: 01.01.2025 - 31.12.2025 (None)", output);
+        }
+
+        [Fact]
         public void FullSyncOfPostingsSendsEveryPostingOfTheSavedPeriodAndItsDeletions()
         {
             ModelTests.FreshData();
