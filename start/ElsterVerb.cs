@@ -65,7 +65,6 @@ namespace Suite.Start
                     case "apply":
                     case "update":
                         var cert = Zertifikat(provider, args);
-                        gewaehlt.ForEach(r => r.CertGuid = cert?.Id);
                         if (args.Get("kind") == "stb")
                         {
                             if (job == "apply")
@@ -84,11 +83,13 @@ namespace Suite.Start
                         break;
                     case "sync":
                         Console.WriteLine(provider.ElsterBrmProvider.GetVMErgebnisListeVNSicht(Zertifikat(provider, args), fehler));
+                        ok = !fehler.Any();
                         break;
                     case "diva":
                         var bescheide = provider.GetDivaDaten(Zertifikat(provider, args), fehler, Console.WriteLine);
                         foreach (var b in bescheide ?? new List<DivaBescheid>())
                             Console.WriteLine("{0}  {1}  {2}  {3} Anhang/Anhänge", b.IdAbholung, b.Steuerart, b.ReturnCode, b.Anhaenge?.Count ?? 0);
+                        ok = !fehler.Any();
                         break;
                     default:
                         Console.Error.WriteLine("unknown job: " + job);

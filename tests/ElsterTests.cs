@@ -110,6 +110,8 @@ namespace Tests
 
             Assert.False(provider.ElsterBrmProvider.AbrufvollmachtAnlage(new[] { peter }, fehler, Cert(provider, "000000")));
             Assert.Contains("ERIC_CRYPT_PIN_FALSCH", fehler.Single());
+            Assert.Equal(1, Suite.Start.ElsterVerb.Run(Suite.Start.Arguments.Parse(new[] { "diva", "pin=000000" })));
+            Assert.Empty(ElsterServer.Lade().Root.Element("Quittungen").Elements());
             var unbekannt = Cert(provider);
             unbekannt.PathToKeystore = "Zertifikate/Fremd.pfx";
             Assert.False(provider.ElsterBrmProvider.AbrufvollmachtAnlage(new[] { peter }, fehler, unbekannt));
