@@ -1,7 +1,14 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Business.Beratung.VisualReports;
 using Business.Beratung.VisualReports.Configurator;
+using Business.Beratung.VisualReports.Helper;
+using Dorrinex.ModelSystem.Contracts.Core;
+using Dorrinex.ModelSystem.Runtime.Core;
+using Suite.Stubs.Host;
+using WeldeVia.Definitions;
 using WeldeVia.Definitions.Fibu;
 
 namespace Suite.Start
@@ -10,7 +17,8 @@ namespace Suite.Start
     /// The visual reports' configurator (009), the host's part: <c>mr configure</c> (<c>ConfigureMonatsreporting</c>),
     /// <c>mr preview</c> (<c>PreviewMonatsreporting2</c>), <c>jap preview</c> (<c>CreatePreviewJap</c>), with
     /// <c>file=</c> an existing mor.json/jap.json (<c>ConfiguratorForm.CreateForExistingFile</c>), and <c>mr control</c>:
-    /// <c>ConfigControl</c> made with its string arguments, as another host embeds it, in a plain form.
+    /// <c>ConfigControl</c> made with its string arguments, as another host embeds it, in a plain form; <c>mr portal</c>:
+    /// <c>PortalMGHelper.GetPortalStatus</c> of the client and, with <c>file=</c> (a tile JSON), <c>SendToPortal</c> to the SDN stand-in.
     /// Arguments as the entry classes take them: <c>mandant= kanzlei= dorrinex= periode= jahr= variante= buchungskreise=
     /// www= vorbehaltstext=</c>. Exit code 0 when the entry method answers true, 2 otherwise.
     /// </summary>
@@ -52,6 +60,22 @@ namespace Suite.Start
                     form.FormClosing += (s, e) => e.Cancel = control.CloseConfiguration() == DialogResult.Cancel;
                     form.ShowDialog();
                     return 0;
+                case "mr portal":
+                    ModelSystemServiceLocator.Instance.Register<IObjectSearchProvider>(new HostSearchProvider());
+                    bool status = PortalMGHelper.GetPortalStatus(uint.Parse(mandant));
+                    Console.WriteLine("GetPortalStatus: {0}", status);
+                    if (a.Get("file") == null)
+                        return status ? 0 : 2;
+                    using (SdnStandIn.Start())
+                    using (var library = ResourceConnection.ConnectToLibrary())
+                    {
+                        string organisation;
+                        using (library.Lock())
+                            organisation = library.GetMandant(uint.Parse(mandant), bool.Parse(kanzlei))?.GetPortalOrganizationId().ToString();
+                        bool gesendet = new PortalMGHelper().SendToPortal(File.ReadAllText(a.Get("file")), mandant, bool.Parse(dorrinex), library, organisation, a.Get("type", "aufeinenblick"));
+                        Console.WriteLine("SendToPortal: {0}", gesendet);
+                        return gesendet ? 0 : 2;
+                    }
             }
             return null;
         }

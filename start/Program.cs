@@ -26,7 +26,7 @@ namespace Suite.Start
             new Verb("bwa", "desktop configFile debugMode mandant kanzlei wjBeginn periode auswertungskreis", "accounting export tool: the BWAs of a client, one file per BWA and period", BwaVerb.Run),
             new Verb("vdb", "[modus jahr mandantNr aktenType readOnly adminMode]", "ELSTER authorisations screen (002 BrmControl) in a window", VdbVerb.Run),
             new Verb("accounting-sync", "mandant=N [Onboarding=SmartConnect?dd.mm.yyyy|SmartBox?dd.mm.yyyy] [sdnTargetZBR|sdnTargetSmartBox|FullSyncBuchung|firmendaten ...] [key=value ...]", "accounting sync: SmartConnect/SmartBox content files of a client, then the new sync states", AccountingSyncVerb.Run),
-            new Verb("mr", "configure|preview|control|<method> [mandant=N kanzlei=false periode=N jahr=yyyy-mm-dd variante=... www=false file=...]", "visual reports: the monthly reporting's configurator and preview; any other method of DataMonatsreporting, result as JSON", a => ConfiguratorVerb.Run("mr", a) ?? MonatsreportingVerb.Run(a)),
+            new Verb("mr", "configure|preview|control|portal|<method> [mandant=N kanzlei=false periode=N jahr=yyyy-mm-dd variante=... www=false file=...]", "visual reports: the monthly reporting's configurator and preview; any other method of DataMonatsreporting, result as JSON", a => ConfiguratorVerb.Run("mr", a) ?? MonatsreportingVerb.Run(a)),
             new Verb("jap", "preview|<method> [mandant=N kanzlei=false jahr=yyyy-mm-dd file=...]", "visual reports: the annual-accounts presentation's preview; any other method of DataJahresabschlussPraesentation, result as JSON", a => ConfiguratorVerb.Run("jap", a) ?? JahresabschlussVerb.Run(a)),
         };
 

@@ -12,10 +12,9 @@ using Business.Beratung.VisualReports.Helper;
 using Business.Beratung.VisualReports.Model;
 using Business.Beratung.VisualReports.Popups;
 using Common.Business.ReWe.ExportTool;
-using Dorrinex.ModelSystem.Contracts.Core;
-using Dorrinex.ModelSystem.Runtime.Core;
+using Newtonsoft.Json;
 using Suite.Start;
-using Suite.Stubs.Host;
+using Suite.Stubs.Sdn;
 using WeldeVia.Definitions.Fibu;
 using Xunit;
 
@@ -144,21 +143,20 @@ namespace Tests
         [Fact]
         public void PortalMessageTakesTheTileToAClientWithAPortal()
         {
-            ModelTests.FreshData();
+            string daten = ModelTests.FreshData();
             ModelTests.SdnOnFreePort();
-            ModelSystemServiceLocator.Instance.Register<IObjectSearchProvider>(new HostSearchProvider());
-            using (var portal = SdnStandIn.Start())
-            {
-                const string organisation = "3f2c1a9e-5b7d-4e61-9a0c-1d2e3f405101";
+            string kachel = Path.GetTempFileName();
+            File.WriteAllText(kachel, "{\"parts\":[]}");
+            const string organisation = "3f2c1a9e-5b7d-4e61-9a0c-1d2e3f405101";
 
-                Assert.True(new PortalMGHelper().SendToPortal("{\"parts\":[]}", "10001", true, null, organisation, "aufeinenblick"));
+            Assert.Equal(0, ConfiguratorVerb.Run("mr", Arguments.Parse(new[] { "portal", "mandant=10001", "file=" + kachel })));
+            Assert.Equal(2, ConfiguratorVerb.Run("mr", Arguments.Parse(new[] { "portal", "mandant=10003", "file=" + kachel })));
 
-                var nachricht = Assert.Single(portal.Messages);
-                Assert.Equal(new[] { organisation, "tile", "aufeinenblick" }, new[] { nachricht.Receiver, nachricht.Application, nachricht.Command });
-                Assert.Equal("{\"parts\":[]}", Encoding.Unicode.GetString(File.ReadAllBytes(nachricht.Path)));
-                Assert.True(PortalMGHelper.GetPortalStatus(10001));
-                Assert.False(PortalMGHelper.GetPortalStatus(10003));
-            }
+            var nachricht = Assert.Single(JsonConvert.DeserializeObject<List<SdnMessage>>(File.ReadAllText(Path.Combine(daten, "sdn", "messages.json"))));
+            Assert.Equal(new[] { organisation, "tile", "aufeinenblick" }, new[] { nachricht.Receiver, nachricht.Application, nachricht.Command });
+            Assert.Equal("{\"parts\":[]}", Encoding.Unicode.GetString(File.ReadAllBytes(nachricht.Path)));
+            Assert.True(PortalMGHelper.GetPortalStatus(10001));
+            Assert.False(PortalMGHelper.GetPortalStatus(10003));
         }
 
         [Fact]
