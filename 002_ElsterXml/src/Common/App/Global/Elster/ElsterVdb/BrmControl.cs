@@ -418,7 +418,7 @@ namespace Common.App.Global.Elster.ElsterVdb
                 }
                 else
                 {
-                    if (_Picker.ShowDialog(this.Handle) == true && _Picker.GetSelectionCount() > 0)
+                    if (_Picker != null && _Picker.ShowDialog(this.Handle) == true && _Picker.GetSelectionCount() > 0)
                     {
                         IEnumerable<object> selectedMandanten = _Picker.GetMultiSelectionMember("mandantNr");
                         IEnumerable<object> isKanzleiFlags = _Picker.GetMultiSelectionMember("IsKanzlei");
