@@ -327,7 +327,7 @@ namespace Common.App.Global.Elster.ElsterVdb
                                 // imported. With one, only the client with that number is
                                 // imported. UInt32.Parse throws if the variable is not a plain
                                 // unsigned number.
-                                if(!_Variablen.TryGetValue("mandant", out mandantStr) || mandant.MandantNr == UInt32.Parse(mandantStr))
+                                if(_Variablen == null || !_Variablen.TryGetValue("mandant", out mandantStr) || mandant.MandantNr == UInt32.Parse(mandantStr))
                                 {
                                     Static.Trace.TraceInformation("AddNew for: {0}", mandant.MandantNr);
                                     recht = _RechteDataProvider.AddNewRecht();
