@@ -231,7 +231,7 @@ namespace Common.App.Global.Elster.ElsterVdb
 			this.txtGueltigBis.Properties.EditFormat.FormatString = "dd/MM/yyyy";
 			this.txtGueltigBis.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
 			this.txtGueltigBis.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.RegExpMaskManager));
-			this.txtGueltigBis.Properties.MaskSettings.Set("mask", "(0?[1]|[01])\\.(0?[1]|[01])\\.([123][0-9])?[0-9][0-9]");
+			this.txtGueltigBis.Properties.MaskSettings.Set("mask", "(0?[1-9]|[12][0-9]|3[01])\\.(0?[1-9]|1[012])\\.([123][0-9])?[0-9][0-9]");
 			this.txtGueltigBis.Properties.MaskSettings.Set("ignoreMaskBlank", false);
 			this.txtGueltigBis.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
 			this.txtGueltigBis.Size = new System.Drawing.Size(94, 20);
@@ -254,7 +254,7 @@ namespace Common.App.Global.Elster.ElsterVdb
 			this.txtGueltigAb2.Properties.EditFormat.FormatString = "dd/MM/yyyy";
 			this.txtGueltigAb2.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
 			this.txtGueltigAb2.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.RegExpMaskManager));
-			this.txtGueltigAb2.Properties.MaskSettings.Set("mask", "(0?[1]|[01])\\.(0?[1]|[01])\\.([123][0-9])?[0-9][0-9]");
+			this.txtGueltigAb2.Properties.MaskSettings.Set("mask", "(0?[1-9]|[12][0-9]|3[01])\\.(0?[1-9]|1[012])\\.([123][0-9])?[0-9][0-9]");
 			this.txtGueltigAb2.Properties.MaskSettings.Set("ignoreMaskBlank", false);
 			this.txtGueltigAb2.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
 			this.txtGueltigAb2.Size = new System.Drawing.Size(94, 20);
@@ -277,7 +277,7 @@ namespace Common.App.Global.Elster.ElsterVdb
 			this.txtGueltigAb.Properties.EditFormat.FormatString = "dd/MM/yyyy";
 			this.txtGueltigAb.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
 			this.txtGueltigAb.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.RegExpMaskManager));
-			this.txtGueltigAb.Properties.MaskSettings.Set("mask", "(0?[1]|[01])\\.(0?[1]|[01])\\.([123][0-9])?[0-9][0-9]");
+			this.txtGueltigAb.Properties.MaskSettings.Set("mask", "(0?[1-9]|[12][0-9]|3[01])\\.(0?[1-9]|1[012])\\.([123][0-9])?[0-9][0-9]");
 			this.txtGueltigAb.Properties.MaskSettings.Set("ignoreMaskBlank", false);
 			this.txtGueltigAb.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
 			this.txtGueltigAb.Size = new System.Drawing.Size(94, 20);
