@@ -415,6 +415,13 @@ namespace ElsterXml.Brm {
         [System.ComponentModel.DescriptionAttribute("Zweiter Tag des Zeitintervalls.")]
         [System.Xml.Serialization.XmlElementAttribute("Bis", Namespace="http://www.elster.de/elsterxml/schema/v11", DataType="date")]
         public System.DateTime Bis { get; set; }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool BisSpecified {
+            get {
+                return this.Bis != default(System.DateTime);
+            }
+        }
     }
 
     [System.SerializableAttribute()]
