@@ -193,7 +193,7 @@ namespace Common.App.Kanzlei.CPMWizardServiceAgreements
 
         internal bool FristHandelsbilanzAllowed(Common.Business.Global.CPM2.Messages.Wirtschaftsjahr wirtschaftsjahr)
         {
-            if (wirtschaftsjahr == null) return false;
+            if (wirtschaftsjahr == null || this._wirtschaftsjahre == null) return false;
 
             // A match by GUID comes first; the fallback is an exact match on begin and end.
             var existingWj = this._wirtschaftsjahre.FirstOrDefault(wj => wj.GUID == wirtschaftsjahr.GUID);
