@@ -410,13 +410,20 @@ namespace Common.Business.Global.Elster.ElsterVdb
                     builder.AppendLine(GetFehlertext(error, eric.HoleFehlerText(error), rueckgabeXml,
                         serverantwortBuf));
                     // On failure the server response is deserialised as a full Elster document; a
-                    // null or non-XML response throws here instead of returning false.
-                    var ser = new XmlSerializer(typeof(global::Dorrinex.ModelSystem.Contracts.Elster.Elster));
-                    var nutzdaten =
-                        (global::Dorrinex.ModelSystem.Contracts.Elster.Elster)ser.Deserialize(
-                            new StringReader(serverantwortBuf));
-                    foreach (var block in nutzdaten.DatenTeil.Nutzdatenblock)
+                    // null or non-XML response is only traced and false is still returned.
+                    try
                     {
+                        var ser = new XmlSerializer(typeof(global::Dorrinex.ModelSystem.Contracts.Elster.Elster));
+                        var nutzdaten =
+                            (global::Dorrinex.ModelSystem.Contracts.Elster.Elster)ser.Deserialize(
+                                new StringReader(serverantwortBuf));
+                        foreach (var block in nutzdaten.DatenTeil.Nutzdatenblock)
+                        {
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        Static.Trace.TraceInformation(e.Message + " - " + e.StackTrace);
                     }
 
                     fehlerList.Add(builder.ToString());
