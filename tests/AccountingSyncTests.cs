@@ -175,6 +175,20 @@ namespace Tests
                 journal.SetLastSyncStatus(SynchronizationPartner.SmartConnect, ActionJournalCriteria.ObjectType.SachKonto, State("2023-01-01", "2023-12-31"));
                 Assert.True(new ExportTaskAnalyzerForOnboardingAndNormal(mandant, project, journal, update).AnalyzeExportTasksForKonten(out tasks));
                 Assert.Equal("A20230101-20231231 P20240101-20251231", Tasks(tasks));
+
+                var beide = AccountingSyncVerb.CreateSetting(Arguments.Parse(new[] { "mandant=10002", "sdnTargetZBR", "sdnTargetSmartBox" }));
+                var analyzer = new ExportTaskAnalyzerForOnboardingAndNormal(mandant, project, journal, beide);
+                journal.SetLastSyncStatus(SynchronizationPartner.SmartConnect, ActionJournalCriteria.ObjectType.SachKonto, State("2024-01-01", "2024-12-31"));
+                journal.SetLastSyncStatus(SynchronizationPartner.SmartBox, ActionJournalCriteria.ObjectType.SachKonto, State("2023-01-01", "2023-12-31"));
+                Assert.True(analyzer.AnalyzeExportTasksForKonten(out tasks));
+                Assert.Equal("A20230101-20241231 P20250101-20251231", Tasks(tasks));
+
+                var smartConnect = State("2024-01-01", "2024-12-31");
+                smartConnect.TimeStamp = new DateTime(2022, 6, 1);
+                journal.SetLastSyncStatus(SynchronizationPartner.SmartConnect, ActionJournalCriteria.ObjectType.FibuExtPosition, smartConnect);
+                journal.SetLastSyncStatus(SynchronizationPartner.SmartBox, ActionJournalCriteria.ObjectType.FibuExtPosition, State("2023-01-01", "2023-12-31"));
+                Assert.True(analyzer.AnalyzeExportTasksForBuchungen(out tasks));
+                Assert.Equal(smartConnect.TimeStamp, tasks[0].TimeStamp);
             }
         }
     }

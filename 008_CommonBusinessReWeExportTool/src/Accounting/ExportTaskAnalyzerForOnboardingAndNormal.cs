@@ -301,7 +301,7 @@ namespace Common.Business.ReWe.ExportTool.Accounting
                     else
                     {
                         // tausche Reihenfolge
-                        if (lastSynchronizationState2.PeriodEnd < lastSynchronizationState1.PeriodStart)
+                        if (lastSynchronizationState2.PeriodEnd.AddDays(1) < lastSynchronizationState1.PeriodStart)
                         {
                             // 2 / 1
                             // eine Zeitlücke oder kein Zeitlücke
@@ -380,7 +380,7 @@ namespace Common.Business.ReWe.ExportTool.Accounting
                             // PeriodeA: 20170401 bis 20180331
                             // PeriodeB: 20160401 bis 20170331
 
-                            if (lastSynchronizationState1.PeriodStart < lastSynchronizationState2.PeriodEnd)
+                            if (lastSynchronizationState1.PeriodStart <= lastSynchronizationState2.PeriodEnd.AddDays(1))
                             {
                                 if (AccountingTools.CreateKontenExportTasksForJoinedSyncStatesPreferingActionJournal(_fibuProject, correctedBis, lastSynchronizationState1, lastSynchronizationState2, out exportTasksKonten))
                                 {
@@ -844,8 +844,8 @@ namespace Common.Business.ReWe.ExportTool.Accounting
                             DataAccess = ExportTask.DataAccessMode.ActionJournal,
                             PeriodFrom = synchronizationStateSmartBox.PeriodStart,
                             PeriodTo = synchronizationStateSmartBox.PeriodEnd,
-                            TimeStamp = synchronizationStateSmartBox.TimeStamp,
-                            TimeStampNanoSecondsPart = synchronizationStateSmartBox.TimeStampNanoSecondsPart
+                            TimeStamp = olderSyncTimeStamp,
+                            TimeStampNanoSecondsPart = olderSyncTimeStampNanoSecondsPart
                         };
                         exportTasksBuchungen.Add(exportTaskSmartBox);
 
