@@ -1772,6 +1772,10 @@ namespace Common.Business.ReWe.ExportTool.Accounting
                             progress.MaxCount = 0;
                             ApplicationFactory.Application.OnRaiseProgress(this, progress);
                         }
+                        else
+                        {
+                            throw new NullReferenceException("Es konnte kein FibuActionJournalContainer geladen werden.");
+                        }
                     }
                 }
                 else
