@@ -224,7 +224,7 @@ namespace Common.Business.ReWe.ExportTool
             {
                 // Surrounding double quotes are trimmed, and the type name is matched without
                 // regard to case. Numeric text such as "1" can also parse as an enum value.
-                if (!Enum.TryParse(sType.Trim('"'), true, out _dataCategoryType))
+                if (!Enum.TryParse(sType.Trim('"'), true, out _dataCategoryType) || !Enum.IsDefined(typeof(DataCategoryType), _dataCategoryType))
                 {
                     _dataError +=2;
                 } 
