@@ -2366,6 +2366,7 @@ namespace Common.Business.ReWe.ExportTool
         {
           if (project != null && !project.IsAbstract)
           {
+            bool grusuFileWritten = false;
             foreach (IWirtschaftsjahr wj in project)
             {
               using (var kontenRahmen = wj.GetKontenrahmen())
@@ -2379,8 +2380,8 @@ namespace Common.Business.ReWe.ExportTool
                   // gruppensummen ausgeben
                   int cnt_grusu = 0;
                   // The file is opened once for each new chart of accounts, using the given append
-                  // mode.
-                  using (var outfile = new StreamWriter(fileName, append, UTF8WITHOUTBOM))
+                  // mode for the first chart and appending for later ones.
+                  using (var outfile = new StreamWriter(fileName, append || grusuFileWritten, UTF8WITHOUTBOM))
                   {
                     foreach (Gruppensumme grusu in kontenRahmen.GetGruppensummen())
                     {
@@ -2401,6 +2402,7 @@ namespace Common.Business.ReWe.ExportTool
                     outfile.Close();
                   }
 
+                  grusuFileWritten = true;
                   Static.TraceMessage("{0} Gruppensummen für Kontenrahmen {1} geschrieben.", cnt_grusu, kontenRahmen.Nummer);
 
                 }
