@@ -1548,7 +1548,7 @@ namespace Business.Beratung.VisualReports.Configurator
             var parentId = focusedNode.ParentNode.Id;
             var nodeId = focusedNode.Id;
             auswertungsTreeList.FindNodeByID(parentId).Expand();
-            auswertungsTreeList.FocusedNode = auswertungsTreeList.FindNodeByID(nodeId);
+            auswertungsTreeList.FocusedNode = auswertungsTreeList.FindNodeByID(nodeId + offset);
         }
 
         private Auswertung GetSelectedAuswertung()
@@ -1830,7 +1830,7 @@ namespace Business.Beratung.VisualReports.Configurator
                     auswertung.Positionen.Insert(myindex, auswertungsPosition);
 
                     SetTreeList();
-                    ExpandAndFocusNode(myindex, focusedNode);
+                    ExpandAndFocusNode(0, focusedNode);
                 }
 
                 if (auswertungsPositionHochrechnung != null && myindex < auswertung.PositionenHochrechnung.Count && myindex < auswertung.PositionenHochrechnung.Count)
@@ -1839,7 +1839,7 @@ namespace Business.Beratung.VisualReports.Configurator
                     auswertung.PositionenHochrechnung.Insert(myindex, auswertungsPositionHochrechnung);
 
                     SetTreeList();
-                    ExpandAndFocusNode(myindex, focusedNode);
+                    ExpandAndFocusNode(0, focusedNode);
                 }
             }
         }
