@@ -15,6 +15,10 @@ namespace Business.Beratung.VisualReports.Configurator
             {
                 metaData = mRConfiguration.MonatsReportingData.KopfDaten.metadata;
             }
+            if (mRConfiguration.MonatsReportingData == null)
+            {
+                return;
+            }
             // metaData stays null when any link of this chain is null; the Hochrechnung loop then
             // leaves the running flag untouched.
             foreach (Auswertung auswertung in mRConfiguration.MonatsReportingData.Auswertungen)
