@@ -28,7 +28,7 @@ namespace Business.Beratung.VisualReports.Configurator
             // 
             this.lCHinweis.Appearance.Options.UseTextOptions = true;
             this.lCHinweis.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.lCHinweis.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.lCHinweis.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             this.lCHinweis.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             this.lCHinweis.Location = new System.Drawing.Point(55, 3);
             this.lCHinweis.Name = "lCHinweis";
