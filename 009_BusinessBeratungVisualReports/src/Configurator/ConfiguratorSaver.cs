@@ -130,8 +130,7 @@ namespace Business.Beratung.VisualReports.Configurator
         /// <summary>
         /// Replaces rather than updates: any entry whose Bezeichnung equals the UUID is deleted,
         /// then a new one is added. If Lock on the existing entry returns false, it is not deleted
-        /// and the new entry is added next to it. Every exception is swallowed, so callers never
-        /// learn that a save failed.
+        /// and the new entry is added next to it. Exceptions are passed on to the caller.
         /// </summary>
         private void SaveAuswertungToDB(IMandant iMandant, Auswertung auswertungIn)
         {
@@ -189,7 +188,7 @@ namespace Business.Beratung.VisualReports.Configurator
                 }
                 catch (Exception)
                 {
-                    return;
+                    throw;
                 }
             }
 
@@ -208,7 +207,10 @@ namespace Business.Beratung.VisualReports.Configurator
                 if (connection != null)
                     _connection = connection;
                 else
+                {
+                    _connection = null;
                     _connection = GetConnection(dorrinex);
+                }
                 if (_connection != null)
                 {
                     // using releases the lock when the block exits, including through the early
@@ -256,7 +258,10 @@ namespace Business.Beratung.VisualReports.Configurator
                 if (connection != null)
                     _connection = connection;
                 else
+                {
+                    _connection = null;
                     _connection = GetConnection(dorrinex);
+                }
                 if (_connection != null)
                 {
                     using (_connection.Lock())
@@ -272,12 +277,12 @@ namespace Business.Beratung.VisualReports.Configurator
                                     Auswertung auswert = new Auswertung();
                                     auswert = GetAuswertungFromDB(imandant, auswertung.UUID);
                                     // A null result means the read failed; a null UUID means no
-                                    // stored entry matched. Both are treated as not yet saved.
+                                    // stored entry matched. Only the latter is treated as not yet saved.
                                     if (auswert != null && auswert.UUID != null)
                                     {
                                         result.Add(auswert);
                                     }
-                                    else
+                                    else if (auswert != null)
                                     {
                                         auswertNotSaved.Add(auswertung);
                                     }
@@ -325,7 +330,10 @@ namespace Business.Beratung.VisualReports.Configurator
                 if (connection != null)
                     _connection = connection;
                 else
+                {
+                    _connection = null;
                     _connection = GetConnection(dorrinex);
+                }
                 if (_connection != null)
                 {
                     using (_connection.Lock())
@@ -606,7 +614,10 @@ namespace Business.Beratung.VisualReports.Configurator
                     if (connection != null)
                         _connection = connection;
                     else
+                    {
+                        _connection = null;
                         _connection = GetConnection(dorrinex);
+                    }
                     if (_connection != null)
                     {
                         using (_connection.Lock())
@@ -645,7 +656,10 @@ namespace Business.Beratung.VisualReports.Configurator
                     if (connection != null)
                         _connection = connection;
                     else
+                    {
+                        _connection = null;
                         _connection = GetConnection(dorrinex);
+                    }
                     if (_connection != null)
                     {
                         using (_connection.Lock())
