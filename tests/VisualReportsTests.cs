@@ -64,6 +64,10 @@ namespace Tests
 
             Assert.False(reporting.Data.WithWwwBwa);
             Assert.Equal(120700m, reporting.Data.Auswertungen.SelectMany(a => a.Positionen).First(p => p.PositionNr == 29).Geschaeftsjahr);
+
+            // A later call for a client without a report for that year keeps nothing of the earlier client's report.
+            Assert.False(reporting.CreateMonatsreporting("True", "False", "10003", "3", "2019-03-01", "Bilanz mit Entnahmen", ""));
+            Assert.Null(reporting.Data);
         }
 
         [Fact]

@@ -115,6 +115,7 @@ namespace Business.Beratung.VisualReports
                 ListOfMonatsreporting = connection.CreateWeldeViaReport(isDorrinex, isKanzlei, mdt, mPerBis, wj, buchungskreise, Kumulierungskreise, variante, Buchungszustand, gd, bargeldmax, 
                                                                         jahrwwwbwa, monatwwwbwa, BWARahmenID, ohnebwa, sonstiges, Gesellschaftstyp, 
                                                                         Personenkontenumgliederung, Unterkonten, KontenTaxonomieNutzen);
+                Data = null;
                 if (ListOfMonatsreporting.Count!=0)
                 {
                     // When several reports carry WithWwwBwa, the last one wins.
@@ -126,13 +127,13 @@ namespace Business.Beratung.VisualReports
                         }
                     }
                 }
-                // Data is not reset at the start, so a report from an earlier call on this
-                // instance can still make the result true.
+                // Data is reset before the selection, so only a report from this call can make
+                // the result true.
                 if (Data != null)
                 {
                     result = true;
                 }
-                if (UpdateTiles)
+                if (UpdateTiles && Data != null)
                 {
                     // The connection is closed before the tile update and again in finally, so
                     // CloseConnection is called twice on this path.
@@ -279,6 +280,7 @@ namespace Business.Beratung.VisualReports
                                                                         bargeldmax, jahrwwwbwa, monatwwwbwa, BWARahmenID, ohnebwa, Vorbehaltstext, 
                                                                         Gesellschaftstyp, Personenkontenumgliederung, Unterkonten, KontenTaxonomieNutzen);
 
+                Data = null;
                 if (ListOfMonatsreporting.Count!=0)
                 {
                     foreach (var monatsreport in ListOfMonatsreporting)
@@ -325,7 +327,7 @@ namespace Business.Beratung.VisualReports
                 {
                     result = true;
                 }
-                if (UpdateTiles)
+                if (UpdateTiles && Data != null)
                 {
                     connection.CloseConnection();
                     // Same order as in CreateMonatsreporting: the connection is closed first, the
@@ -380,10 +382,9 @@ namespace Business.Beratung.VisualReports
 
         private MonatsReporting GetConfigurationData(bool dorrinex, bool kanzlei, int mandant, string periode, string jahr, string variante, string buchungskreise, string www)
         {
-            // This local shadows the Data property, which the method leaves alone; it starts as an
-            // empty MonatsReporting, so an empty list returns that empty instance rather than
-            // null.
-            MonatsReporting Data = new MonatsReporting();
+            // This local shadows the Data property, which the method leaves alone; it starts as
+            // null, so an empty list returns null.
+            MonatsReporting Data = null;
             WeldeViaPreparation connection = new WeldeViaPreparation();
 
             try
@@ -493,6 +494,10 @@ namespace Business.Beratung.VisualReports
             WeldeViaPreparation connection = new WeldeViaPreparation();
             // IsPreview is set before CreateWeldeViaReport so that it applies to this build.
             connection.IsPreview = true;
+            if (vorbehaltstext != null)
+            {
+                Vorbehaltstext = vorbehaltstext;
+            }
             try
             {
                 string erloese = "0";
@@ -532,10 +537,11 @@ namespace Business.Beratung.VisualReports
                     throw new Exception("Wirtschaftsjahr stimmt die Formatierung nicht");
                 }
                 // Selection here ignores metadata and period and takes only the last report with
-                // www-BWA; without one, Data keeps its previous value.
+                // www-BWA; without one, Data stays null.
                 ListOfMonatsreporting = connection.CreateWeldeViaReport(isDorrinex, isKanzlei, mdt, mPerBis, wj, buchungskreise, Kumulierungskreise, variante, Buchungszustand, gd, bargeldmax, 
                                                                         jahrwwwbwa, monatwwwbwa, BWARahmenID, mitwww, Vorbehaltstext,
                                                                         Gesellschaftstyp, Personenkontenumgliederung, Unterkonten, KontenTaxonomieNutzen, true);
+                Data = null;
                 if (ListOfMonatsreporting.Count!=0)
                 {
                     foreach (var monatsreport in ListOfMonatsreporting)
