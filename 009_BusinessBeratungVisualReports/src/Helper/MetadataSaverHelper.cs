@@ -193,7 +193,7 @@ namespace Business.Beratung.VisualReports.Helper
                 }
                 catch (Exception e)
                 {
-                    return metadataIn;
+                    throw;
                 }
             }
 
@@ -250,6 +250,10 @@ namespace Business.Beratung.VisualReports.Helper
                             _connection.Dispose();
                             _connection = null;
                         }
+                    }
+                    else if (connection != null)
+                    {
+                        _connection = null;
                     }
                 }
             }
