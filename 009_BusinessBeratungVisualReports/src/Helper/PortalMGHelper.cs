@@ -51,6 +51,11 @@ namespace Business.Beratung.VisualReports.Helper
                 _MandantSearchProviderVorhanden = _MandantSearchProvider != null;
             }
 
+            if (!_MandantSearchProviderVorhanden)
+            {
+                return bSend;
+            }
+
             _MandantSearchProvider.ClearSearchFields();
             _MandantSearchProvider.SetSearchField("Nummer", mandantnummer);
             // Zero or several hits: no file is written and the method returns without sending.
@@ -212,6 +217,11 @@ namespace Business.Beratung.VisualReports.Helper
                 _MandantSearchProviderVorhanden = _MandantSearchProvider != null;
             }
 
+
+            if (!_MandantSearchProviderVorhanden)
+            {
+                return status;
+            }
 
             _MandantSearchProvider.ClearSearchFields();
             _MandantSearchProvider.SetSearchField("Nummer", mandantenNummer.ToString());
