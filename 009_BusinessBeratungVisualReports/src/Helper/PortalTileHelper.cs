@@ -218,14 +218,14 @@ namespace Business.Beratung.VisualReports.Helper
             data.chartdata = inData;
             inParts.data = data;
 
-            // Max and Min throw InvalidOperationException when both lists are empty. That happens
-            // when no month of the positions matched the index range 0 to 11.
+            // When both lists are empty, because no month of the positions matched the index range
+            // 0 to 11, high and low fall back to 0.
             List<int> max = new List<int> { };
             max.AddRange(wertePosition1);
             max.AddRange(wertePosition2);
-            var maxHeight = max.Max(t => t);
+            var maxHeight = max.DefaultIfEmpty().Max(t => t);
 
-            var maxLow = max.Min(t => t);
+            var maxLow = max.DefaultIfEmpty().Min(t => t);
             
             data.chartoptions = new ChartLeftOption(maxHeight, maxLow);
 
