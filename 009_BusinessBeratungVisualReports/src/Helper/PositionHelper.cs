@@ -111,7 +111,7 @@ namespace Business.Beratung.VisualReports.Helper
 
         public static List<Auswertungsposition> MergePositions(List<Auswertungsposition> inList1, List<Auswertungsposition> inList2)
         {
-            List<Auswertungsposition> listAuswertungspositionOne = inList1.Except(inList2).ToList();
+            List<Auswertungsposition> listAuswertungspositionOne = inList1.Distinct().ToList();
             List<Auswertungsposition> listAuswertungspositionSecond = inList2.Except(inList1).ToList();
 
             listAuswertungspositionOne.AddRange(listAuswertungspositionSecond);
