@@ -324,8 +324,8 @@ namespace Business.Beratung.VisualReports.Helper
 
                     //Perioden
                     int previousPeriode = -1;
-                    // previousPeriode is worked out here but is not used further in this method.
-                    // Every cube is queried with the same periode.
+                    // previousPeriode is the matching period of the prior year. The prior-year
+                    // cube is read at it; the older cubes are read at periode.
                     if (vorjahrwj != null)
                     {
                         if (dorrinex)
@@ -374,6 +374,8 @@ namespace Business.Beratung.VisualReports.Helper
                             }
                         }
                     }
+
+                    int vjPeriode = previousPeriode != -1 ? previousPeriode : periode;
 
                     //Buchungskreise
                     List<Buchungskreis> listeBK = new List<Buchungskreis>();
@@ -480,7 +482,7 @@ namespace Business.Beratung.VisualReports.Helper
                             if (vj_cube != null)
                             {
                                 //Auswertung Vorjahr
-                                position = GetWert(listOfAuswertungsposition[i], ident, dimensions, vj_cube, periode);
+                                position = GetWert(listOfAuswertungsposition[i], ident, dimensions, vj_cube, vjPeriode);
                                 listOfAuswertungsposition[i].GeschaeftsjahrVorjahr        = position.Geschaeftsjahr;
                                 listOfAuswertungsposition[i].GeschaeftsjahrVorjahrTEuro   = position.GeschaeftsjahrTEuro;
                                 listOfAuswertungsposition[i].QuoteVorjahr                 = position.QuoteJahr;
@@ -492,7 +494,7 @@ namespace Business.Beratung.VisualReports.Helper
                                         Auswertungsposition positionUP = new Auswertungsposition();
 
                                         //Auswertung Vorjahr
-                                        positionUP = GetWert(listOfAuswertungsposition[i].UnterPositionen[index], ident, dimensions, vj_cube, periode);
+                                        positionUP = GetWert(listOfAuswertungsposition[i].UnterPositionen[index], ident, dimensions, vj_cube, vjPeriode);
                                         listOfAuswertungsposition[i].UnterPositionen[index].GeschaeftsjahrVorjahr          = positionUP.Geschaeftsjahr;
                                         listOfAuswertungsposition[i].UnterPositionen[index].GeschaeftsjahrVorjahrTEuro     = positionUP.GeschaeftsjahrTEuro;
                                         listOfAuswertungsposition[i].UnterPositionen[index].QuoteVorjahr                   = positionUP.QuoteJahr;
