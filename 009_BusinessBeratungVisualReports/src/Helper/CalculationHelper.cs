@@ -22,16 +22,17 @@ namespace Business.Beratung.VisualReports.Helper
         }
 
         /// <summary>
-        /// Returns dividend as a percentage of divisor, e.g. 50 and 200 give 25. A zero divisor
-        /// yields 0 instead of throwing.
+        /// Returns dividend as a percentage of divisor / 100: callers pass the base already
+        /// multiplied by 100, e.g. 50 and 200 * 100 give 25. A zero divisor yields 0 instead of
+        /// throwing.
         /// </summary>
         public static decimal Dividieren(decimal dividend, decimal divisor)
         {
             decimal result = 0;
             if (divisor != 0)
             {
-                // Scaling the divisor down before dividing gives the same result as dividend * 100
-                // / divisor, e.g. 50 / (200 / 100) = 25.
+                // The divisor is scaled back to the base before dividing, e.g. 50 / (20000 / 100)
+                // * 100 = 25.
                 divisor = divisor / 100;
                 result = dividend / divisor;
                 result *= 100;
