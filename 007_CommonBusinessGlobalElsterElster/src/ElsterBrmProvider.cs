@@ -734,9 +734,9 @@ namespace Common.Business.Global.Elster.ElsterVdb
                 var daten = xElement.Descendants().FirstOrDefault(p => p.Name.LocalName == "Nutzdaten");
                 if (daten != null)
                 {
-                    var startNode =
+                    var nutzdaten =
                         (NutzdatenCType_Datenabholung) ser.Deserialize(new StringReader(daten.ToString()));
-                    datenAbholungen.Add(startNode);
+                    datenAbholungen.Add(nutzdaten);
                 }
             }
 

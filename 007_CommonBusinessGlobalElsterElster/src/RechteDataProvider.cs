@@ -298,12 +298,12 @@ namespace Common.Business.Global.Elster.ElsterVdb
                                                         using (var ehefrauPerson = ehefrauKontakt.PersonDaten)
                                                         {
                                                             // Finanzämter aus Ehemann und Ehefrau vereinen, sonst wird der Ehemann ignoriert
-                                                            var isSomethingWrongWith_mandantenDaten_SteuernummerFinanzamtListe = mandantenDaten.SteuernummerFinanzamtListe.Any();
+                                                            var hatSteuernummerFinanzamt = mandantenDaten.SteuernummerFinanzamtListe.Any();
 
-                                                            if (!isSomethingWrongWith_mandantenDaten_SteuernummerFinanzamtListe)
+                                                            if (!hatSteuernummerFinanzamt)
                                                             {
                                                                 if (ehefrauKontakt.SteuernummerFinanzamtListe != null)
-                                                                    isSomethingWrongWith_mandantenDaten_SteuernummerFinanzamtListe = ehefrauKontakt.SteuernummerFinanzamtListe.Any();
+                                                                    hatSteuernummerFinanzamt = ehefrauKontakt.SteuernummerFinanzamtListe.Any();
                                                             }
 
                                                             // A spouse with an empty or blank first name is
@@ -323,7 +323,7 @@ namespace Common.Business.Global.Elster.ElsterVdb
                                                                 {
                                                                     systemMessages.AddLine("Der Ehegatte " + (string.IsNullOrEmpty(ehefrauPerson.Name) ? name : ehefrauPerson.Name) + ", " + ehefrauPerson.Vorname + " der Mandantennummer " + person.MandantNr.ToString() + " hat kein Geburtdatum und kann nicht hinzugefügt werden.");
                                                                 }
-                                                                else if (!isSomethingWrongWith_mandantenDaten_SteuernummerFinanzamtListe)
+                                                                else if (!hatSteuernummerFinanzamt)
                                                                 {
                                                                     systemMessages.AddLine("Der Ehegatte " + ehefrauPerson.Name + ", " + ehefrauPerson.Vorname + " der Mandantennummer " + person.MandantNr.ToString() + " hat kein Finanzamt und Steuernummer und kann nicht hinzugefügt werden.");
                                                                 }
