@@ -492,7 +492,6 @@ namespace Common.Business.Global.Elster.ElsterVdb
                         return serverantworBuf;
                 }
 
-                var builder = new StringBuilder();
                 fehlerList.Add(GetFehlertext(error, eric.HoleFehlerText(error), rueckgabeXml, serverantworBuf));
                 return string.Empty;
             }

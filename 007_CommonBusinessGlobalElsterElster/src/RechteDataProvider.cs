@@ -440,8 +440,7 @@ namespace Common.Business.Global.Elster.ElsterVdb
                                                 {
                                                     if (firmaKontakt != null && firmaKontakt.IsFirma)
                                                     {
-                                                        IVollmacht vollmacht = null;
-                                                        vollmacht = GetNewAntragFirma(ignoreList, isKanzlei, firmaKontakt, mandantenDaten, systemMessages, person, newRechte);
+                                                        IVollmacht vollmacht = GetNewAntragFirma(ignoreList, isKanzlei, firmaKontakt, mandantenDaten, systemMessages, person, newRechte);
                                                         if (vollmacht != null)
                                                         {
                                                             result.Add(vollmacht);

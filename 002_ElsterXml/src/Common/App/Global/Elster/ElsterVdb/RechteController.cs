@@ -221,7 +221,7 @@ namespace Common.App.Global.Elster.ElsterVdb
             // ignored.
             XNamespace ns = "http://finkonsens.de/elster/elstervollmachtdb/vmergebnislistevnsicht/v10";
             var vollmachtNodes = xDoc.Root.Descendants()
-                .Where(el => el.Name == (XName) (ns + "Vollmacht"));
+                .Where(el => el.Name == ns + "Vollmacht");
 
             if (vollmachtNodes == null)
                 return;
@@ -679,8 +679,7 @@ namespace Common.App.Global.Elster.ElsterVdb
                 // Errors are shown before the comparison runs, so the success message appears even
                 // though the comparison could still fail.
                 WerteFehlerlisteAus(fehlerList);
-                var result = UpdateBerechtigungen(returnXml);
-                return result;
+                return UpdateBerechtigungen(returnXml);
             }
             finally
             {
