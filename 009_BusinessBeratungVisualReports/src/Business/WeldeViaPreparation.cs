@@ -1756,7 +1756,7 @@ namespace Business.Beratung.VisualReports.Business
                 decimal quotVorJahresuebersicht = decimal.Zero;
 
                 decimal monatJahresuebersicht = decimal.Zero;
-                decimal test = decimal.Zero;
+                decimal vorJahresAbweichungMonat = decimal.Zero;
 
                 for (int i = 0; i < listOfMonth.Count; i++)
                 {
@@ -1892,14 +1892,14 @@ namespace Business.Beratung.VisualReports.Business
                                         Nenner = monatVorJahresuebersicht * decimal.MinusOne;
                                     }
 
-                                    // The ratio is stored in test and reused as the year deviation
+                                    // The ratio is stored in vorJahresAbweichungMonat and reused as the year deviation
                                     // for 8260, 510 and 520 when the last prior-year month value
                                     // is not zero.
                                     if (monatJahresuebersicht != decimal.Zero && monatVorJahresuebersicht != decimal.Zero && Nenner != decimal.Zero)
                                     {
                                         decimal zahler = monatJahresuebersicht - monatVorJahresuebersicht;
                                         decimal nenner = Nenner * 100;
-                                        test = CalculationHelper.Dividieren(zahler, nenner);
+                                        vorJahresAbweichungMonat = CalculationHelper.Dividieren(zahler, nenner);
                                     }
                                 }
                             }
@@ -1985,7 +1985,7 @@ namespace Business.Beratung.VisualReports.Business
                             // non-zero.
                             if (monatVorJahresuebersicht != decimal.Zero)
                             {
-                                jahresuebersicht.VorJahresAbweichung = test;
+                                jahresuebersicht.VorJahresAbweichung = vorJahresAbweichungMonat;
                             }
                             else
                             {

@@ -79,11 +79,11 @@ namespace Business.Beratung.VisualReports.Jahresabschlusspraesentation.Auswertun
 
             liste.Add(eigenkapital);      
 
-            var performsAusgleich = new Auswertungsposition("Steuerrechtlicher Ausgleichsposten", "", "", 36, 2175, 2175, 0, 0,Constants.Operatoren.Equal, Constants.Formatting.None, Constants.Operatoren.Plus, Constants.DisplayType.chartSingle, Constants.Orientation.horizontal, true, false, false, true, "KapGes_JaP", false);
+            var ausgleichsposten = new Auswertungsposition("Steuerrechtlicher Ausgleichsposten", "", "", 36, 2175, 2175, 0, 0,Constants.Operatoren.Equal, Constants.Formatting.None, Constants.Operatoren.Plus, Constants.DisplayType.chartSingle, Constants.Orientation.horizontal, true, false, false, true, "KapGes_JaP", false);
             // The tax equalisation item is not added at the top level. It is placed as a
             // sub-position under the liability position with number 2290, so it shows inside that
             // group's breakdown and not as a separate chart.
-            liste = PositionHelper.AddPositionToUnterposition(36, 2290, liste, performsAusgleich);
+            liste = PositionHelper.AddPositionToUnterposition(36, 2290, liste, ausgleichsposten);
 
             return liste;
         }
@@ -97,8 +97,8 @@ namespace Business.Beratung.VisualReports.Jahresabschlusspraesentation.Auswertun
             var detailsFremdkapital = new Details(36, 2660, "Fremdkapital", Constants.Formatting.None, Constants.ChartType.none);
             listDetails.Add(detailsFremdkapital);
 
-            var detailsPhigh = new Details(36, 2670, Constants.ChartType.none);
-            listDetails.Add(detailsPhigh);
+            var deckung = new Details(36, 2670, Constants.ChartType.none);
+            listDetails.Add(deckung);
 
             var retDetails = new List<Details>();
             // The overview top row uses the three key figures 1960, 2660 and 2670 with no chart
@@ -123,8 +123,8 @@ namespace Business.Beratung.VisualReports.Jahresabschlusspraesentation.Auswertun
             listDetails.Clear();
 
             // The bar chart reads position 2671, not the 2670 used in the top row.
-            detailsPhigh = new Details(36, 2671, Constants.ChartType.bar);
-            listDetails.Add(detailsPhigh);
+            deckung = new Details(36, 2671, Constants.ChartType.bar);
+            listDetails.Add(deckung);
 
             var retBar = new List<Details>();
             retBar = PositionHelper.GetAvailableFromSource(listAuswertungsposition, listDetails);

@@ -129,14 +129,13 @@ namespace Business.Beratung.VisualReports.Jahresabschlusspraesentation.Auswertun
             availableDetailsAktiv.Add(anlgermoegen);
             Details detailsAktiv2nd = new Details(36, 1800, ChartType.column);
             availableDetailsAktiv.Add(detailsAktiv2nd);
-            Details topDetailsAlive = new Details(36, 1890, ChartType.column);
-            availableDetailsAktiv.Add(topDetailsAlive);
-            Details topDetailsAlive4spacing = new Details(36, 1910, ChartType.column);
-            availableDetailsAktiv.Add(topDetailsAlive4spacing);
+            Details optiAktiva = new Details(36, 1890, ChartType.column);
+            availableDetailsAktiv.Add(optiAktiva);
+            Details nichtGedeckt = new Details(36, 1910, ChartType.column);
+            availableDetailsAktiv.Add(nichtGedeckt);
             aktiva.Details = new List<Details>();
             aktiva.Details.AddRange(listAuswertungsposition.GetAvailableFromSource(availableDetailsAktiv));
-            List<OverviewDetails> test = new List<OverviewDetails>();
-            test.Add(aktiva);
+            overviewDetailsAktivaPassiva.Add(aktiva);
 
             OverviewDetails passiva = new OverviewDetails();
             //Passiva
@@ -151,8 +150,8 @@ namespace Business.Beratung.VisualReports.Jahresabschlusspraesentation.Auswertun
             availableDetailsPassiv.Add(spacedPassiv);
             Details detailsPassiv = new Details(36, 2360, ChartType.column);
             availableDetailsPassiv.Add(detailsPassiv);
-            Details rootPassivOnceMore = new Details(36, 2540, ChartType.column);
-            availableDetailsPassiv.Add(rootPassivOnceMore);
+            Details kurzfrist = new Details(36, 2540, ChartType.column);
+            availableDetailsPassiv.Add(kurzfrist);
             Details spacedPassiv2nd = new Details(36, 2640, ChartType.column);
             availableDetailsPassiv.Add(spacedPassiv2nd);
             passiva.Details = new List<Details>();
@@ -160,10 +159,10 @@ namespace Business.Beratung.VisualReports.Jahresabschlusspraesentation.Auswertun
 
             // Assets must stay before liabilities in this list, since the overview takes them in
             // this order.
-            test.Add(passiva);
+            overviewDetailsAktivaPassiva.Add(passiva);
 
             //2. Return the "result"
-            return new Overview(availableKapitalRoot, availableKapitalFKOben, availableKapitalFKUnten, test);
+            return new Overview(availableKapitalRoot, availableKapitalFKOben, availableKapitalFKUnten, overviewDetailsAktivaPassiva);
         }
 
         private static List<Auswertungsposition> GetGuV()

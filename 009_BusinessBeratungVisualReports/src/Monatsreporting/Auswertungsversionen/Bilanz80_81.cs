@@ -474,12 +474,12 @@ namespace Business.Beratung.VisualReports.Monatsreporting.Auswertungsversionen
             // These three flow rows use the same numeric arguments as rows 2 to 4 of the liquidity
             // table. The overview and the liquidity table therefore chart the same figures under
             // shorter labels.
-            var Kapitaldienstfähigkeit = new Auswertungsposition(
+            var anlagenverkaeufeInvestitionen = new Auswertungsposition(
                 "Anlagenverkäufe - Investitionen", "", "", (int)OE.Bilanz, 8255, 8254, 8254, 0, Operatoren.None, Constants.Formatting.None, Constants.Operatoren.Plus,
                  DisplayType.chartSingle, Orientation.horizontal, true, false, false, showLastPeriod: true,
                  art: art, XmlHasFormula: false
                 );
-            auswertungspositionen.Add(Kapitaldienstfähigkeit);
+            auswertungspositionen.Add(anlagenverkaeufeInvestitionen);
 
             var NeuverschuldungTilgung = new Auswertungsposition(
                 "Neuverschuldung - Tilgung", "", "", (int)OE.Bilanz, 8257, 8256, 8256, 0, Operatoren.None, Constants.Formatting.None, Constants.Operatoren.Plus,
@@ -498,12 +498,12 @@ namespace Business.Beratung.VisualReports.Monatsreporting.Auswertungsversionen
 
             // Shown as "Liquide Mittel". It is built from the same 8260 value that the liquidity
             // table uses for its closing balance.
-            var periodenabschlussPositiv = new Auswertungsposition(
+            var liquideMittel = new Auswertungsposition(
                 "Liquide Mittel", "", "", (int)OE.Bilanz, 8260, 8260, 8261, 0, Operatoren.None, Constants.Formatting.None, Constants.Operatoren.Plus,
                  DisplayType.chartSingle, Orientation.horizontal, true, false, false, showLastPeriod: true,
                  art: art, XmlHasFormula: false
                 );
-            auswertungspositionen.Add(periodenabschlussPositiv);
+            auswertungspositionen.Add(liquideMittel);
 
             // Fixed identifier string for this layout, returned as Key and passed to Auswertung
             // with art.
@@ -1192,12 +1192,12 @@ namespace Business.Beratung.VisualReports.Monatsreporting.Auswertungsversionen
             auswertungspositionen.Add(entnahmen);
 
             // Total of the four change rows directly above.
-            var greater = new Auswertungsposition(
+            var summeLiquiditaetsveraenderung = new Auswertungsposition(
                "= Summe der Liquiditätsveränderung", "", "", (int)OE.Bilanz, 8231, 8230, 8230, 0, Operatoren.Equal, Constants.Formatting.FatRow, Constants.Operatoren.Plus,
                 DisplayType.chartSingle, Orientation.horizontal, false, false, false, showLastPeriod: true,
                 art: art, XmlHasFormula: false
                );
-            auswertungspositionen.Add(greater);
+            auswertungspositionen.Add(summeLiquiditaetsveraenderung);
 
             var leerLiq2 = new Auswertungsposition(
                 "", "", "", -1, -1, 0, 0, 0, Operatoren.None, Constants.Formatting.None, Constants.Operatoren.Plus,
@@ -1285,12 +1285,12 @@ namespace Business.Beratung.VisualReports.Monatsreporting.Auswertungsversionen
                 );
             auswertungspositionen.Add(entnahmen);
 
-            var greater = new Auswertungsposition(
+            var summeLiquiditaetsveraenderung = new Auswertungsposition(
                "= Summe der Liquiditätsveränderung", "", "", (int)OE.Bilanz, 8231, 8230, 8230, 0, Operatoren.Equal, Constants.Formatting.FatRow, Constants.Operatoren.Plus,
                 DisplayType.chartSingle, Orientation.horizontal, false, false, false, showLastPeriod: true,
                 art: art, XmlHasFormula: false
                );
-            auswertungspositionen.Add(greater);
+            auswertungspositionen.Add(summeLiquiditaetsveraenderung);
 
             var leerLiq2 = new Auswertungsposition(
                 "", "", "", -1, -1, 0, 0, 0, Operatoren.None, Constants.Formatting.None, Constants.Operatoren.Plus,

@@ -2351,7 +2351,7 @@ namespace Business.Beratung.VisualReports.Monatsreporting.Auswertungsversionen
 
             einahmeueberschuss.Add(SonstigeBetrieblicheAusgaben);
 
-            var zinsaufAndereEinnahmen = new AuswertungspositionHochrechnung(
+            var zinsenUndAndereFinanzausgaben = new AuswertungspositionHochrechnung(
                 Posbezeichnung: "- Zinsen und andere Finanzausgaben",
                 XAchsePos: (int)CO.PO.ZEILENPOS.Pos250,
                 Zeilenpos: (int)CO.PO.ZEILENPOS.Pos3250,
@@ -2371,12 +2371,12 @@ namespace Business.Beratung.VisualReports.Monatsreporting.Auswertungsversionen
                 ReplaceWert2: "",
                 Art: art);
 
-            einahmeueberschuss.Add(zinsaufAndereEinnahmen);
+            einahmeueberschuss.Add(zinsenUndAndereFinanzausgaben);
 
             // The variable name does not match the row; the label and Pos290 define it as
             // extraordinary expenses. The leading space in the label is part of the displayed
             // text.
-            var Forderung = new AuswertungspositionHochrechnung(
+            var ausserordentlicheAusgaben = new AuswertungspositionHochrechnung(
                 Posbezeichnung: " - Außerordentliche Ausgaben",
                 XAchsePos: (int)CO.PO.ZEILENPOS.Pos290,
                 Zeilenpos: (int)CO.PO.ZEILENPOS.Pos3290,
@@ -2396,7 +2396,7 @@ namespace Business.Beratung.VisualReports.Monatsreporting.Auswertungsversionen
                 ReplaceWert2: "*) AO Posten werden generell mit 0 fortgeschrieben, da diese Posten außerordentlich und unregelmäßig sind",
                 Art: art);
 
-            einahmeueberschuss.Add(Forderung);
+            einahmeueberschuss.Add(ausserordentlicheAusgaben);
 
             var UmsatzUndVorsteuer = new AuswertungspositionHochrechnung(
                 Posbezeichnung: "- Gezahlte Vor- und Umsatzsteuer",
@@ -2798,7 +2798,7 @@ namespace Business.Beratung.VisualReports.Monatsreporting.Auswertungsversionen
                 IsPlaningValue: false);
             listofEinnahmenueberschuss.Add(SonstigeBetrieblicheAusgaben);
 
-            var zinsaufAndereEinnahmen = new Auswertungsposition(
+            var zinsenUndAndereFinanzausgaben = new Auswertungsposition(
                 Posbezeichnung: "- Zinsen und andere Finanzausgaben",
                 Zusatzzeile: "",
                 PosBemerkung: "",
@@ -2818,9 +2818,9 @@ namespace Business.Beratung.VisualReports.Monatsreporting.Auswertungsversionen
                 Abgrenzung: true,
                 Art: art,
                 IsPlaningValue: false);
-            listofEinnahmenueberschuss.Add(zinsaufAndereEinnahmen);
+            listofEinnahmenueberschuss.Add(zinsenUndAndereFinanzausgaben);
 
-            var Forderung = new Auswertungsposition(
+            var ausserordentlicheAusgaben = new Auswertungsposition(
                 Posbezeichnung: " - Außerordentliche Ausgaben",
                 Zusatzzeile: "",
                 PosBemerkung: "",
@@ -2840,7 +2840,7 @@ namespace Business.Beratung.VisualReports.Monatsreporting.Auswertungsversionen
                 Abgrenzung: true,
                 Art: art,
                 IsPlaningValue: false);
-            listofEinnahmenueberschuss.Add(Forderung);
+            listofEinnahmenueberschuss.Add(ausserordentlicheAusgaben);
 
             var UmsatzUndVorsteuer = new Auswertungsposition(
                 Posbezeichnung: "- Gezahlte Vor- und Umsatzsteuer",
