@@ -18,7 +18,7 @@ namespace Business.Beratung.VisualReports.Helper
         /// </summary>
         public static decimal RoundTEuro(decimal wert)
         {
-            return GetRoundDecimal((decimal)decimal.Round(wert / 1000, 1));
+            return GetRoundDecimal(decimal.Round(wert / 1000, 1));
         }
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace Business.Beratung.VisualReports.Helper
         /// <returns></returns>
         public static decimal GetRoundDecimal(decimal wert)
         {
-            return System.Math.Round(wert, 3);
+            return System.Math.Round(wert, Constants.COUNT_AWAY_FROM_ZERO);
         }
 
         /// <summary>

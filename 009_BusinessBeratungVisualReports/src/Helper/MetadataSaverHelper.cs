@@ -87,7 +87,6 @@ namespace Business.Beratung.VisualReports.Helper
                                 // case-sensitive.
                                 if (iDBDataNew.Bezeichnung.Equals(uuid))
                                 {
-                                    Metadata metadata = new Metadata();
                                     return iDBDataNew.DeserializeData<Metadata>(EnumSerialisationType.EnumSerialisationSOAPBinaryCompressed);
                                 }
                             }

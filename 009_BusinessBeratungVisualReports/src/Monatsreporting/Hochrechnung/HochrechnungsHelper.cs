@@ -209,44 +209,43 @@ namespace Business.Beratung.VisualReports.Monatsreporting.Hochrechnung
                 summe[variante] = kumuliert;
                 summeVorjahr = kumuliertVorjahr;
             }
-            decimal vorjahr = summeVorjahr;
             position.GeschaeftsjahrDurchschnitt = CalculationHelper.GetRoundDecimal(summe[Durchschnitt]);
             position.GeschaeftsjahrTEuroDurchschnitt = CalculationHelper.RoundTEuro(summe[Durchschnitt]);
-            position.GeschaeftsjahrVorjahrDurchschnitt = vorjahr;
-            position.GeschaeftsjahrVorjahrTEuroDurchschnitt = CalculationHelper.RoundTEuro(vorjahr);
-            position.GeschaeftsjahrAbweichungDurchschnitt = CalculationHelper.GetAbweichungWert(vorjahr, summe[Durchschnitt]);
+            position.GeschaeftsjahrVorjahrDurchschnitt = summeVorjahr;
+            position.GeschaeftsjahrVorjahrTEuroDurchschnitt = CalculationHelper.RoundTEuro(summeVorjahr);
+            position.GeschaeftsjahrAbweichungDurchschnitt = CalculationHelper.GetAbweichungWert(summeVorjahr, summe[Durchschnitt]);
             position.GeschaeftsjahrAbweichungTEuroDurchschnitt = CalculationHelper.RoundTEuro(position.GeschaeftsjahrAbweichungDurchschnitt);
-            position.GeschaeftsjahrAbweichungProzentDurchschnitt = CalculationHelper.GetAbweichungProzent(vorjahr, summe[Durchschnitt]);
+            position.GeschaeftsjahrAbweichungProzentDurchschnitt = CalculationHelper.GetAbweichungProzent(summeVorjahr, summe[Durchschnitt]);
             position.TendencyYearDurchschnitt = PositionHelper.PositionRenderer(position.GeschaeftsjahrAbweichungDurchschnitt, position.Tendency);
             position.QuoteJahrDurchschnitt = Quote(summe[Durchschnitt], summeBasis[Durchschnitt]);
 
             position.GeschaeftsjahrSaison = CalculationHelper.GetRoundDecimal(summe[Saison]);
             position.GeschaeftsjahrTEuroSaison = CalculationHelper.RoundTEuro(summe[Saison]);
-            position.GeschaeftsjahrVorjahrSaison = vorjahr;
-            position.GeschaeftsjahrVorjahrTEuroSaison = CalculationHelper.RoundTEuro(vorjahr);
-            position.GeschaeftsjahrAbweichungSaison = CalculationHelper.GetAbweichungWert(vorjahr, summe[Saison]);
+            position.GeschaeftsjahrVorjahrSaison = summeVorjahr;
+            position.GeschaeftsjahrVorjahrTEuroSaison = CalculationHelper.RoundTEuro(summeVorjahr);
+            position.GeschaeftsjahrAbweichungSaison = CalculationHelper.GetAbweichungWert(summeVorjahr, summe[Saison]);
             position.GeschaeftsjahrAbweichungTEuroSaison = CalculationHelper.RoundTEuro(position.GeschaeftsjahrAbweichungSaison);
-            position.GeschaeftsjahrAbweichungProzentSaison = CalculationHelper.GetAbweichungProzent(vorjahr, summe[Saison]);
+            position.GeschaeftsjahrAbweichungProzentSaison = CalculationHelper.GetAbweichungProzent(summeVorjahr, summe[Saison]);
             position.TendencyYearSaison = PositionHelper.PositionRenderer(position.GeschaeftsjahrAbweichungSaison, position.Tendency);
             position.QuoteJahrSaison = Quote(summe[Saison], summeBasis[Saison]);
 
             position.GeschaeftsjahrWieVorjahr = CalculationHelper.GetRoundDecimal(summe[WieVorjahr]);
             position.GeschaeftsjahrTEuroWieVorjahr = CalculationHelper.RoundTEuro(summe[WieVorjahr]);
-            position.GeschaeftsjahrVorjahrWieVorjahr = vorjahr;
-            position.GeschaeftsjahrVorjahrTEuroWieVorjahr = CalculationHelper.RoundTEuro(vorjahr);
-            position.GeschaeftsjahrAbweichungWieVorjahr = CalculationHelper.GetAbweichungWert(vorjahr, summe[WieVorjahr]);
+            position.GeschaeftsjahrVorjahrWieVorjahr = summeVorjahr;
+            position.GeschaeftsjahrVorjahrTEuroWieVorjahr = CalculationHelper.RoundTEuro(summeVorjahr);
+            position.GeschaeftsjahrAbweichungWieVorjahr = CalculationHelper.GetAbweichungWert(summeVorjahr, summe[WieVorjahr]);
             position.GeschaeftsjahrAbweichungTEuroWieVorjahr = CalculationHelper.RoundTEuro(position.GeschaeftsjahrAbweichungWieVorjahr);
-            position.GeschaeftsjahrAbweichungProzentWieVorjahr = CalculationHelper.GetAbweichungProzent(vorjahr, summe[WieVorjahr]);
+            position.GeschaeftsjahrAbweichungProzentWieVorjahr = CalculationHelper.GetAbweichungProzent(summeVorjahr, summe[WieVorjahr]);
             position.TendencyYearWieVorjahr = PositionHelper.PositionRenderer(position.GeschaeftsjahrAbweichungWieVorjahr, position.Tendency);
             position.QuoteJahrWieVorjahr = Quote(summe[WieVorjahr], summeBasis[WieVorjahr]);
 
             position.GeschaeftsjahrIndividuell = CalculationHelper.GetRoundDecimal(summe[Individuell]);
             position.GeschaeftsjahrTEuroIndividuell = CalculationHelper.RoundTEuro(summe[Individuell]);
-            position.GeschaeftsjahrVorjahrIndividuell = vorjahr;
-            position.GeschaeftsjahrVorjahrTEuroIndividuell = CalculationHelper.RoundTEuro(vorjahr);
-            position.GeschaeftsjahrAbweichungIndividuell = CalculationHelper.GetAbweichungWert(vorjahr, summe[Individuell]);
+            position.GeschaeftsjahrVorjahrIndividuell = summeVorjahr;
+            position.GeschaeftsjahrVorjahrTEuroIndividuell = CalculationHelper.RoundTEuro(summeVorjahr);
+            position.GeschaeftsjahrAbweichungIndividuell = CalculationHelper.GetAbweichungWert(summeVorjahr, summe[Individuell]);
             position.GeschaeftsjahrAbweichungTEuroIndividuell = CalculationHelper.RoundTEuro(position.GeschaeftsjahrAbweichungIndividuell);
-            position.GeschaeftsjahrAbweichungProzentIndividuell = CalculationHelper.GetAbweichungProzent(vorjahr, summe[Individuell]).GetValueOrDefault();
+            position.GeschaeftsjahrAbweichungProzentIndividuell = CalculationHelper.GetAbweichungProzent(summeVorjahr, summe[Individuell]).GetValueOrDefault();
             position.TendencyYearIndividuell = PositionHelper.PositionRenderer(position.GeschaeftsjahrAbweichungIndividuell, position.Tendency);
             position.QuoteJahrIndividuell = Quote(summe[Individuell], summeBasis[Individuell]);
         }
