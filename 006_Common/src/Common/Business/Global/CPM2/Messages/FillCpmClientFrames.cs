@@ -60,7 +60,7 @@ namespace Common.Business.Global.CPM2.Messages
 
 		internal static FrameDe GetCpmFiscalYearSettings(WeldeVia.Definitions.ICpmFiscalYear wj, WeldeVia.Definitions.ICpmFiscalYear vorjahr, bool fillAnnualAccountsSettings)
 		{
-			var calendarYear = new FiscalYear();
+			var fiscalYear = new FiscalYear();
 
 			FiscalYear.AnnualAccountsType ansType = FiscalYear.AnnualAccountsType.NotSet;
 			var asv = wj.JahresAbschluss;
@@ -128,7 +128,7 @@ namespace Common.Business.Global.CPM2.Messages
 			//Settings ausfüllen
 			if(fillAnnualAccountsSettings)
 			{
-				calendarYear.annual_accounts_settings = new FiscalYear.AnnualAccountsSettings
+				fiscalYear.annual_accounts_settings = new FiscalYear.AnnualAccountsSettings
 				{
 					TypeOfAnnualAccounts = ansType,
 					annual_accounts_deadline = deadline
@@ -137,7 +137,7 @@ namespace Common.Business.Global.CPM2.Messages
 			var result = new FrameDe
 			{
 				MissingInOnPremise = wj.IsPseudojahr,
-				FiscalYear = calendarYear
+				FiscalYear = fiscalYear
 			};
 			return result;
 		}

@@ -43,14 +43,14 @@ namespace Common.Business.Global.CPM2.Messages
 
 				// The variable name mentions a service agreement, but the value read is the
 				// business unit guid.
-				if (!TryGetProperty(ActionPropertyName.BusinessUnitGuid.ToString(), out ActionProperty servicAgreementIdProperty))
+				if (!TryGetProperty(ActionPropertyName.BusinessUnitGuid.ToString(), out ActionProperty businessUnitGuidProperty))
 				{
 					throw new ArgumentException($@"Das {nameof(ActionProperty)} {ActionPropertyName.BusinessUnitGuid} fehlt.");
 				}
 
-				if (!Guid.TryParse(servicAgreementIdProperty.Value, out Guid businessUnitGuid))
+				if (!Guid.TryParse(businessUnitGuidProperty.Value, out Guid businessUnitGuid))
 				{
-					throw new ArithmeticException($@"Fehler bei der Konvertierung von ""{servicAgreementIdProperty.Value}"" zu einer GUID");
+					throw new ArithmeticException($@"Fehler bei der Konvertierung von ""{businessUnitGuidProperty.Value}"" zu einer GUID");
 				}
 
 				TryGetProperty(ActionPropertyName.OperationId.ToString(), out ActionProperty operationId);

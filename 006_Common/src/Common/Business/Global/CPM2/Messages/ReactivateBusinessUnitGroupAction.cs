@@ -43,14 +43,14 @@ namespace Common.Business.Global.CPM2.Messages
 
 				// The variable name says service agreement, but the value is the business unit
 				// group guid.
-				if (!TryGetProperty(ActionPropertyName.BusinessUnitGroupGuid.ToString(), out ActionProperty servicAgreementIdProperty))
+				if (!TryGetProperty(ActionPropertyName.BusinessUnitGroupGuid.ToString(), out ActionProperty businessUnitGroupGuidProperty))
 				{
 					throw new ArgumentException($@"Das {nameof(ActionProperty)} {ActionPropertyName.BusinessUnitGroupGuid} fehlt.");
 				}
 
-				if (!Guid.TryParse(servicAgreementIdProperty.Value, out Guid businessUnitGroupGuid))
+				if (!Guid.TryParse(businessUnitGroupGuidProperty.Value, out Guid businessUnitGroupGuid))
 				{
-					throw new ArithmeticException($@"Fehler bei der Konvertierung von ""{servicAgreementIdProperty.Value}"" zu einer GUID");
+					throw new ArithmeticException($@"Fehler bei der Konvertierung von ""{businessUnitGroupGuidProperty.Value}"" zu einer GUID");
 				}
 
 				TryGetProperty(ActionPropertyName.OperationId.ToString(), out ActionProperty operationId);

@@ -38,12 +38,12 @@ namespace Common.Business.Global.CPM2.Messages
 
                 // Built before the temporary file is created, so an unknown firm number leaves no
                 // file behind.
-                var syncClientTeamCommand = GetUpdateTaxAdvisorFirmCommand(library, tenantProperty, operationIdValue, operationTags, kanzleiNr, out var kanzleiName);
+                var updateTaxAdvisorFirmCommand = GetUpdateTaxAdvisorFirmCommand(library, tenantProperty, operationIdValue, operationTags, kanzleiNr, out var kanzleiName);
 
                 filename = Path.GetTempFileName();
                 using (var fileStream = File.OpenWrite(filename))
                 {
-                    Serializer.Serialize(fileStream, syncClientTeamCommand);
+                    Serializer.Serialize(fileStream, updateTaxAdvisorFirmCommand);
                     fileStream.Close();
                 }
                 var messageDescription = CreateMessageDescription(_actionName, $"", "PracticeManagementDomain", "sdn.intl.domain.cpm");
