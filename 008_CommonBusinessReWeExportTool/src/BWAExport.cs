@@ -295,10 +295,8 @@ namespace Common.Business.ReWe.ExportTool
                         config.Ueberschrift1 = art.Bezeichnung;
                     }
 
-                    string awkid = "";
-                    string kkm = "";
-                    awkid = config.Parameter.Auswertungskreis.AuswertungskreisID.ToString();
-                    kkm = config.Parameter.KumulierungsMandanten.Any() ? "true" : "false";
+                    string awkid = config.Parameter.Auswertungskreis.AuswertungskreisID.ToString();
+                    string kkm = config.Parameter.KumulierungsMandanten.Any() ? "true" : "false";
 
                     using (StreamWriter stream = new StreamWriter(output, false, ExportToolExport.UTF8WITHOUTBOM))
                     {
@@ -311,7 +309,7 @@ namespace Common.Business.ReWe.ExportTool
                         stream.WriteLine(String.Format("1;{0};{1}", awkid, kkm));
                         stream.WriteLine(String.Format("2;{0};{1}", config.Ueberschrift1, config.Ueberschrift2));
 
-                        List<IBwaPosition> bwaPositions = info.GetBwaPositionen((Auswertungsart)art);
+                        List<IBwaPosition> bwaPositions = info.GetBwaPositionen(art);
 
                         // Überschriften auslesen und formattieren
                         foreach (AuswertungSpaltendefinition spalte in art.Spalten)
@@ -342,7 +340,7 @@ namespace Common.Business.ReWe.ExportTool
                             stream.WriteLine(positionLine);
 
                             // Konten auslesen
-                            List<KontenInfo> konten = info.GetKontenZurPosition((IAuswPosition)position, (Auswertungsart)art);
+                            List<KontenInfo> konten = info.GetKontenZurPosition(position, art);
                             foreach (KontenInfo konto in konten)
                             {
                                 // Only main accounts are written. Sub-account entries are skipped.

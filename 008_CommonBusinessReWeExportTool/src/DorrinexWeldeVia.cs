@@ -86,9 +86,9 @@ namespace Common.Business.ReWe.ExportTool
             {
                 if (_connector != null)
                 {
-                    if ((_connector as IBOLibrary).IsOpen())
+                    if (_connector.IsOpen())
                     {
-                        (_connector as IBOLibrary).Close();
+                        _connector.Close();
                     }
                     _connector.Dispose();
                     _connector = null;

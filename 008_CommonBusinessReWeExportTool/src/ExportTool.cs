@@ -48,8 +48,8 @@ namespace Common.Business.ReWe.ExportTool
             {
                 filePath = Path.GetTempPath();
             }
-            string rndFileName = ""; string outputFile;
-            rndFileName = System.IO.Path.GetRandomFileName();
+            string outputFile;
+            string rndFileName = System.IO.Path.GetRandomFileName();
             if (String.IsNullOrEmpty(pattern))
             {
                 outputFile = System.IO.Path.Combine(filePath, rndFileName);

@@ -330,12 +330,11 @@ namespace Common.Business.ReWe.ExportTool
                       kom.Bevorzugt == true);
                 if (TelObj == null)
                   TelObj = lstKomm.FirstOrDefault(kom => kom.Typ == Enums.KommunikationsTyp.Telefon);
-                Kommunikation Tel1Obj = TelObj;
-                if (Tel1Obj != null)
-                  Tel1 = Tel1Obj.Nummer;
+                if (TelObj != null)
+                  Tel1 = TelObj.Nummer;
                 // Tel2 is the first phone entry that is not Tel1, so with a single phone number
                 // Tel2 stays empty.
-                var Tel2Obj = lstKomm.FirstOrDefault(kom => kom.Typ == Enums.KommunikationsTyp.Telefon && kom != Tel1Obj);
+                var Tel2Obj = lstKomm.FirstOrDefault(kom => kom.Typ == Enums.KommunikationsTyp.Telefon && kom != TelObj);
                 if (Tel2Obj != null)
                   Tel2 = Tel2Obj.Nummer;
                 var EmailObj =
@@ -345,9 +344,8 @@ namespace Common.Business.ReWe.ExportTool
                       kom.Bevorzugt == true);
                 if (EmailObj == null)
                   EmailObj = lstKomm.FirstOrDefault(kom => kom.Typ == Enums.KommunikationsTyp.Email);
-                Kommunikation EmailKomObj = EmailObj;
-                if (EmailKomObj != null)
-                  Email = EmailKomObj.Nummer;
+                if (EmailObj != null)
+                  Email = EmailObj.Nummer;
 
                 exportLine.Append(SEPARATOR);
                 // Phone numbers and email are written unquoted and unescaped, unlike the name and
