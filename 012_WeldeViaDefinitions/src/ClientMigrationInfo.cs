@@ -81,19 +81,19 @@ namespace WeldeVia.Definitions
         /// EnabledAppIds must not be null, which its empty default ensures until it is set.
         /// </summary>
         [DisplayName("SMC Integration")]
-        public int JobSmartConnectIntegration => this.EnabledAppIds.Contains(SmartConnectIntegration) ? 1 : 0;
+        public int JobSmartConnectIntegration => this.EnabledAppIds.Contains(SmartConnectIntegration) ? Aktiv : Inaktiv;
 
         [DisplayName("SMC Box")]
-        public int JobSmartConnectBox => this.EnabledAppIds.Contains(SmartConnectBox) ? 1 : 0;
+        public int JobSmartConnectBox => this.EnabledAppIds.Contains(SmartConnectBox) ? Aktiv : Inaktiv;
 
         [DisplayName("SMC Workflow")]
-        public int JobSmartConnectWorkflow => this.EnabledAppIds.Contains(SmartConnectWorkflow) ? 1 : 0;
+        public int JobSmartConnectWorkflow => this.EnabledAppIds.Contains(SmartConnectWorkflow) ? Aktiv : Inaktiv;
 
         [DisplayName("Beleg- und Dateiupload")]
-        public int JobReceiptUpload => this.EnabledAppIds.Contains(BelegUndDateiUpload) ? 1 : 0;
+        public int JobReceiptUpload => this.EnabledAppIds.Contains(BelegUndDateiUpload) ? Aktiv : Inaktiv;
 
         [DisplayName("Online-Banking aktivieren")]
-        public int JobOnlineBankingActivation => this.EnabledAppIds.Contains(OnlineBanking) ? 1 : 0;
+        public int JobOnlineBankingActivation => this.EnabledAppIds.Contains(OnlineBanking) ? Aktiv : Inaktiv;
 
         [DisplayName("Migration abgeschlossen")]
         public bool Completed
