@@ -1892,9 +1892,9 @@ namespace Business.Beratung.VisualReports.Business
                                         Nenner = monatVorJahresuebersicht * decimal.MinusOne;
                                     }
 
-                                    // The ratio is stored in vorJahresAbweichungMonat and reused as the year deviation
-                                    // for 8260, 510 and 520 when the last prior-year month value
-                                    // is not zero.
+                                    // The ratio is stored in vorJahresAbweichungMonat and reused
+                                    // as the year deviation for 8260, 510 and 520 when the last
+                                    // prior-year month value is not zero.
                                     if (monatJahresuebersicht != decimal.Zero && monatVorJahresuebersicht != decimal.Zero && Nenner != decimal.Zero)
                                     {
                                         decimal zahler = monatJahresuebersicht - monatVorJahresuebersicht;
