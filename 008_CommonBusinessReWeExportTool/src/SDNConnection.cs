@@ -38,16 +38,22 @@ namespace Common.Business.ReWe.ExportTool
 
 		#region public Methods
 		/// <summary>
-		/// Every parameter travels in the token URL built from the settings, so this POST writes no
-		/// body. GetResponse throws on an error status, so LoginInfo changes only after a
-		/// successful reply.
+		/// The parameters of the token URL built from the settings, the password among them, are
+		/// posted as the form body, not in the URL. GetResponse throws on an error status, so
+		/// LoginInfo changes only after a successful reply.
 		/// </summary>
 		public void Connect()
 		{
-			HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(new Uri(SDNHelper.Impl.GetTokenUrl()));
+			string[] tokenUrl = SDNHelper.Impl.GetTokenUrl().Split(new[] { '?' }, 2);
+			HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(new Uri(tokenUrl[0]));
 			webRequest.Accept = "application/json, text/javascript, */*; q=0.01";
 			webRequest.ContentType = "application/x-www-form-urlencoded; charset=UTF-8";
 			webRequest.Method = "POST";
+			byte[] form = Encoding.UTF8.GetBytes(tokenUrl.Length > 1 ? tokenUrl[1] : "");
+			webRequest.ContentLength = form.Length;
+			Stream requestStream = webRequest.GetRequestStream();
+			requestStream.Write(form, 0, form.Length);
+			requestStream.Close();
 			HttpWebResponse response = (HttpWebResponse)webRequest.GetResponse();
 			Stream responseStream = response.GetResponseStream();
 			if (responseStream != null)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Specialized;
 using System.IO;
 using System.Net;
+using System.Text;
 using Newtonsoft.Json.Linq;
 
 namespace Common.Foundation.Global.ConnectSDN
@@ -25,7 +26,7 @@ namespace Common.Foundation.Global.ConnectSDN
         /// <summary>Gets a token and opens a session; throws WebException when the portal refuses.</summary>
         public void Connect()
         {
-            var token = Send("POST", $"{SDNOAuth}/token?clientnumber={Escape(SDNClientNumber)}&username={Escape(SDNUserName)}&password={Escape(SDNPasswort)}&grant_type=password");
+            var token = Send("POST", $"{SDNOAuth}/token", $"clientnumber={Escape(SDNClientNumber)}&username={Escape(SDNUserName)}&password={Escape(SDNPasswort)}&grant_type=password");
             AccessToken = token.Value<string>("access_token");
             var session = Send("GET", $"{SDNServer}/DirectoryService/CreateSession");
             SessionId = session.Value<string>("ID");
@@ -45,15 +46,22 @@ namespace Common.Foundation.Global.ConnectSDN
             }
         }
 
-        private JObject Send(string method, string url)
+        /// <summary>A form, such as the login, goes in the body, so no password stands in the URL.</summary>
+        private JObject Send(string method, string url, string form = null)
         {
             var request = (HttpWebRequest)WebRequest.Create(url);
             request.Method = method;
             request.Accept = "application/json";
             if (AccessToken != null)
                 request.Headers[HttpRequestHeader.Authorization] = "Bearer " + AccessToken;
-            if (method == "POST")
-                request.ContentLength = 0;
+            if (form != null)
+            {
+                var body = Encoding.UTF8.GetBytes(form);
+                request.ContentType = "application/x-www-form-urlencoded";
+                request.ContentLength = body.Length;
+                using (var stream = request.GetRequestStream())
+                    stream.Write(body, 0, body.Length);
+            }
             using (var response = request.GetResponse())
             using (var reader = new StreamReader(response.GetResponseStream()))
                 return JObject.Parse(reader.ReadToEnd());

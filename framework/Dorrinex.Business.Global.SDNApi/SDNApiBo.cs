@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Dorrinex.OneClick.Connector.Services;
@@ -22,9 +23,9 @@ namespace Dorrinex.Business.Global.SDNApi
             {
                 using (var httpClient = new HttpClient())
                 {
-                    var tokenUrl = new Uri(baseUri, "oauth/token?clientnumber=" + Uri.EscapeDataString(tenant)
-                        + "&username=" + Uri.EscapeDataString(user) + "&password=" + Uri.EscapeDataString(password));
-                    var response = httpClient.PostAsync(tokenUrl, new StringContent(string.Empty)).Result;
+                    // The login goes in the form body, so no password stands in the URL.
+                    var login = new FormUrlEncodedContent(new Dictionary<string, string> { { "clientnumber", tenant }, { "username", user }, { "password", password } });
+                    var response = httpClient.PostAsync(new Uri(baseUri, "oauth/token"), login).Result;
                     if (!response.IsSuccessStatusCode)
                     {
                         return null;

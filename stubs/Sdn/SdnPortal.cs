@@ -1,5 +1,5 @@
 // Stand-in for the SDN portal (the suite's online portal, HTTP). A loopback HTTP server that answers the calls the
-// code makes: token (OAuth password grant), session, organisations (practice, client, root), navigation ("projekte"),
+// code makes: token (OAuth password grant, the login in the form body), session, organisations (practice, client, root), navigation ("projekte"),
 // multipart file upload into an organisation's domain and import service, and multipart messages for a receiving
 // domain (the framework's scheduler actions), keeping what was uploaded in a store folder; with the bearer token,
 // the SDN message bus (/sdn/message) and the Portal API's apps of a client organisation, both kept there too; and
@@ -240,7 +240,7 @@ namespace Suite.Stubs.Sdn
         {
             var query = request.Query;
             if (request.Path.StartsWith(_oauthPath, StringComparison.OrdinalIgnoreCase))
-                return Token(request.Method, request.Path.Substring(_oauthPath.Length), request.Get("username"), request.Get("password"), out body);
+                return Token(request.Method, request.Path.Substring(_oauthPath.Length), request.FormValue("username"), request.FormValue("password"), out body);
 
             string route = request.Path.StartsWith(_restPath, StringComparison.OrdinalIgnoreCase) ? request.Path.Substring(_restPath.Length) : request.Path;
             string token = request.BearerToken;
@@ -433,10 +433,12 @@ namespace Suite.Stubs.Sdn
         public string Path { get; private set; }
         public Dictionary<string, string> Query { get; } = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         public Dictionary<string, string> Headers { get; } = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        public Dictionary<string, string> Form { get; } = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         public byte[] Body { get; private set; }
 
         public string Get(string key) => Query.TryGetValue(key, out var value) ? value : null;
         public string Header(string name) => Headers.TryGetValue(name, out var value) ? value : null;
+        public string FormValue(string key) => Form.TryGetValue(key, out var value) ? value : null;
 
         public string BearerToken
         {
@@ -456,15 +458,7 @@ namespace Suite.Stubs.Sdn
             int q = target.IndexOf('?');
             request.Path = Uri.UnescapeDataString(q < 0 ? target : target.Substring(0, q));
             if (q >= 0)
-            {
-                foreach (var pair in target.Substring(q + 1).Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
-                {
-                    int eq = pair.IndexOf('=');
-                    string key = Uri.UnescapeDataString((eq < 0 ? pair : pair.Substring(0, eq)).Replace('+', ' '));
-                    if (!request.Query.ContainsKey(key))
-                        request.Query[key] = eq < 0 ? "" : Uri.UnescapeDataString(pair.Substring(eq + 1).Replace('+', ' '));
-                }
-            }
+                AddPairs(request.Query, target.Substring(q + 1));
             for (string header = ReadLine(stream); header.Length > 0; header = ReadLine(stream))
             {
                 int colon = header.IndexOf(':');
@@ -484,7 +478,21 @@ namespace Suite.Stubs.Sdn
                     throw new EndOfStreamException();
                 read += n;
             }
+            // A form body, such as the OAuth token request with the login, is read into Form.
+            if ((request.Header("Content-Type") ?? "").StartsWith("application/x-www-form-urlencoded", StringComparison.OrdinalIgnoreCase))
+                AddPairs(request.Form, Encoding.UTF8.GetString(request.Body));
             return request;
+        }
+
+        private static void AddPairs(Dictionary<string, string> pairs, string text)
+        {
+            foreach (var pair in text.Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int eq = pair.IndexOf('=');
+                string key = Uri.UnescapeDataString((eq < 0 ? pair : pair.Substring(0, eq)).Replace('+', ' '));
+                if (!pairs.ContainsKey(key))
+                    pairs[key] = eq < 0 ? "" : Uri.UnescapeDataString(pair.Substring(eq + 1).Replace('+', ' '));
+            }
         }
 
         private static string ReadLine(Stream stream)
