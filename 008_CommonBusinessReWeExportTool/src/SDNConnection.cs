@@ -157,7 +157,7 @@ namespace Common.Business.ReWe.ExportTool
 			Stream responseStream = response.GetResponseStream();
 			if (responseStream != null)
 			{
-				StreamReader readStream = new StreamReader(responseStream, Encoding.Default);
+				StreamReader readStream = new StreamReader(responseStream, Encoding.UTF8);
 				var jsonData = readStream.ReadToEnd();
 				var domainInfo = JObject.Parse(jsonData);
 				if (domainInfo.TryGetValue("Projekte", out var values))
@@ -251,7 +251,7 @@ namespace Common.Business.ReWe.ExportTool
 			Stream responseStream = response.GetResponseStream();
 			if (responseStream != null)
 			{
-				StreamReader readStream = new StreamReader(responseStream, Encoding.Default);
+				StreamReader readStream = new StreamReader(responseStream, Encoding.UTF8);
 				var jsonData = readStream.ReadToEnd();
 				var Organizations = JObject.Parse(jsonData);
 				if (Organizations.TryGetValue("Data", out var values))
