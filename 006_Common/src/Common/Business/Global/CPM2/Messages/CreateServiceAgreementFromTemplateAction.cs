@@ -223,8 +223,7 @@ namespace Common.Business.Global.CPM2.Messages
             if (frames == null)
                 frames = new Frames();
 
-            // index counts only frames whose id parses as a Guid, so indexBilanzjahr can differ
-            // from the list position when some ids do not parse.
+            // index counts every frame, so indexBilanzjahr is the matching year's list position.
             bool foundWJ = false;
             Frame wjFrame = null;
             int index = 0;
@@ -246,9 +245,9 @@ namespace Common.Business.Global.CPM2.Messages
                         // matching year carries them.
                         iFrame.FrameDe.FiscalYear.annual_accounts_settings = null;
                     }
-
-                    index++;
                 }
+
+                index++;
             }
 
             if (foundWJ)
