@@ -152,6 +152,12 @@ namespace Tests
             peter.AntragsId = "VM0000000099";
             Assert.False(provider.ElsterBrmProvider.AbrufvollmachtUpdate(new[] { peter }, fehler, Cert(provider)));
             Assert.Contains("Die Vollmacht VM0000000099 ist nicht bekannt.", fehler.Last());
+
+            // For a client without a tax number the change goes without tax numbers.
+            Datenbestand.Oeffnen(ResourceConnection.DataFolder).FindeMandant(10001, false).SteuernummerFinanzamtListe.Clear();
+            peter.AntragsId = "VM0000000001";
+            Assert.True(provider.ElsterBrmProvider.AbrufvollmachtUpdate(new[] { peter }, fehler, Cert(provider)));
+            Assert.Null(Server("VM0000000001").Element("Antrag").Element(update + "AbrufvollmachtUpdate").Element(update + "Steuernummern"));
         }
     
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Dorrinex.ModelSystem.Contracts.Elster.AbrufvollmachtUpdate1;
 using Dorrinex.Steuern.Types; 
 using WeldeVia.Definitions;
@@ -7,7 +8,7 @@ namespace Common.Business.Global.Elster.ElsterVdb
 {
     /// <summary>
     /// Updates an existing authorisation, identified by AntragsId. Unlike the filing, it sends no
-    /// tax ID or birth date.
+    /// tax ID or birth date, and it leaves the tax numbers out when the first is missing or new.
     /// </summary>
     internal  class AbrufvollmachtUpdate : VollmachtDatensatz
     {
@@ -22,6 +23,7 @@ namespace Common.Business.Global.Elster.ElsterVdb
 
                 NatuerlichePerson_1166092750_CType naturlich = null;
                 NichtNatuerlichePerson_1166092750_CType nichtNatürlich = null;
+                var steuernummer = _recht.SteuernummerFinanzamtListe()?.FirstOrDefault();
 
                 // Only one of the two person elements is filled; any other MandantenType leaves
                 // both null.
@@ -53,12 +55,12 @@ namespace Common.Business.Global.Elster.ElsterVdb
                                 NatuerlichePerson = naturlich,
                                 NichtNatuerlichePerson = nichtNatürlich
                             },
-                            Steuernummern = new Steuernummern_762191073_CType()
+                            Steuernummern = steuernummer == null || string.IsNullOrEmpty(steuernummer.Steuernummer) || steuernummer.Steuernummer.EndsWith("/NEU") ? null : new Steuernummern_762191073_CType()
                             {
                                 BekannteSteuernummer = new BekannteSteuernummer_1107281851_CType()
                                 {
-                                    Steuernummer = ElsterSteuernummer.BuildElsterSteuernummer(string.Format("{0}", _recht.SteuernummerFinanzamtListe()[0].FinanzamtsNr),
-                                                                    _recht.SteuernummerFinanzamtListe()[0].Steuernummer)
+                                    Steuernummer = ElsterSteuernummer.BuildElsterSteuernummer(string.Format("{0}", steuernummer.FinanzamtsNr),
+                                                                    steuernummer.Steuernummer)
                                 }
                             },
                             VollmachtID = _recht.AntragsId
