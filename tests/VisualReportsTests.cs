@@ -141,6 +141,8 @@ namespace Tests
 
             Assert.Equal(new[] { "EUR_80_81", "EUR_Classic", "Bilanz_80_81", "Bilanz" }, monatsreports.Select(a => a.Art).Distinct());
             Assert.Equal(72, monatsreports.Count);
+            // Both corporation packages of the EÜR 80/81 set take the corporation liquidity list.
+            Assert.Equal(2, monatsreports.Count(a => a.UUID == "29c2e30b-b677-452c-b491-110b387d2f98"));
             Assert.Equal(new[] { "EUR", "EU", "PersGes", "KapGes", "KapCoRiLiG", "Bilanz" }, jahresabschluss.Select(a => a.Art).Distinct());
         }
 

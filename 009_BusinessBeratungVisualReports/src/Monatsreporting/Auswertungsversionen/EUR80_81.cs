@@ -267,8 +267,7 @@ namespace Business.Beratung.VisualReports.Monatsreporting.Auswertungsversionen
         }
 
         /// <summary>
-        /// Despite the name, this package uses GetListOfLiquiditaet and not the Kapitalgesellschaft
-        /// liquidity list. Its report set matches the Www variant.
+        /// The report set of the Www variant, with the Kapitalgesellschaft liquidity list.
         /// </summary>
         public List<Auswertung> GetAuswertungenMitEinahmeUeberschussKapitalgesellschaft()
         {
@@ -290,8 +289,8 @@ namespace Business.Beratung.VisualReports.Monatsreporting.Auswertungsversionen
             var auswertung6 = new Auswertung("Praxisausgaben", GetListOfAufwendungenImDetail().Value, ReportLayout.Grid, 3, false, true,
                 GetListOfAufwendungenImDetail().Key, art, TranslationTerms.praxisausgabenPOID);
             auswertungen.Add(auswertung6);
-            var auswertung7 = new Auswertung("Liquiditätsentwicklung", GetListOfLiquiditaet().Value, ReportLayout.Grid, false, true,
-                GetListOfLiquiditaet().Key, art, TranslationTerms.liquiditaetsentwicklungPOID);
+            var auswertung7 = new Auswertung("Liquiditätsentwicklung", GetListOfLiquiditaetKapitalgesellschaft().Value, ReportLayout.Grid, false, true,
+                GetListOfLiquiditaetKapitalgesellschaft().Key, art, TranslationTerms.liquiditaetsentwicklungPOID);
             auswertungen.Add(auswertung7);
             var auswertung8 = new Auswertung("Entnahmen im Detail", GetListOfEntnahmen().Value, ReportLayout.Grid, false, true,
                 GetListOfEntnahmen().Key, art, TranslationTerms.entnahmenImDetailPOID);
