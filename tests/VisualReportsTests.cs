@@ -64,6 +64,9 @@ namespace Tests
 
             Assert.False(reporting.Data.WithWwwBwa);
             Assert.Equal(120700m, reporting.Data.Auswertungen.SelectMany(a => a.Positionen).First(p => p.PositionNr == 29).Geschaeftsjahr);
+            // A percentage row's year total shows the year value in thousands too.
+            var quote = reporting.Data.Auswertungen.SelectMany(a => a.Positionen).First(p => p.PositionNr == 3049);
+            Assert.Equal(quote.Geschaeftsjahr, quote.JahresUebersicht[0].AktuellJahresuebersichtTEuro);
 
             // A later call for a client without a report for that year keeps nothing of the earlier client's report.
             Assert.False(reporting.CreateMonatsreporting("True", "False", "10003", "3", "2019-03-01", "Bilanz mit Entnahmen", ""));

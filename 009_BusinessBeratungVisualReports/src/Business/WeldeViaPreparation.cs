@@ -1608,7 +1608,7 @@ namespace Business.Beratung.VisualReports.Business
                         if (position.Prozent)
                         {
                             jahresuebersicht.AktuellJahresuebersicht = position.Geschaeftsjahr;
-                            jahresuebersicht.AktuellJahresuebersichtTEuro = position.GeschaeftsjahrAbweichungTEuro;
+                            jahresuebersicht.AktuellJahresuebersichtTEuro = position.GeschaeftsjahrTEuro;
 
                             jahresuebersicht.VorJahresuebersicht = sumGSVorJahrKumuliert * 100;
                             jahresuebersicht.VorJahresuebersichtTEuro = sumGSVorJahrKumuliertTE * 100;
@@ -2028,7 +2028,7 @@ namespace Business.Beratung.VisualReports.Business
                         if (position.Prozent)
                         {
                             jahresuebersicht.AktuellJahresuebersicht = position.Geschaeftsjahr;
-                            jahresuebersicht.AktuellJahresuebersichtTEuro = position.GeschaeftsjahrAbweichungTEuro;
+                            jahresuebersicht.AktuellJahresuebersichtTEuro = position.GeschaeftsjahrTEuro;
                             jahresuebersicht.VorJahresuebersicht = position.GeschaeftsjahrVorjahr;
                             jahresuebersicht.VorJahresuebersichtTEuro = position.GeschaeftsjahrVorjahrTEuro;
                             jahresuebersicht.VorJahresAbweichung = position.GeschaeftsjahrAbweichungProzent;
@@ -2281,8 +2281,8 @@ namespace Business.Beratung.VisualReports.Business
                             summand1 = wert;
                         }
 
-                        // The subtrahend is read only from period 2 on and only when a prior-year
-                        // period exists.
+                        // The subtrahend, the previous period's figure, is read only from period 2
+                        // on and only when a prior-year period exists.
                         if (periode > 1)
                         {
                             if (periodeVorjahr == 0)
@@ -2291,7 +2291,7 @@ namespace Business.Beratung.VisualReports.Business
                             }
                             else
                             {
-                                wert = GetValueOrZero(cube, ident, dimensions, periode);
+                                wert = GetValueOrZero(cube, ident, dimensions, periode - 1);
                             }
 
                             if (wert != decimal.Zero)
@@ -2311,15 +2311,13 @@ namespace Business.Beratung.VisualReports.Business
                             else
                             {
                                 position.Monat = CalculationHelper.GetRoundDecimal((summand1 - summand2) * decimal.MinusOne);
-                                position.MonatTEuro = CalculationHelper.RoundTEuro(position.Monat) * decimal.MinusOne;
+                                position.MonatTEuro = CalculationHelper.RoundTEuro(position.Monat);
                             }
                         }
                         else
                         {
                             position.Monat = CalculationHelper.GetRoundDecimal((summand1 - summand2) * 100);
-                            // The thousand-euro field here is the already multiplied month value
-                            // multiplied by 100 again.
-                            position.MonatTEuro = position.Monat * 100;
+                            position.MonatTEuro = position.Monat;
                         }
 
                     }
@@ -2500,7 +2498,7 @@ namespace Business.Beratung.VisualReports.Business
                             }
                             else
                             {
-                                wert = GetValueOrZero(cube, ident, dimensions, periode);
+                                wert = GetValueOrZero(cube, ident, dimensions, periode - 1);
                             }
 
                             if (wert != decimal.Zero)
@@ -2520,13 +2518,13 @@ namespace Business.Beratung.VisualReports.Business
                             else
                             {
                                 position.Monat = (summand1 - summand2) * decimal.MinusOne;
-                                position.MonatTEuro = CalculationHelper.RoundTEuro(position.Monat) * decimal.MinusOne;
+                                position.MonatTEuro = CalculationHelper.RoundTEuro(position.Monat);
                             }
                         }
                         else
                         {
                             position.Monat = (summand1 - summand2) * 100;
-                            position.MonatTEuro = position.Monat * 100;
+                            position.MonatTEuro = position.Monat;
                         }
 
                     }
@@ -2806,7 +2804,7 @@ namespace Business.Beratung.VisualReports.Business
                             else
                             {
                                 position.MonatVorjahr = (summand1 - summand2) * decimal.MinusOne;
-                                position.MonatVorjahrTEuro = CalculationHelper.RoundTEuro(position.MonatVorjahr) * decimal.MinusOne;
+                                position.MonatVorjahrTEuro = CalculationHelper.RoundTEuro(position.MonatVorjahr);
                             }
 
                             position.MonatAbweichung = position.Monat - position.MonatVorjahr;
@@ -3187,7 +3185,7 @@ namespace Business.Beratung.VisualReports.Business
                             else
                             {
                                 position.MonatVorjahr = (summand1 - summand2) * decimal.MinusOne;
-                                position.MonatVorjahrTEuro = CalculationHelper.RoundTEuro(position.MonatVorjahr) * decimal.MinusOne;
+                                position.MonatVorjahrTEuro = CalculationHelper.RoundTEuro(position.MonatVorjahr);
                                 position.MonatAbweichung = position.Monat - position.MonatVorjahr;
                                 position.MonatAbweichungTEuro = CalculationHelper.RoundTEuro(position.MonatAbweichung);
                                 position.MonatAbweichungProzent = CalculationHelper.GetAbweichungProzent(position.MonatVorjahr, position.Monat);
