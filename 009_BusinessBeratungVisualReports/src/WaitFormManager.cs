@@ -13,8 +13,8 @@ namespace Business.Beratung.VisualReports
     public class WaitFormManager
     {
         /// <summary>
-        /// Null whenever no wait form is shown. SetDescription, SetCaption and SetTopMost
-        /// dereference it, so call them only between ShowWaitForm and CloseWaitForm.
+        /// Null whenever no wait form is shown. SetDescription and SetCaption then do nothing;
+        /// SetTopMost dereferences it, so call it only between ShowWaitForm and CloseWaitForm.
         /// </summary>
         private SplashScreenManager _splashScreenManager;
 
@@ -151,7 +151,7 @@ namespace Business.Beratung.VisualReports
         /// <param name="description">The description.</param>
         public void SetDescription(string description)
         {
-            _splashScreenManager.SetWaitFormDescription(description);
+            _splashScreenManager?.SetWaitFormDescription(description);
         }
 
         /// <summary>
@@ -160,7 +160,7 @@ namespace Business.Beratung.VisualReports
         /// <param name="caption">The caption.</param>
         public void SetCaption(string caption)
         {
-            _splashScreenManager.SetWaitFormCaption(caption);
+            _splashScreenManager?.SetWaitFormCaption(caption);
         }
 
         /// <summary>

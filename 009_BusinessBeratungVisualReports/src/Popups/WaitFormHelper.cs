@@ -92,8 +92,8 @@ namespace Business.Beratung.VisualReports.Popups
         /// <param name="inCaption">New caption</param>
         public static void ChangeDescription(string inDescription, string inCaption = null)
         {
-            // Does nothing before the first ShowWaitForm. Call it only while the form is shown,
-            // because WaitFormManager's setters need a live splash manager.
+            // Does nothing before the first ShowWaitForm. After CloseWaitForm the texts are only
+            // stored, because no form is shown.
             if (WaitFormManagerMain != null)
             {
                 // Empty input resets the stored default but leaves the text currently shown
