@@ -1,5 +1,5 @@
 // Stand-in for the SDN portal (the suite's online portal, HTTP). A loopback HTTP server that answers the calls the
-// code makes: token (OAuth password grant, the login in the form body), session, organisations (practice, client, root), navigation ("projekte"),
+// code makes: token (OAuth password grant), session, organisations (practice, client, root), navigation ("projekte"),
 // multipart file upload into an organisation's domain and import service, and multipart messages for a receiving
 // domain (the framework's scheduler actions), keeping what was uploaded in a store folder; with the bearer token,
 // the SDN message bus (/sdn/message) and the Portal API's apps of a client organisation, both kept there too; and
